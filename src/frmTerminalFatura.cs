@@ -1,0 +1,140 @@
+using System;
+using System.Data.SqlServerCe;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WS
+{
+    public partial class FrmTerminalFatura : Form
+    {
+        public static int gelenEvrakTip;
+
+        public static int gelenNormalIade;
+
+        public static int gelenDisTicaretTuru;
+
+        public static string evrakTipi;
+
+        public static string normalIade;
+
+        public static string girisCikisTipi;
+
+        public static string stokKdvOrani;
+
+        // Evrak yazılır.
+        private void EkleFifoHizli()
+        {
+            // Quantity must lie in (0, 99999999]; a rejected value turns the box red and keeps
+            // focus on it without posting anything.
+            if (Convert.ToDouble(this.txtMiktar.Text) <= 0)
+            {
+                txtMiktar.BackColor = Color.Red;
+                txtMiktar.SelectAll();
+                txtMiktar.Focus();
+                return;
+            }
+
+            if (Convert.ToDouble(this.txtMiktar.Text) > 99999999)
+            {
+                txtMiktar.BackColor = Color.Red;
+                txtMiktar.SelectAll();
+                txtMiktar.Focus();
+                return;
+            }
+
+            txtMiktar.BackColor = Color.LightGreen;
+
+            string stokKodu = "";
+            string partiKodu = "";
+            string kaynakStokKodu = "";
+            string barkod = "";
+            string adresNo = "";
+            double miktar = 0;
+            int lotNo = 0;
+            int satirNo = 0;
+            string kaynakEvrakNo = "";
+            stokKodu = txtStokKodu.Text;
+            partiKodu = txtPartiKodu.Text;
+            kaynakStokKodu = "";
+            barkod = txtBarkod.Text;
+            adresNo = txtAdresKodu.Text;
+            miktar = Convert.ToDouble(txtMiktar.Text);
+            if (this.txtLotNo.Text != "")
+            {
+                lotNo = Convert.ToInt32(txtLotNo.Text);
+            }
+            satirNo = Convert.ToInt32(txtEvrakSira.Text);
+            kaynakEvrakNo = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
+
+            int stokHarSatirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, satirNo, tip, cins, gelenEvrakTip, gelenNormalIade);
+            string stokSubeKodu = "";
+            string stokMusteriKodu = txtMusteriKodu.Text;
+            double stokFiyat = Convert.ToDouble(txtFiyat.Text);
+            // Tax is derived from the amount, e.g. 3 × 12.50 = 37.50 and at rate 18 the tax is
+            // 37.50 × 18 / 100 = 6.75.
+            double stokTutar = miktar * stokFiyat;
+            double stokIskOran1 = 0;
+            double stokIskOran2 = 0;
+            double stokIskOran3 = 0;
+            double stokIskOran4 = 0;
+            double stokIskOran5 = 0;
+            double stokIskOran6 = 0;
+            double stokKDVOran = ws.kdvOraniOku(stokKdvOrani);
+            double stokKDVTutar = stokTutar * stokKDVOran / 100;
+            string stokBelgeSeri = "";
+            string stokBelgeNo = "";
+            string stokDovizCinsi = "TL";
+            string stokSorumlulukMerkezi = cmbSorumlukMerkezi.Text;
+            // An empty selected address falls back to "1" and the field keeps that value for later
+            // lines.
+            if(secilenAdresNo == "")secilenAdresNo = "1";
+            int stokAdresNo = Convert.ToInt32(secilenAdresNo);
+            string stokDovizli = "0";
+
+            // A new GUID per line ties the stock movement to its address placement record below.
+            string stokUniqueMbtTakipNo = Guid.NewGuid().ToString();
+            // A line with a lot code but no lot number is posted as lot 1.
+            if (partiKodu != "" && lotNo == 0) lotNo = 1;
+
+            string[] StokHarResult = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, satirNo, this.dtEvrakTarihi.Value, kaynakEvrakNo, stokHarSatirNo, this.dtEvrakTarihi.Value, stokSubeKodu, stokMusteriKodu, stokKodu, stokFiyat, miktar, 1, stokTutar, stokIskOran1, stokIskOran2, stokIskOran3, stokIskOran4, stokIskOran5, stokIskOran6, stokKDVOran, stokKDVTutar, stokBelgeSeri, stokBelgeNo, islemYapilanDepoNo, stokDovizCinsi, stokSorumlulukMerkezi, stokAdresNo, stokDovizli, partiKodu, lotNo, gelenDisTicaretTuru, kaynakStokKodu, MbtTakipNoAna, stokUniqueMbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, txtProjeKodu.Text);
+
+            int killiNo = 1;
+            if (txtKoliNo.Text != "")
+            {
+                killiNo = Convert.ToInt32(txtKoliNo.Text);
+            }
+
+            // Element 1 of the result equal to "-1" means the movement was not saved; elements 0
+            // and 1 are passed on to the address placement.
+            if (StokHarResult[1] != "-1")
+            {
+                string terminalNo = "";
+                string mobilKullaniciAdi = "";
+                terminalNo = frmTerminalGiris.terminalNo;
+                mobilKullaniciAdi = frmTerminalGiris.kullaniciAdi;
+
+                // When the tracking mode is 3 the placement is not written here.
+                if (sto_detay_takip != 3) // ikinci giriş kapalı ise
+                {
+                    bool AdresYerlesimKaydetSonuc = ws.AdresYerlesimKaydet(terminalNo, mobilKullaniciAdi, txtEvrakSeri.Text, satirNo, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, kaynakStokKodu, miktar, StokHarResult[1], StokHarResult[0], adresNo, barkod, MbtTakipNoAna, stokUniqueMbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, killiNo,uniqueEtiketBarkodu);
+                    if (AdresYerlesimKaydetSonuc == false)
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    }
+                }
+
+                this.Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, girisCikisTipi).ToString();
+            }
+            else
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            }
+            // Runs on failure too, so the scanned inputs are cleared even when nothing was saved.
+            EvrakBaslangicDegerleri();
+
+            EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
+
+            txtBarkod.Focus();
+        }
+    }
+}

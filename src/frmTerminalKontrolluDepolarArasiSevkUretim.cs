@@ -1,0 +1,832 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WS
+{
+    public partial class frmTerminalKontrolluDepolarArasiSevkUretim : Form
+    {
+        #region Gelen Sevk İşlemi Bilgileri
+
+        public static string gelenIsEmriNo;
+        public static string gelenHedefDepo;
+        public static string gelenKaynakDepo;
+        public static string gelenProjeKodu;
+        public static int gelenTip;
+        public static int gelenCins;
+        public static int gelenEvrakTip;
+        public static int gelenNormalIade;
+        public static int gelenDisTicaretTuru;
+        /// <summary>
+        /// The fixed document type and normal/return codes are passed to the unique-label check and
+        /// the address placements.
+        /// </summary>
+        public static string evrakTipi = "TSPL";
+        public static string normalIade = "Sİ";
+
+        #endregion
+
+        #region Ekle - MIROLIA Akışı (Unique Etiket + Üretim Kayıt Kontrolü)
+
+        private void Ekle()
+        {
+            bool sonuc;
+            sonuc = WS.Terminal_Islemler.WebServisBaglantiTesti();
+            if (!sonuc)
+            {
+                System.Windows.Forms.MessageBox.Show("Sistem ile bağlantı kurulamıyor.\nİşlem yapamazsınız!");
+            }
+            else
+            {
+                // The source and target warehouses must differ. When they are the same, the user
+                // is sent back to the first tab to pick the target again.
+                sonuc = (islemYapilanDepoNo == islemYapilacakHedefDepo);
+                if (sonuc)
+                {
+                    tabControl1.SelectedIndex = 0;
+                    cmbHedefDepo.Focus();
+                }
+                else
+                {
+                    #region Evrak No & Satır No Kontrol
+
+                    sonuc = txtEvrakSeri.Text == "";
+                    if (sonuc)
+                    {
+                        tabControl1.SelectedIndex = 0;
+                        txtEvrakSeri.BackColor = Color.Red;
+                        txtEvrakSeri.Focus();
+                    }
+                    else
+                    {
+                        sonuc = txtEvrakSira.Text == "";
+                        if (sonuc)
+                        {
+                            tabControl1.SelectedIndex = 0;
+                            txtEvrakSira.BackColor = Color.Red;
+                            txtEvrakSira.Focus();
+                        }
+                        else
+                        {
+                            #endregion
+
+                            #region Stok, Parti, Adres kontrolleri
+
+                            // A line can be added only after a barcode has resolved to a stock
+                            // card and the stock code field is filled.
+                            sonuc = (stokBulundumu == false);
+                            if (sonuc) { txtBarkod.BackColor = Color.Red; txtBarkod.Focus(); return; }
+
+                            sonuc = !(txtStokKodu.Text == "");
+                            if (sonuc == false) { txtBarkod.BackColor = Color.Red; txtBarkod.Focus(); return; }
+
+                            // With dynamic warehouses on, a source address is required for every
+                            // item, including serial-tracked ones.
+                            sonuc = !(frmTerminalGiris.dinamikDepoAktif && txtAdresKodu.Text == "");
+                            if (sonuc == false) { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
+
+                            // Address existence is checked only for items that are not
+                            // serial-tracked. Serial-tracked items carry an address per serial
+                            // instead.
+                            sonuc = (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3);
+                            if (sonuc)
+                            {
+                                sonuc = txtAdresKodu.Text == "";
+                                if (sonuc) { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
+
+                                // The address "X" is accepted without a server lookup. The
+                                // negative stock checks below also skip their comparisons when "X"
+                                // is used.
+                                if (txtAdresKodu.Text.ToUpper() != "X")
+                                {
+                                    sonuc = ws.AdresKoduVarmi(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+                                    if (sonuc == false) { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
+                                }
+                                txtAdresKodu.BackColor = Color.LightGreen;
+
+                                sonuc = txtHedefAdresKodu.Text == "";
+                                if (sonuc) { txtHedefAdresKodu.BackColor = Color.Red; txtHedefAdresKodu.Focus(); return; }
+                                // The target address is validated against the target warehouse,
+                                // whereas the source address is validated against the source
+                                // warehouse.
+                                sonuc = ws.AdresKoduVarmi(txtHedefAdresKodu.Text, islemYapilacakHedefDepo.ToString());
+                                if (sonuc == false) { txtHedefAdresKodu.BackColor = Color.Red; txtHedefAdresKodu.Focus(); return; }
+                                txtHedefAdresKodu.BackColor = Color.LightGreen;
+                            }
+
+                            sonuc = (cmbKaynakDepo.SelectedIndex >= 0);
+                            if (sonuc == false) { cmbKaynakDepo.Focus(); return; }
+
+                            #endregion
+
+                            #region Koli No
+
+                            // An empty box number defaults to "1", because it is later parsed as
+                            // an integer for each placement.
+                            sonuc = !(txtKoliNo.Text == "");
+                            if (sonuc == false) { txtKoliNo.Text = "1"; }
+
+                            #endregion
+
+                            #region Miktar
+
+                            sonuc = !(txtMiktar.Text == "");
+                            if (sonuc == false)
+                            {
+                                txtMiktar.BackColor = Color.Red;
+                                txtMiktar.SelectAll();
+                                txtMiktar.Focus();
+                            }
+                            else
+                            {
+
+                                // The quantity must be greater than 0 and no more than 99999999.
+                                // Text that is not a number throws here, because the value is
+                                // parsed without a try.
+                                sonuc = !(double.Parse(txtMiktar.Text) <= 0);
+                                if (sonuc == false)
+                                {
+                                    txtMiktar.BackColor = Color.Red;
+                                    txtMiktar.SelectAll();
+                                    txtMiktar.Focus();
+                                }
+                                else
+                                {
+
+                                    sonuc = !(double.Parse(txtMiktar.Text) > 99999999);
+                                    if (sonuc == false)
+                                    {
+                                        txtMiktar.BackColor = Color.Red;
+                                        txtMiktar.SelectAll();
+                                        txtMiktar.Focus();
+                                    }
+                                    else
+                                    {
+
+                                        txtMiktar.BackColor = Color.LightGreen;
+
+                                        #endregion
+
+                                        #region Parti/Lot Kontrol
+
+                                        // Detail type 1 needs only a batch code. Type 2 needs a
+                                        // batch code and a lot number, and that pair must exist as
+                                        // a card for this stock. Type 3 means serial tracking.
+                                        sonuc = !(sto_detay_takip == 1);
+                                        if (sonuc == false)
+                                        {
+                                            sonuc = !(txtPartiKodu.Text == "");
+                                            if (sonuc == false)
+                                            {
+                                                txtPartiKodu.BackColor = Color.Red;
+                                                txtPartiKodu.Focus();
+                                                return;
+                                            }
+                                            txtPartiKodu.BackColor = Color.LightGreen;
+                                        }
+                                        else
+                                        {
+                                            sonuc = (sto_detay_takip == 2) || (sto_detay_takip == 1);
+                                            if (sonuc == true)
+                                            {
+                                                sonuc = !(txtPartiKodu.Text == "");
+                                                if (sonuc == false)
+                                                {
+                                                    txtPartiKodu.BackColor = Color.Red;
+                                                    txtPartiKodu.Focus();
+                                                    return;
+                                                }
+
+                                                sonuc = (txtLotNo.Text != "");
+                                                if (sonuc == false)
+                                                {
+                                                    txtLotNo.BackColor = Color.Red;
+                                                    txtLotNo.Focus();
+                                                    return;
+                                                }
+
+                                                // The lot number is parsed as an integer, so text
+                                                // that is not numeric throws rather than being
+                                                // flagged.
+                                                sonuc = ws.StokPartiLotKartiVarmi(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                                if (sonuc == false)
+                                                {
+                                                    txtPartiKodu.BackColor = Color.Red;
+                                                    txtPartiKodu.SelectAll();
+                                                    txtPartiKodu.Focus();
+                                                    return;
+                                                }
+                                                txtPartiKodu.BackColor = Color.LightGreen;
+                                                txtLotNo.BackColor = Color.LightGreen;
+                                            }
+                                            else
+                                            {
+
+                                                sonuc = !(sto_detay_takip == 3);
+                                                if (sonuc == false) { while (true) { 
+                                                    sonuc = !(Terminal_SeriListesi.okutulanSeriler.Count == 0);
+                                                    if (sonuc == false) { return; }
+                                                    sonuc = !(Terminal_SeriListesi.okutulanSeriler.Count == 0);
+                                                    if (sonuc == false)
+                                                    {
+                                                        frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
+                                                        frmTerminalSeriTopluGirisi test = new frmTerminalSeriTopluGirisi();
+                                                        test.ShowDialog();
+                                                    }
+                                                    
+                                                    sonuc = !(Terminal_SeriListesi.okutulanMiktar != 0);
+                                                    if (sonuc == false) { break; }
+                                                    // The question defaults to "No". Answering "Yes"
+                                                    // clears the line and abandons the add.
+                                                    sonuc = !(MessageBox.Show("Seçimiş olduğunuz üründe Seri Takibi var Seri Okuma yapmadınız\nVazgeçmek ister misiniz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes);
+                                                    if ( sonuc == false ) { EvrakBaslangicDegerleri(); return; }
+                                                } }
+                                            }
+                                        }
+
+                                        #endregion
+
+                                        #region Unique Etiket Kontrolü
+
+                                        // A unique label may appear on a given document, warehouse
+                                        // and address only once, and its production record must
+                                        // already exist before it can be shipped.
+                                        sonuc = !(uniqueEtiketMi);
+                                        if (sonuc == false)
+                                        {
+                                            sonuc = !(ws.UniqueEtiketEvraktaDahaOnceOkutulmusmu(uniqueEtiketBarkodu, txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C", islemYapilanDepoNo.ToString(), txtAdresKodu.Text) == true);
+                                            if (sonuc == false) { System.Windows.Forms.MessageBox.Show("Okutulan Uniuqe Etiket tekrar okutulamaz.\nEtiket kaydedilmeyecektir."); return; }
+
+                                            sonuc = !(ws.UretimKaydiVarmi(uniqueEtiketBarkodu) == 0);
+                                            // A return value of 0 means there is no production
+                                            // record. The message shows the batch code as the work
+                                            // order number.
+                                            if (sonuc == false) { MessageBox.Show("'" + this.txtPartiKodu.Text + "' nolu iş emrine bağlı etiketin üretim kaydı yapılmamıştır.\nÜrt. Opr. Çağırınız" + "\n" + "İŞ EMRİ NO = " + this.txtPartiKodu.Text); return; }
+
+                                        }
+
+                                        #endregion
+
+                                        #region Diğer Stok, Parti, Adres ve Miktar Değişkenlerini Tanımla
+
+                                        string stokKodu = "";
+                                        string partiKodu = "";
+                                        string lotNo = "";
+                                        string barkod = "";
+                                        string girissAdresKodu = "";
+                                        int giris_lot_no = 0;
+                                        int cikis_lot_no = 0;
+                                        double miktar = 0;
+
+                                        stokKodu = txtStokKodu.Text;
+                                        partiKodu = txtPartiKodu.Text;
+                                        // The lot text sent with the slip is always empty. The
+                                        // numeric lot goes in giris_lot_no, which stays 0 when the
+                                        // lot field is empty.
+                                        lotNo = "";
+                                        barkod = txtBarkod.Text;
+                                        girissAdresKodu = txtAdresKodu.Text;
+
+                                        miktar = double.Parse(txtMiktar.Text);
+
+                                        sonuc = txtLotNo.Text != "";
+                                        if (sonuc == true)
+                                        {
+                                            giris_lot_no = int.Parse(txtLotNo.Text);
+                                        }
+
+                                        #endregion
+
+                                        #region UniqueEtiket Seçili DepoNo ve AdresKodu Kontrolü
+
+                                        double sistemdekiMiktar = 0;
+
+                                        // With dynamic warehouses on, a unique label must be
+                                        // located in the selected source warehouse, and the amount
+                                        // moved cannot exceed what the label holds at its address.
+                                        sonuc = (uniqueEtiketMi && frmTerminalGiris.dinamikDepoAktif);
+                                        if (sonuc)
+                                        {
+                                            sonuc = (islemYapilanDepoNo.ToString() != etiketDepoNo);
+                                            if (sonuc)
+                                            {
+                                                MessageBox.Show("Okutulan Etiket Seçili Depoda Bulunmamaktadır." + "\n" + "Etiketin bulundugu Depo:" + etiketDepoNo + " " + "Adres:" + etiketAdresKodu);
+                                                txtMiktar.SelectAll();
+                                                txtMiktar.Focus();
+                                                return;
+                                            }
+
+                                            // The label's quantity at its address arrives as text
+                                            // with a dot; the dot is turned into a comma before
+                                            // parsing, so this parse assumes a device culture
+                                            // where the comma is the decimal separator. For
+                                            // example "12.5" becomes "12,5" and parses as 12.5.
+                                            sistemdekiMiktar = double.Parse(etiketAdrestekiMiktar.Replace(".", ","));
+                                            sonuc = (miktar > sistemdekiMiktar);
+                                            if (sonuc)
+                                            {
+                                                MessageBox.Show("Kaynak Adreste: " + sistemdekiMiktar + " kadar bulunmaktadır.");
+                                                txtMiktar.SelectAll();
+                                                txtMiktar.Focus();
+                                                return;
+                                            }
+                                        }
+
+                                        #endregion
+
+                                        #region Depo Negatif Stok Kontrolü
+
+                                        // Negative stock checks run only when the
+                                        // "NEGATIFIZINDEPO" parameter for the source warehouse is
+                                        // empty. Any value there allows negative stock.
+                                        sonuc = (frmTerminalGiris.dinamikDepoAktif == true && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "");
+                                        if (sonuc == true)
+                                        {
+                                            double depoMiktari = 0;
+                                            double partiMiktari = 0;
+
+                                            // Untracked items are checked against the warehouse
+                                            // total and then against the address total. Batch or
+                                            // lot items are checked against that batch and lot in
+                                            // the warehouse and at the address. Serial items are
+                                            // checked against the warehouse total only.
+                                            sonuc = (sto_detay_takip == 0);
+                                            if (sonuc)
+                                            {
+                                                // Quantities are measured as of the document date,
+                                                // not the current date.
+                                                depoMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+
+                                                sonuc = (txtAdresKodu.Text.ToUpper() != "X");
+                                                if (sonuc)
+                                                {
+                                                    sonuc = (miktar > depoMiktari);
+                                                    if (sonuc)
+                                                    {
+                                                        System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Stoğu Negatife düşüremezsiniz!");
+                                                        return;
+                                                    }
+
+                                                    double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, "", 0, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                                                    sonuc = (miktar > adrestekiMiktar);
+                                                    if (sonuc)
+                                                    {
+                                                        System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda" + "\n" + "Adresinde Stoğu Negatife düşüremezsiniz!");
+                                                        return;
+                                                    }
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sonuc = (sto_detay_takip == 2 || sto_detay_takip == 1);
+                                                if (sonuc)
+                                                {
+                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+
+                                                    sonuc = (txtAdresKodu.Text.ToUpper() != "X");
+                                                    if (sonuc)
+                                                    {
+                                                        sonuc = (miktar > partiMiktari);
+                                                        if (sonuc)
+                                                        {
+                                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Parti Lotu Negatife düşüremezsiniz!");
+                                                            return;
+                                                        }
+
+                                                        double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                                                        sonuc = (miktar > adrestekiMiktar);
+                                                        if (sonuc)
+                                                        {
+                                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda" + "\n" + "Adresinde Stoğu Negatife düşüremezsiniz!");
+                                                            return;
+                                                        }
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    depoMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+
+                                                    sonuc = (txtAdresKodu.Text.ToUpper() != "X");
+                                                    if (sonuc)
+                                                    {
+                                                        sonuc = (miktar > depoMiktari);
+                                                        if (sonuc)
+                                                        {
+                                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Stoğu Negatife düşüremezsiniz!");
+                                                            return;
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        else if (frmTerminalGiris.dinamikDepoAktif == false && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "")
+                                        {
+                                            double depoMiktari = 0;
+                                            double partiMiktari = 0;
+
+                                            sonuc = sto_detay_takip == 0;
+                                            if (sonuc)
+                                            {
+                                                depoMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+
+                                                sonuc = txtAdresKodu.Text.ToUpper() != "X";
+                                                if (sonuc)
+                                                {
+                                                    sonuc = (miktar > depoMiktari);
+                                                    if (sonuc)
+                                                    {
+                                                        System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Stoğu Negatife düşüremezsiniz!");
+                                                        return;
+                                                    }
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sonuc = (sto_detay_takip == 2 || sto_detay_takip == 1);
+                                                if (sonuc)
+                                                {
+                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+
+                                                    sonuc = (txtAdresKodu.Text.ToUpper() != "X");
+                                                    if (sonuc)
+                                                    {
+                                                        sonuc = (miktar > partiMiktari);
+                                                        if (sonuc)
+                                                        {
+                                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Parti Lotu Negatife düşüremezsiniz!");
+                                                            return;
+                                                        }
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    depoMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+
+                                                    sonuc = (txtAdresKodu.Text.ToUpper() != "X");
+                                                    if (sonuc)
+                                                    {
+                                                        sonuc = (miktar > depoMiktari);
+                                                        if (sonuc)
+                                                        {
+                                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Stoğu Negatife düşüremezsiniz!");
+                                                            return;
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+
+                                        #endregion
+
+                                        #region Sipariş Miktarı Kontrol
+
+                                        // The check runs against the incoming work order and
+                                        // source warehouse, not against the warehouse picked on
+                                        // this screen, so both must be set before this form is
+                                        // used.
+                                        string[] kalanMiktar = ws.UretimSiparisStokKalanMiktar(gelenIsEmriNo, gelenKaynakDepo, stokKodu);
+
+
+                                        // The server answers with the remaining order quantity as
+                                        // text in element 0. A negative value means the item is
+                                        // not on this work order's list, zero means it has been
+                                        // fully shipped, and anything above zero caps how much can
+                                        // be moved now.
+                                        if (double.Parse(kalanMiktar[0].Replace(".", ",")) < 0)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("Bu ürün Sipariş Listesinde bulunmamaktadır?");
+                                            EvrakBaslangicDegerleri();
+                                        }
+                                        else if (double.Parse(kalanMiktar[0].Replace(".", ",")) == 0)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("Bu ürünün tamamı sevk edilmiştir");
+                                            EvrakBaslangicDegerleri();
+                                        }
+                                        else if (miktar > double.Parse(kalanMiktar[0].Replace(".", ",")))
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("Bu ürünü fazla sevk edemezsiniz\nKalan Miktar:" + kalanMiktar[0]);
+                                            txtMiktar.SelectAll();
+                                            txtMiktar.Focus();
+                                        }
+                                        else
+                                        {
+
+                                            #endregion
+
+                                            #region Stok İrsaliye ve Adres Yerlesim Kaydet
+
+                                            int satirNo = int.Parse(this.txtEvrakSira.Text);
+                                            // The dispatch reference is the series and the
+                                            // sequence text joined with no separator. For example,
+                                            // series "M5" and sequence "12" give "M512".
+                                            string sevkEmriSeri = this.txtEvrakSeri.Text + this.txtEvrakSira.Text;
+                                            // The line number for the slip is fetched from the
+                                            // server before saving, using the same series, type
+                                            // and kind values that are passed to the save call.
+                                            int depoHareketNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, this.txtEvrakSeri.Text, satirNo, tip, cins, gelenEvrakTip, gelenNormalIade);
+
+                                            string aciklama = "";
+                                            string oemKodu = "";
+                                            double birimFiyat = 0;
+
+                                            // The price source comes from the "DEPOFIYAT"
+                                            // parameter. "SATIS" uses the sales price. "ORTALAMA"
+                                            // and any other value, including an empty one, fall
+                                            // back to the average price in the source warehouse.
+                                            string depoFiyatSecenegi = ws.parametreDegerOku("DEPOFIYAT", "-1");
+
+                                            if (depoFiyatSecenegi == "ORTALAMA")
+                                            {
+                                                birimFiyat = ws.OrtalamaFiyat(stokKodu, islemYapilanDepoNo);
+                                            }
+                                            else if (depoFiyatSecenegi == "SATIS")
+                                            {
+                                                birimFiyat = ws.fn_StokSatisFiyati(stokKodu, 1, 1);
+                                            }
+                                            else
+                                            {
+                                                birimFiyat = ws.OrtalamaFiyat(stokKodu, islemYapilanDepoNo);
+                                            }
+
+                                            // The total is the unit price times the quantity. For
+                                            // example, 2.5 × 40 = 100. Discounts and expenses are
+                                            // always sent as zero from this screen.
+                                            double toplamFiyat = birimFiyat * miktar;
+                                            double iskonto1 = 0;
+                                            double iskonto2 = 0;
+                                            double iskonto3 = 0;
+                                            double iskonto4 = 0;
+                                            double iskonto5 = 0;
+                                            double iskonto6 = 0;
+                                            double masraf1 = 0;
+                                            double masraf2 = 0;
+
+                                            string dovizKodu = "";
+                                            string paraBirimi = "TL";
+                                            string depoAciklama = "";
+                                            int donemKodu = 0;
+                                            string projeKodu = gelenProjeKodu;
+                                            string telNo = "0";
+                                            string ceptel = "0";
+                                            // A fresh key is made for each added line and goes
+                                            // both to the slip line and to the address placements
+                                            // below, which ties them together.
+                                            string miroliaBenzersizKodu = Guid.NewGuid().ToString();
+
+
+                                            // This single call writes the transfer slip line. The
+                                            // returned array is used below as [0] = the movement
+                                            // or document key and [1] = the waybill number, where
+                                            // "-1" in [1] means no slip was recorded. The literal
+                                            // 16 and the fixed zeros and empty strings are passed
+                                            // through unchanged.
+                                            string[] depoHareketNoEvrakNo = ws.StokHarKaydetIrsaliyeVeDATWithProject(
+                                               frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre,
+                                               this.txtEvrakSeri.Text, satirNo,
+                                               dtEvrakTarihi.Value, sevkEmriSeri,
+                                               depoHareketNo, dtEvrakTarihi.Value,
+                                               aciklama, oemKodu, stokKodu, birimFiyat, miktar,
+                                               1, toplamFiyat, iskonto1, iskonto2, iskonto3,
+                                               iskonto4, iskonto5, iskonto6, masraf1, masraf2,
+                                               dovizKodu, depoAciklama,
+                                               islemYapilacakHedefDepo, islemYapilanDepoNo,
+                                               paraBirimi, 0, "", donemKodu, telNo,
+                                               ceptel, partiKodu, giris_lot_no, gelenDisTicaretTuru,
+                                               lotNo, MiroliaTakipNoAna, miroliaBenzersizKodu,
+                                               tip, cins, gelenEvrakTip, gelenNormalIade,
+                                               16, gelenIsEmriNo, projeKodu
+                                           );
+
+                                            #region Adres Yerlesim Sevkiyat
+
+                                            string hedefAdresKodu = txtHedefAdresKodu.Text;
+
+                                            // Address placements are written only when the login
+                                            // setting enables them. Otherwise only the slip line
+                                            // is saved.
+                                            sonuc = frmTerminalGiris.adresYerlesimKaydet;
+                                            if (sonuc == true)
+                                            {
+
+                                                #region Giriş Yapılacak Adres Yerlesim (Hedef Adres Kodu)
+
+                                                //kaynaktan sevk yapılmış ise irsaliye ve hareket numarasını al adreslemeye gönder
+
+                                                sonuc = (depoHareketNoEvrakNo[1] != "-1");
+
+                                                if (sonuc)
+                                                {
+                                                    string bilgisayarAdi = "";
+                                                    string kullaniciAdi = "";
+                                                    bilgisayarAdi = frmTerminalGiris.terminalNo;
+                                                    kullaniciAdi = frmTerminalGiris.kullaniciAdi;
+
+                                                    #region Adres Yerlesim Kaydet
+
+                                                    // The first placement records the entry ("G") into
+                                                    // the target address in the incoming target
+                                                    // warehouse, for the whole quantity.
+                                                    sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
+                                                        this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
+                                                        DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), stokKodu,
+                                                        partiKodu, giris_lot_no, "", miktar, depoHareketNoEvrakNo[1],
+                                                        depoHareketNoEvrakNo[0], hedefAdresKodu, barkod, MiroliaTakipNoAna,
+                                                        miroliaBenzersizKodu, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+
+                                                    #endregion
+
+                                                    //Terminal Seri Girişli İse Adres Yerlesimde Seri Numaralarda Seriyle Eşleşecek Adreslerle Birlikte insert edilmesi lazım
+
+                                                    if (sonuc)
+                                                    {
+                                                        // Items without serial tracking get one exit ("C")
+                                                        // placement for the whole quantity from the source
+                                                        // address. Items with serial tracking (detail type
+                                                        // 3) instead get placements for each serial, with a
+                                                        // quantity of 1 each.
+                                                        if (sto_detay_takip != 3)
+                                                        {
+                                                            #region Adres Yerlesim Kaydet
+
+                                                            // A failed placement here only shows a warning. The
+                                                            // slip line saved above stays in place.
+                                                            sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
+                                                                this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
+                                                                DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu,
+                                                                partiKodu, giris_lot_no, "", miktar, depoHareketNoEvrakNo[1],
+                                                                depoHareketNoEvrakNo[0], txtAdresKodu.Text, barkod, MiroliaTakipNoAna,
+                                                                miroliaBenzersizKodu, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                            if (sonuc == false)
+                                                            {
+                                                                MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            }
+
+                                                            #endregion
+                                                        }
+                                                        else if (sto_detay_takip == 3)
+                                                        {
+                                                            // When no serials were scanned, the method returns
+                                                            // here before the screen is reset and before the
+                                                            // header is locked.
+                                                            sonuc = Terminal_SeriListesi.okutulanSeriler.Count == 0;
+                                                            if (sonuc) { return; }
+
+                                                            for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                                                            {
+                                                                string seriNumarasi = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+                                                                // Each serial gets its own new key, so the slip line
+                                                                // and the serial placements no longer share one key
+                                                                // from this point on.
+                                                                miroliaBenzersizKodu = Guid.NewGuid().ToString().ToUpper();
+
+                                                                // A serial that fails to save only shows a warning,
+                                                                // and the loop carries on with the next serial.
+                                                                sonuc = ws.SeriHareketAktarKaydet(stokKodu, seriNumarasi, depoHareketNoEvrakNo[0].ToString(), "0");
+                                                                if (sonuc == false)
+                                                                {
+                                                                    MessageBox.Show(seriNumarasi + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                                }
+
+
+                                                                #region Adres Yerlesim Kaydet
+
+                                                                sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
+                                                                    this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
+                                                                    DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), stokKodu,
+                                                                    partiKodu, giris_lot_no, seriNumarasi, 1, depoHareketNoEvrakNo[1],
+                                                                    depoHareketNoEvrakNo[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
+                                                                    barkod, MiroliaTakipNoAna, miroliaBenzersizKodu, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                                if (sonuc == false)
+                                                                {
+                                                                    MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                                }
+
+                                                                #endregion
+
+
+                                                                #region Adres Yerlesim Kaydet
+
+                                                                sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
+                                                                   this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
+                                                                   DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu,
+                                                                   partiKodu, giris_lot_no, seriNumarasi, 1, depoHareketNoEvrakNo[1],
+                                                                   depoHareketNoEvrakNo[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
+                                                                   barkod, MiroliaTakipNoAna, miroliaBenzersizKodu, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                                if (sonuc == false)
+                                                                {
+                                                                    MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                                }
+
+                                                                #endregion
+
+                                                            }
+
+                                                            for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                                                            {
+                                                                Terminal_SeriListesi.stokKodu = "";
+                                                                Terminal_SeriListesi.okutulanMiktar = 0;
+                                                                Terminal_SeriListesi.okutulanSeriler.RemoveAt(i);
+                                                            }
+                                                            // The scanned serial list is static and shared with
+                                                            // the serial entry form, so it is emptied here so
+                                                            // that the next line starts without the previous
+                                                            // serials.
+                                                            Terminal_SeriListesi.okutulanSeriler.Clear();
+                                                        }
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                }
+
+                                                #endregion
+                                            }
+                                            #endregion
+
+                                            // After every save attempt, whether or not it
+                                            // succeeded, the line fields are reset and the header
+                                            // is locked to the chosen warehouses, date, type and
+                                            // kind, so later lines go onto the same document.
+                                            EvrakBaslangicDegerleri();
+                                            EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), islemYapilacakHedefDepo.ToString(), dtEvrakTarihi.Value, tip, cins);
+                                            txtBarkod.Focus();
+
+                                        #endregion
+
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        private void btnEkle_Click(object sender, EventArgs e)
+        {
+            Ekle();
+        }
+
+        /// <summary>
+        /// The combo text is expected in the form "depotNo;name". The part before the first ';'
+        /// must be an integer, or the parse throws.
+        /// </summary>
+        private void cmbDepo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string alinan = cmbKaynakDepo.Text;
+            string[] depoNo = alinan.Split(';');
+
+            string gelen = depoNo[0];
+
+            islemYapilanDepoNo = int.Parse(gelen);
+
+            // A non-empty answer marks the warehouse as applying a FIFO type and stores that type.
+            // An empty answer clears the FIFO setting.
+            string fifoTipiOku = ws.depodaUgulanacakDepoTipiDAT(islemYapilanDepoNo.ToString());
+
+            if (fifoTipiOku != "")
+            {
+                fifoVarmi = true;
+                fifoTipi = fifoTipiOku;
+            }
+            else
+            {
+                fifoVarmi = false;
+                fifoTipi = "";
+            }
+
+            // When the login setting asks for it, the source address defaults to the warehouse
+            // number as text.
+            if (frmTerminalGiris.varsayilanAdresDepoNoOlsun == true)
+            {
+                txtAdresKodu.Text = islemYapilanDepoNo.ToString();
+            }
+
+            string gelen_txtEvrakSeri;
+
+            gelen_txtEvrakSeri = "";
+
+            // The document series is either "M" followed by the terminal number, or the last
+            // series the server holds for this warehouse, kind, type and document type.
+            if (frmTerminalGiris.seriNoElterminalineGoremi == true)
+            {
+                gelen_txtEvrakSeri = "M" + frmTerminalGiris.terminalNo;
+            }
+            else
+            {
+                gelen_txtEvrakSeri = ws.SonStokHarEvrakSeri(islemYapilanDepoNo.ToString(), gelenCins, gelenTip, gelenEvrakTip);
+            }
+
+            this.txtEvrakSeri.Text = gelen_txtEvrakSeri;
+            // The lost-focus handler is called directly so that the same follow-up runs as when
+            // the user leaves the series field.
+            txtEvrakSeri_LostFocus(sender, e);
+
+        }
+
+    }
+}

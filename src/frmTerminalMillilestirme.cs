@@ -1,0 +1,523 @@
+namespace WS
+{
+    using System;
+    using System.Drawing;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+    using System.Xml.Serialization;
+
+    public partial class frmTerminalMillilestirme : System.Windows.Forms.Form
+    {
+        private static string SqlMetni(string deger)
+        {
+            if (deger == null)
+            {
+                return "";
+            }
+            return deger.Replace("'", "''");
+        }
+
+        private void Ekle()
+        {
+            if (!WS.Terminal_Islemler.WebServisBaglantiTesti())
+            {
+                System.Windows.Forms.MessageBox.Show("Sistem ile bağlantı kurulamıyor.\nİşlem yapamazsınız!");
+            }
+            else if (this.islemYapilanDepoNo == this.islemYapilacakHedefDepo)
+            {
+                System.Windows.Forms.MessageBox.Show("İki Depo Aynı Görünüyor.");
+                this.tabControl1.SelectedIndex = 0;
+                this.cmbHedefDepo.Focus();
+            }
+            else if (this.txtEvrakSeri.Text == "")
+            {
+                this.tabControl1.SelectedIndex = 0;
+                this.txtEvrakSeri.BackColor = System.Drawing.Color.Red;
+                this.txtEvrakSeri.Focus();
+            }
+            else if (this.txtEvrakSira.Text == "")
+            {
+                this.tabControl1.SelectedIndex = 0;
+                this.txtEvrakSira.BackColor = System.Drawing.Color.Red;
+                this.txtEvrakSira.Focus();
+            }
+            else if (this.cmbBirim.Text == "")
+            {
+                this.cmbBirim.Focus();
+                this.cmbBirim.BackColor = System.Drawing.Color.Red;
+            }
+            else
+            {
+                this.cmbBirim.BackColor = System.Drawing.Color.Green;
+                if (!this.stokBulundumu)
+                {
+                    this.txtBarkod.BackColor = System.Drawing.Color.Red;
+                    this.txtBarkod.Focus();
+                }
+                else if (this.txtStokKodu.Text == "")
+                {
+                    this.txtBarkod.BackColor = System.Drawing.Color.Red;
+                    this.txtBarkod.Focus();
+                }
+                else
+                {
+                    if (WS.frmTerminalGiris.dinamikDepoAktif && this.sto_detay_takip != 3)
+                    {
+                        if (this.txtAdresKodu.Text == "")
+                        {
+                            this.txtAdresKodu.BackColor = System.Drawing.Color.Red;
+                            this.txtAdresKodu.Focus();
+                            return;
+                        }
+                        if (this.txtAdresKodu.Text.ToUpper() != "X")
+                        {
+                            if (!this.ws.AdresKoduVarmi(this.txtAdresKodu.Text, this.islemYapilanDepoNo.ToString()))
+                            {
+                                this.txtAdresKodu.BackColor = System.Drawing.Color.Red;
+                                this.txtAdresKodu.Focus();
+                                return;
+                            }
+                        }
+                        this.txtAdresKodu.BackColor = System.Drawing.Color.LightGreen;
+                        if (this.txtHedefAdresKodu.Text == "")
+                        {
+                            this.txtHedefAdresKodu.BackColor = System.Drawing.Color.Red;
+                            this.txtHedefAdresKodu.Focus();
+                            return;
+                        }
+                        if (!this.ws.AdresKoduVarmi(this.txtHedefAdresKodu.Text, this.islemYapilacakHedefDepo.ToString()))
+                        {
+                            this.txtHedefAdresKodu.BackColor = System.Drawing.Color.Red;
+                            this.txtHedefAdresKodu.Focus();
+                            return;
+                        }
+                        this.txtHedefAdresKodu.BackColor = System.Drawing.Color.LightGreen;
+                    }
+                    if (this.cmbHedefDepo.SelectedIndex < 0)
+                    {
+                        this.cmbHedefDepo.Focus();
+                    }
+                    else if (this.cmbKaynakDepo.SelectedIndex < 0)
+                    {
+                        this.cmbKaynakDepo.Focus();
+                    }
+                    else
+                    {
+                        if (this.txtKoliNo.Text == "")
+                        {
+                            this.txtKoliNo.Text = "1";
+                        }
+                        if (this.txtMiktar.Text == "")
+                        {
+                            this.txtMiktar.BackColor = System.Drawing.Color.Red;
+                            this.txtMiktar.SelectAll();
+                            this.txtMiktar.Focus();
+                        }
+                        else if (double.Parse(this.txtMiktar.Text) <= 0.0)
+                        {
+                            this.txtMiktar.BackColor = System.Drawing.Color.Red;
+                            this.txtMiktar.SelectAll();
+                            this.txtMiktar.Focus();
+                        }
+                        else if (double.Parse(this.txtMiktar.Text) > 99999999.0)
+                        {
+                            this.txtMiktar.BackColor = System.Drawing.Color.Red;
+                            this.txtMiktar.SelectAll();
+                            this.txtMiktar.Focus();
+                        }
+                        else
+                        {
+                            this.txtMiktar.BackColor = System.Drawing.Color.LightGreen;
+                            if (this.sto_detay_takip == 1)
+                            {
+                                if (this.txtPartiKodu.Text == "")
+                                {
+                                    this.txtPartiKodu.BackColor = System.Drawing.Color.Red;
+                                    this.txtPartiKodu.SelectAll();
+                                    this.txtPartiKodu.Focus();
+                                    return;
+                                }
+                                this.txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
+                            }
+                            else if (this.sto_detay_takip == 2)
+                            {
+                                if (this.txtPartiKodu.Text == "")
+                                {
+                                    this.txtPartiKodu.BackColor = System.Drawing.Color.Red;
+                                    this.txtPartiKodu.SelectAll();
+                                    this.txtPartiKodu.Focus();
+                                    return;
+                                }
+                                if (this.txtLotNo.Text == "")
+                                {
+                                    this.txtLotNo.BackColor = System.Drawing.Color.Red;
+                                    this.txtLotNo.SelectAll();
+                                    this.txtLotNo.Focus();
+                                    return;
+                                }
+                                if (!this.ws.StokPartiLotKartiVarmi(this.txtStokKodu.Text, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text)))
+                                {
+                                    this.txtPartiKodu.BackColor = System.Drawing.Color.Red;
+                                    this.txtPartiKodu.SelectAll();
+                                    this.txtPartiKodu.Focus();
+                                    return;
+                                }
+                                this.txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
+                                this.txtLotNo.BackColor = System.Drawing.Color.LightGreen;
+                            }
+                            else if (this.sto_detay_takip == 3)
+                            {
+                                while (true)
+                                {
+                                    if (WS.Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                    {
+                                        return;
+                                    }
+                                    if (WS.Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                    {
+                                        WS.frmTerminalSeriTopluGirisi.okutulacakStokKodu = this.txtStokKodu.Text;
+                                        new WS.frmTerminalSeriTopluGirisi().ShowDialog();
+                                    }
+                                    if (WS.Terminal_SeriListesi.okutulanMiktar != 0.0)
+                                    {
+                                        break;
+                                    }
+                                    if (System.Windows.Forms.MessageBox.Show("Seçimiş olduğunuz üründe Seri Takibi var Seri Okuma yapmadınız\nVazgeçmek ister misiniz?", "Soru", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                                    {
+                                        this.EvrakBaslangicDegerleri();
+                                        return;
+                                    }
+                                }
+                            }
+                            if (this.uniqueEtiketMi)
+                            {
+                                if (this.ws.UniqueEtiketEvraktaDahaOnceOkutulmusmu(this.uniqueEtiketBarkodu, this.txtEvrakSeri.Text, this.txtEvrakSira.Text, this.evrakTipi, "C", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text))
+                                {
+                                    System.Windows.Forms.MessageBox.Show("Okutulan Uniuqe Etiket tekrar okutulamaz.\nEtiket kaydedilmeyecektir.");
+                                    return;
+                                }
+                                if (this.ws.UretimKaydiVarmi(this.uniqueEtiketBarkodu) == 0)
+                                {
+                                    System.Windows.Forms.MessageBox.Show("'" + this.txtPartiKodu.Text + "' nolu iş emrine bağlı etiketin üretim kaydı yapılmamıştır.\nÜrt. Opr. Çağırınız\nİŞ EMRİ NO = " + this.txtPartiKodu.Text);
+                                    return;
+                                }
+                            }
+                            double koliMiktari = 0.0;
+                            bool koliBolunecek = false;
+                            if (this.uniqueEtiketMi)
+                            {
+                                koliMiktari = this.ws.BarkodTekKoliMiktariDepoda(this.txtBarkod.Text, this.islemYapilanDepoNo);
+                            }
+                            string stokKodu = "";
+                            string partiKodu = "";
+                            string seriNumarasi = "";
+                            string barkod = "";
+                            string adresKodu = "";
+                            int lotNo = 0;
+                            int seriNo = 0;
+                            stokKodu = this.txtStokKodu.Text;
+                            partiKodu = this.txtPartiKodu.Text;
+                            seriNumarasi = "";
+                            barkod = this.txtBarkod.Text;
+                            adresKodu = this.txtAdresKodu.Text;
+                            double miktar = double.Parse(this.txtMiktar.Text);
+                            int birimNo = 1;
+                            if (this.cmbBirim.SelectedIndex > -1)
+                            {
+                                birimNo = this.cmbBirim.SelectedIndex + 1;
+                                if (this.cmbBirim.SelectedIndex == 0)
+                                {
+                                    miktar *= this.birim1Cevrim;
+                                }
+                                else if (this.cmbBirim.SelectedIndex == 1)
+                                {
+                                    miktar *= this.birim2Cevrim;
+                                }
+                                else if (this.cmbBirim.SelectedIndex == 2)
+                                {
+                                    miktar *= this.birim3Cevrim;
+                                }
+                                else if (this.cmbBirim.SelectedIndex == 3)
+                                {
+                                    miktar *= this.birim4Cevrim;
+                                }
+                            }
+                            if (miktar < 0.0)
+                            {
+                                miktar *= -1.0;
+                            }
+                            if (this.txtLotNo.Text != "")
+                            {
+                                lotNo = int.Parse(this.txtLotNo.Text);
+                            }
+                            string hedefAdresKodu = this.txtHedefAdresKodu.Text;
+                            if (WS.frmTerminalGiris.dinamikDepoAktif && this.ws.parametreDegerOku("NEGATIFIZINDEPO", this.islemYapilanDepoNo.ToString()) == "")
+                            {
+                                double depodakiMiktar = 0.0;
+                                double partiliMiktar = 0.0;
+                                if (this.sto_detay_takip == 0)
+                                {
+                                    depodakiMiktar = this.ws.fn_DepodakiMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value);
+                                    if (this.txtAdresKodu.Text.ToUpper() != "X")
+                                    {
+                                        if (miktar > depodakiMiktar)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
+                                            return;
+                                        }
+                                        double adrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, "", 0, "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
+                                        if (miktar > adrestekiMiktar)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
+                                            return;
+                                        }
+                                    }
+                                }
+                                else if (this.sto_detay_takip == 2 || this.sto_detay_takip == 1)
+                                {
+                                    partiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text));
+                                    if (this.txtAdresKodu.Text.ToUpper() != "X")
+                                    {
+                                        if (miktar > partiliMiktar)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
+                                            return;
+                                        }
+                                        double adrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text), "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
+                                        if (miktar > adrestekiMiktar)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
+                                            return;
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    depodakiMiktar = this.ws.fn_DepodakiMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value);
+                                    if (this.txtAdresKodu.Text.ToUpper() != "X")
+                                    {
+                                        if (miktar > depodakiMiktar)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
+                                            return;
+                                        }
+                                    }
+                                }
+                            }
+                            else if (!WS.frmTerminalGiris.dinamikDepoAktif && this.ws.parametreDegerOku("NEGATIFIZINDEPO", this.islemYapilanDepoNo.ToString()) == "")
+                            {
+                                double partiliMiktar = 0.0;
+                                double depodakiMiktar = 0.0;
+                                if (this.sto_detay_takip == 0)
+                                {
+                                    depodakiMiktar = this.ws.fn_DepodakiMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value);
+                                    if (this.txtAdresKodu.Text.ToUpper() != "X")
+                                    {
+                                        if (miktar > depodakiMiktar)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
+                                            return;
+                                        }
+                                    }
+                                }
+                                else if (this.sto_detay_takip == 2 || this.sto_detay_takip == 1)
+                                {
+                                    partiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text));
+                                    if (this.txtAdresKodu.Text.ToUpper() != "X" && miktar > partiliMiktar)
+                                    {
+                                        System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
+                                        return;
+                                    }
+                                }
+                                else
+                                {
+                                    depodakiMiktar = this.ws.fn_DepodakiMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value);
+                                    if (this.txtAdresKodu.Text.ToUpper() != "X")
+                                    {
+                                        if (miktar > depodakiMiktar)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
+                                            return;
+                                        }
+                                    }
+                                }
+                            }
+                            if (this.uniqueEtiketMi && koliMiktari > miktar)
+                            {
+                                if (System.Windows.Forms.MessageBox.Show("Sevk edilen Miktar palet Miktarından büyüktür Koli Bölünecektir.\nOnaylıyor musunuz?", "SORU", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2).ToString() == "OK")
+                                {
+                                    koliBolunecek = true;
+                                }
+                                else
+                                {
+                                    koliBolunecek = false;
+                                    this.EvrakBaslangicDegerleri();
+                                    this.txtBarkod.SelectAll();
+                                    this.txtBarkod.Focus();
+                                    return;
+                                }
+                            }
+                            if (this.uniqueEtiketMi && WS.frmTerminalGiris.dinamikDepoAktif)
+                            {
+                                float etiketMiktari = this.ws.adrestekiMiktarTekBarkod(this.txtAdresKodu.Text, this.txtBarkod.Text, this.islemYapilanDepoNo.ToString());
+                                if (miktar > etiketMiktari)
+                                {
+                                    System.Windows.Forms.MessageBox.Show("Okutmuş olduğunuz etiket miktari " + etiketMiktari + ".\nİlgili adresten etiket miktarından daha fazla miktarda çıkış yapılamaz.");
+                                    return;
+                                }
+                            }
+                            seriNo = int.Parse(this.txtEvrakSira.Text);
+                            string faturaNumarasi = this.txtEvrakSeri.Text + this.txtEvrakSira.Text;
+                            int sthTipNo = this.ws.StokHarEvrakSatirNo(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, seriNo, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade);
+                            string cariKodu = "";
+                            string basKonKodu = "";
+                            double sthBrutFiyat = 0.0;
+                            string depoFiyatTipi = this.ws.parametreDegerOku("DEPOFIYAT", "-1");
+                            if (depoFiyatTipi == "ORTALAMA")
+                            {
+                                sthBrutFiyat = this.ws.OrtalamaFiyat(stokKodu, this.islemYapilanDepoNo);
+                            }
+                            else if (depoFiyatTipi == "SATIS")
+                            {
+                                sthBrutFiyat = this.ws.fn_StokSatisFiyati(stokKodu, 1, 1);
+                            }
+                            else
+                            {
+                                sthBrutFiyat = this.ws.OrtalamaFiyat(stokKodu, this.islemYapilanDepoNo);
+                            }
+                            double sthTutari = miktar *  sthBrutFiyat;
+                            double sthKdvTutar = 0.0;
+                            double sthOtvtutar = 0.0;
+                            double sthTevkifatTutar = 0.0;
+                            double sthIskontoTutar = 0.0;
+                            double sthMasrafTutar = 0.0;
+                            double sthIskOran = 0.0;
+                            double sthMasOran = 0.0;
+                            string sthProjeKod = "";
+                            string sthFormulKodu = "";
+                            string sthDovizCinsi = "TL";
+                            string sthDovOdemeTipi = "";
+                            int sthDovOdemeVadesi = 1;
+                            string sthTakipNo = "0";
+                            string sthTicaretTuru = "0";
+                            string MiroliaTakipNoAna = Guid.NewGuid().ToString();
+                            double dovizKur = 1.0;
+                            double sthOtvBrutFiyat = 0.0;
+                            double sthOivTutari = 0.0;
+                            double sthOivOran = 0.0;
+                            double sthSduPirimFiyat = 0.0;
+                            double sthPiyasaFiyat = 0.0;
+                            if (this.evrakTipi == "MILLILESTIRME")
+                            {
+                                double[] sonAlisFiyati = this.ws.fn_SonAlisFiyatiMillilestirme(stokKodu, this.islemYapilanDepoNo.ToString(), this.eximKodu);
+                                sthBrutFiyat = sonAlisFiyati[1];
+                                if (sonAlisFiyati[0] == 0.0)
+                                {
+                                    sthDovizCinsi = "TL";
+                                }
+                                else if (sonAlisFiyati[0] == 1.0)
+                                {
+                                    sthDovizCinsi = "USD";
+                                    dovizKur = this.ws.dovizKurBulDouble(System.DateTime.Today, sonAlisFiyati[0].ToString(), "0");
+                                }
+                                else if (sonAlisFiyati[0] == 2.0)
+                                {
+                                    sthDovizCinsi = "EUR";
+                                    dovizKur = this.ws.dovizKurBulDouble(System.DateTime.Today, sonAlisFiyati[0].ToString(), "0");
+                                }
+                                else
+                                {
+                                    sthDovizCinsi = "TL";
+                                    dovizKur = 1.0;
+                                }
+                            }
+                            sthDovizCinsi = "TL";
+                            if (miktar <= 0.0)
+                            {
+                                System.Windows.Forms.MessageBox.Show("Miktar Yanlış");
+                            }
+                            else
+                            {
+                                string[] kayitSonucu = this.ws.StokHarKaydetIrsaliyeVeDAT(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, faturaNumarasi, sthTipNo, this.dtEvrakTarihi.Value, cariKodu, basKonKodu, stokKodu, sthBrutFiyat * dovizKur, miktar, 1, sthTutari * dovizKur, sthKdvTutar * dovizKur, sthOtvtutar * dovizKur, sthOivTutari * dovizKur, sthIskontoTutar * dovizKur, sthMasrafTutar * dovizKur, sthTevkifatTutar * dovizKur, sthOivOran, sthOtvBrutFiyat * dovizKur, sthProjeKod, sthFormulKodu, this.islemYapilacakHedefDepo, this.islemYapilanDepoNo, sthDovizCinsi, 0, sthDovOdemeTipi, sthDovOdemeVadesi, sthTakipNo, partiKodu, lotNo, this.gelenDisTicaretTuru, seriNumarasi, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade, 16);
+                                if (WS.frmTerminalGiris.adresYerlesimKaydet)
+                                {
+                                    if (kayitSonucu[1] != "-1")
+                                    {
+                                        if (this.eximKodu != "")
+                                        {
+                                            string sqlBaglan = "UPDATE STOK_HAREKETLERI SET sth_exim_kodu='" + SqlMetni(this.eximKodu) + "' where sth_evrakno_seri='" + SqlMetni(this.txtEvrakSeri.Text) + "' and sth_evrakno_sira=" + seriNo.ToString() + " and sth_tip=" + this.gelenTip + " and sth_cins=" + this.gelenCins + " and sth_evraktip=" + this.gelenEvrakTip + " and sth_normal_iade=" + this.gelenNormalIade;
+                                            this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlBaglan);
+                                        }
+                                        string terminalNo = "";
+                                        string kullaniciAdi = "";
+                                        terminalNo = WS.frmTerminalGiris.terminalNo;
+                                        kullaniciAdi = WS.frmTerminalGiris.kullaniciAdi;
+                                        if (koliBolunecek)
+                                        {
+                                            double kalanMiktar = koliMiktari - miktar;
+                                            string sqlBaglan = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kalanMiktar.ToString().Replace(",", ".") + "' WHERE BARKODTEK='" + SqlMetni(this.txtBarkod.Text) + "'";
+                                            this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlBaglan);
+                                            koliBolunecek = false;
+                                        }
+                                        if (this.uniqueEtiketBarkodu == "" && this.uniqueEtiketMi)
+                                        {
+                                            this.uniqueEtiketBarkodu = barkod;
+                                        }
+                                        if (this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                        {
+                                            if (this.sto_detay_takip != 3)
+                                            {
+                                                if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilacakHedefDepo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                {
+                                                    System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                                                }
+                                            }
+                                            else if (this.sto_detay_takip == 3)
+                                            {
+                                                if (WS.Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                                {
+                                                    return;
+                                                }
+                                                for (int i = 0; i < WS.Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                                                {
+                                                    string okutulanSeri = WS.Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+                                                    MiroliaTakipNoAna = Guid.NewGuid().ToString().ToUpper();
+                                                    if (!this.ws.SeriHareketAktarKaydet(stokKodu, okutulanSeri, kayitSonucu[0].ToString(), "0"))
+                                                    {
+                                                        System.Windows.Forms.MessageBox.Show(okutulanSeri + " Seri Numarası Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                                                    }
+                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                    {
+                                                        System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                                                    }
+                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                    {
+                                                        System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                                                    }
+                                                }
+                                                for (int j = 0; j < WS.Terminal_SeriListesi.okutulanSeriler.Count; j++)
+                                                {
+                                                    WS.Terminal_SeriListesi.stokKodu = "";
+                                                    WS.Terminal_SeriListesi.okutulanMiktar = 0.0;
+                                                    WS.Terminal_SeriListesi.okutulanSeriler.RemoveAt(j);
+                                                }
+                                                WS.Terminal_SeriListesi.okutulanSeriler.Clear();
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        System.Windows.Forms.MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                                    }
+                                }
+                                this.EvrakBaslangicDegerleri();
+                                this.EvrakUstBilgiKilitle(this.islemYapilanDepoNo.ToString(), this.islemYapilacakHedefDepo.ToString(), this.dtEvrakTarihi.Value, this.tip, this.cins);
+                                this.txtBarkod.Focus();
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

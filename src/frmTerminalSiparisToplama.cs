@@ -1,0 +1,790 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WS
+{
+    public partial class frmTerminalSiparisToplama : Form
+    {
+        /// <summary>
+        /// Validates one picking line and, if every check passes, records it as two placement rows:
+        /// a "C" row out of the source address and a "G" row into the target address. Any failed
+        /// check returns early and leaves the form as it is, except where EvrakBaslangicDegerleri
+        /// resets it.
+        /// </summary>
+        private void Ekle()
+        {
+            // Checked first, because almost every later step calls the web service and would fail
+            // partway through without a connection.
+            if (Terminal_Islemler.WebServisBaglantiTesti() == false)
+            {
+                MessageBox.Show("Sistem ile bağlantı kurulamıyor.\nİşlem yapamazsınız!");
+                return;
+            }
+            if (stokBulundumu == false)
+            {
+                txtBarkod.BackColor = Color.Red;
+                txtBarkod.Focus();
+                return;
+            }
+            if (txtStokKodu.Text == "")
+            {
+                txtBarkod.BackColor = Color.Red;
+                txtBarkod.Focus();
+                return;
+            }
+            // The goods-receipt block is read from the stock card only for "G" movements. The
+            // comparison accepts both "1" and a case-insensitive "true".
+            if (txtStokKodu.Text != "" && girisCikisTipi == "G")
+            {
+                string stokMalKabulDursun = ws.stokKolonOku(txtStokKodu.Text, "sto_malkabul_dursun");
+                if (stokMalKabulDursun == "1" || stokMalKabulDursun.ToUpper() == "TRUE")
+                {
+                    MessageBox.Show("Bu Üründe Mal Kabulu Yapılamaz");
+                    return;
+                }
+            }
+            // For "C" movements the sales block column is checked the same way, so items blocked
+            // for sale cannot be picked out.
+            if (txtStokKodu.Text != "" && girisCikisTipi == "C")
+            {
+                string stokMalCikisiDursun = ws.stokKolonOku(txtStokKodu.Text, "sto_satis_dursun");
+                if (stokMalCikisiDursun == "1" || stokMalCikisiDursun.ToUpper() == "TRUE")
+                {
+                    MessageBox.Show("Bu Üründe Mal Çıkışı Yapılamaz");
+                    return;
+                }
+            }
+
+
+            // Serial-tracked items (sto_detay_takip == 3) skip the source-address check, because
+            // each scanned serial carries its own address in Terminal_SeriListesi.
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+            {
+                if (txtAdresKodu.Text == "")
+                {
+                    txtAdresKodu.BackColor = Color.Red;
+                    txtAdresKodu.Focus();
+                    return;
+                }
+                else
+                {
+                    // The value "X" skips the address lookup. It also skips the per-address stock
+                    // checks further down.
+                    if (txtAdresKodu.Text.ToUpper() != "X")
+                    {
+                        if (ws.AdresKoduVarmi(txtAdresKodu.Text, islemYapilanDepoNo.ToString()) == false)
+                        {
+                            txtAdresKodu.BackColor = Color.Red;
+                            txtAdresKodu.Focus();
+                            return;
+                        }
+                    }
+                    txtAdresKodu.BackColor = Color.LightGreen;
+                }
+            }
+
+            if (cmbDepo.SelectedIndex < 0)
+            {
+                cmbDepo.Focus();
+                return;
+            }
+
+
+            // An empty box number defaults to 1, because it is later passed through int.Parse when
+            // the rows are saved.
+            if (txtKoliNo.Text == "")
+            {
+                txtKoliNo.Text = "1";
+            }
+
+
+            // A ramp is required for every pick. Empty input, "0" and codes unknown in the
+            // selected warehouse are all rejected.
+            if (txtRampaNo.Text == "")
+            {
+                txtRampaNo.Focus();
+                txtRampaNo.BackColor = Color.Red;
+                return;
+            }
+            else if (txtRampaNo.Text == "0")
+            {
+                txtRampaNo.Focus();
+                txtRampaNo.BackColor = Color.Red;
+                return;
+            }
+            else
+            {
+                if (ws.RampaKoduVarmi(txtRampaNo.Text, islemYapilanDepoNo.ToString()) == false)
+                {
+                    txtRampaNo.Focus();
+                    txtRampaNo.BackColor = Color.Red;
+                    return;
+                }
+                else
+                {
+                    txtRampaNo.BackColor = Color.White;
+                }
+            }
+
+
+            if (txtMiktar.Text == "")
+            {
+                txtMiktar.BackColor = Color.Red;
+                txtMiktar.SelectAll();
+                txtMiktar.Focus();
+                return;
+            }
+
+            // double.Parse throws on text that is not numeric. Only values in the range (0,
+            // 99999999] get past these checks.
+            if (double.Parse(txtMiktar.Text) <= 0)
+            {
+                txtMiktar.BackColor = Color.Red;
+                txtMiktar.SelectAll();
+                txtMiktar.Focus();
+                return;
+            }
+            if (double.Parse(txtMiktar.Text) > 99999999)
+            {
+                txtMiktar.BackColor = Color.Red;
+                txtMiktar.SelectAll();
+                txtMiktar.Focus();
+                return;
+            }
+            else
+            {
+                txtMiktar.BackColor = Color.LightGreen;
+            }
+
+            // Tracking mode 1 needs only a batch code here. The "|| == 1" in the next branch can
+            // never match, because mode 1 is already handled by this branch.
+            if (sto_detay_takip == 1)
+            {
+                if (txtPartiKodu.Text == "")
+                {
+                    txtPartiKodu.BackColor = Color.Red;
+                    txtPartiKodu.SelectAll();
+                    txtPartiKodu.Focus();
+                    return;
+                }
+                else
+                {
+                    txtPartiKodu.BackColor = Color.LightGreen;
+                }
+            }
+            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            {
+                if (txtPartiKodu.Text == "")
+                {
+                    txtPartiKodu.BackColor = Color.Red;
+                    txtPartiKodu.SelectAll();
+                    txtPartiKodu.Focus();
+                    return;
+                }
+                if (txtLotNo.Text == "")
+                {
+                    txtLotNo.BackColor = Color.Red;
+                    txtLotNo.SelectAll();
+                    txtLotNo.Focus();
+                    return;
+                }
+                // The batch/lot pair must exist as a card for this stock. int.Parse throws if the
+                // lot box holds non-numeric text.
+                if (ws.StokPartiLotKartiVarmi(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text)) == false)
+                {
+                    txtPartiKodu.BackColor = Color.Red;
+                    txtPartiKodu.SelectAll();
+                    txtPartiKodu.Focus();
+                    return;
+                }
+
+                txtPartiKodu.BackColor = Color.LightGreen;
+                txtLotNo.BackColor = Color.LightGreen;
+            }
+            else if (sto_detay_takip == 3)
+            {
+                // With no scanned serials this loop returns immediately. The second Count == 0
+                // test and the dialog inside it are only reached if the list is non-empty, and in
+                // that case the condition is already false.
+                while (true)
+                {
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+                        return;
+                    }
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+                        frmTerminalSeriTopluGirisi.maksimumMiktar = 1;
+                        frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
+                        frmTerminalSeriTopluGirisi frmSeri = new frmTerminalSeriTopluGirisi();
+                        frmSeri.ShowDialog();
+                    }
+
+                    // The loop ends once a serial quantity has been read. Otherwise the user is
+                    // asked whether to cancel, and answering Yes resets the form.
+                    if (Terminal_SeriListesi.okutulanMiktar != 0)
+                    {
+                        break;
+                    }
+
+                    //Ekleme işleminden vazgeçmek ister misiniz ?
+                    if (MessageBox.Show("Seçimiş olduğunuz üründe Seri Takibi var Seri Okuma yapmadınız\nVazgeçmek ister misiniz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    {
+                        EvrakBaslangicDegerleri();
+                        return;
+                    }
+                }
+            }
+
+
+
+            // The target address is always required and must exist in the selected warehouse.
+            // Unlike the source address, "X" is not accepted here.
+            if (txtHedefAdresKodu.Text == "")
+            {
+                txtHedefAdresKodu.BackColor = Color.Red;
+                txtHedefAdresKodu.Focus();
+                return;
+            }
+            if (ws.AdresKoduVarmi(txtHedefAdresKodu.Text, islemYapilanDepoNo.ToString()) == false)
+            {
+                txtHedefAdresKodu.BackColor = Color.Red;
+                txtHedefAdresKodu.Focus();
+                return;
+            }
+            txtHedefAdresKodu.BackColor = Color.LightGreen;
+            
+
+
+            //UNIQUE ETİKET İŞLEMLERİ
+            #region Unique Etİket okuttur
+            if (uniqueEtiketMi == true)
+            {
+                // A unique label is rejected if it has no production record, or if it was already
+                // scanned on this document, warehouse and source address.
+                if (ws.UretimKaydiVarmi(uniqueEtiketBarkodu) == 0)
+                {
+                    MessageBox.Show("'" + txtPartiKodu.Text + "' nolu iş emrine bağlı etiketin üretim kaydı yapılmamıştır.\nÜrt. Opr. Çağırınız\nİŞ EMRİ NO = " + txtPartiKodu.Text);
+                    return;
+                }
+                if (ws.UniqueEtiketEvraktaDahaOnceOkutulmusmu(
+                        uniqueEtiketBarkodu,
+                        kontrolEvrakSeri,
+                        kontrolEvrakSira,
+                        evrakTipi,
+                        girisCikisTipi,
+                        islemYapilanDepoNo.ToString(),
+                        txtAdresKodu.Text) == true)
+                {
+                    MessageBox.Show("Okutulan Uniuqe Etiket tekrar okutulamaz.\nEtiket kaydedilmeyecektir.");
+                    return;
+                }
+            }
+            // When the parameter requires unique labels, a manual entry is refused and
+            // stokBulundumu is cleared, so the item has to be scanned again.
+            if (uniqueEtiketMi == false && SIPARISTOPLAMAUNIQUEETIKETOKUTMAZORUNLU == true)
+            {
+                //Unique Etiket okutmadan Manuel İşlem Yapamaz!!!
+                MessageBox.Show("Unique Etiket Okutmadan Manuel İşlem yapamazsınız!!!");
+                stokBulundumu = false;
+                return;
+            }
+            #endregion
+
+            string gelenStokKodu = "";
+            string gelenPartiKodu = "";
+            string gelenLotNo = "";
+            string gelenBarkod = "";
+            string gelenAdres = "";
+            int gelenLot = 0;
+            int lotNo = 0;
+            double gelenMiktar = 0;
+
+            gelenStokKodu = txtStokKodu.Text;
+            gelenPartiKodu = txtPartiKodu.Text;
+            // gelenLotNo stays empty in the non-serial path. In the serial path, each serial
+            // number is passed in its place.
+            gelenLotNo = "";
+            gelenBarkod = txtBarkod.Text;
+            gelenAdres = txtAdresKodu.Text;
+            gelenMiktar = double.Parse(txtMiktar.Text);
+            // gelenLot stays 0 when no lot number was entered.
+            if (txtLotNo.Text != "")
+            {
+                gelenLot = int.Parse(txtLotNo.Text);
+            }
+
+            //Parti Lot Kısıt Kontrolü
+            if (gelenPartiKodu != "" && girisCikisTipi == "C")
+            {
+                // Restrictions on a batch/lot at the source address only block "C" (shipping)
+                // movements.
+                if (ws.partiLotKisitVarmiPartiPartiLotKartiAdresBazli(islemYapilanDepoNo.ToString(), txtAdresKodu.Text, gelenStokKodu, gelenPartiKodu, gelenLot.ToString()) == true)
+                {
+                    MessageBox.Show("Bu Partilotta KISITLAMA bulunmaktadır.\nSevkiyatı Yapılamaz.");
+                    txtBarkod.SelectAll();
+                    txtBarkod.Focus();
+                    return;
+                }
+            }
+
+            //UNİQUE Etiket Bilgileri
+            #region Miktar Kontrolü
+            if ((uniqueEtiketMi == true) && (girisCikisTipi == "C") && frmTerminalGiris.dinamikDepoAktif == true)
+            {
+                if (islemYapilanDepoNo.ToString() != etiketDepoNo)
+                {
+                    MessageBox.Show("Okutulan Etiket Seçili Depoda Bulunmamaktadır.\nEtiketin bulundugu Depo:" + etiketDepoNo + " Adres:" + etiketAdresKodu);
+                    txtMiktar.SelectAll();
+                    txtMiktar.Focus();
+                    return;
+                }
+
+                // The label quantity string is converted by turning "." into ",", so the parse
+                // assumes a culture that uses a decimal comma.
+                double etiketMiktar = double.Parse(etiketAdrestekiMiktar.Replace(".", ","));
+                if (gelenMiktar > etiketMiktar)
+                {
+                    MessageBox.Show("Kaynak Adreste: " + etiketMiktar + " kadar bulunmaktadır.");
+                    txtMiktar.SelectAll();
+                    txtMiktar.Focus();
+                    return;
+                }
+            }
+            // Applies to unique labels in dynamic warehouses for both movement directions. The
+            // amount can never exceed what is held at the source address under this barcode.
+            if (uniqueEtiketMi == true && frmTerminalGiris.dinamikDepoAktif == true)
+            {
+                float adrestekiMiktar = ws.adrestekiMiktarTekBarkod(txtAdresKodu.Text, txtBarkod.Text, islemYapilanDepoNo.ToString());
+                if (gelenMiktar > adrestekiMiktar)
+                {
+                    MessageBox.Show("Okutmuş olduğunuz etiket miktari " + adrestekiMiktar + ".\nİlgili adresten etiket miktarından daha fazla miktarda çıkış yapılamaz.");
+                    return;
+                }
+            }
+
+            //Burada kullanılan dinamik depodır(Depoda dinamik depodur)
+            if (frmTerminalGiris.dinamikDepoAktif == true && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "")
+            {
+                double gelenStokMiktar = 0;
+                double gelenPartiliStokMiktar = 0;
+                // Untracked stock is checked against the warehouse total and then against the
+                // source address. Other tracking modes are checked only against the warehouse
+                // total unless they are batch-tracked.
+                if (sto_detay_takip == 0)
+                {
+                    gelenStokMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    if (txtAdresKodu.Text.ToUpper() != "X")
+                    {
+                        if (gelenMiktar > gelenStokMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, "", 0, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        if (gelenMiktar > adrestekiMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                    }
+                }
+                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                {
+                    // int.Parse(txtLotNo.Text) throws if a mode-1 item was entered without a lot
+                    // number, because mode 1 only requires the batch code.
+                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    if (txtAdresKodu.Text.ToUpper() != "X")
+                    {
+                        if (gelenMiktar > gelenPartiliStokMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        if (gelenMiktar > adrestekiMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                    }
+                }
+                else
+                {
+                    gelenStokMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    if (txtAdresKodu.Text.ToUpper() != "X")
+                    {
+                        if (gelenMiktar > gelenStokMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                    }
+                }
+            }
+            //Burada kullanılan statik depodır(Depoda statik depodur)
+            if (frmTerminalGiris.dinamikDepoAktif == false && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "")
+            {
+                double gelenStokMiktar = 0;
+                double gelenPartiliStokMiktar = 0;
+                if (sto_detay_takip == 0)
+                {
+                    gelenStokMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    if (txtAdresKodu.Text.ToUpper() != "X")
+                    {
+                        if (gelenMiktar > gelenStokMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, "", 0, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        if (gelenMiktar > adrestekiMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                    }
+                }
+                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                {
+                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    if (txtAdresKodu.Text.ToUpper() != "X")
+                    {
+                        if (gelenMiktar > gelenPartiliStokMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        if (gelenMiktar > adrestekiMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                    }
+                }
+                else
+                {
+                    gelenStokMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    if (txtAdresKodu.Text.ToUpper() != "X")
+                    {
+                        if (gelenMiktar > gelenStokMiktar)
+                        {
+                            MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
+                            return;
+                        }
+                    }
+                }
+            }
+
+
+            #endregion
+            //Parçalı Sevkiyat Kontrolleri
+            #region Sipariş_Stok_Kalan_Miktar
+            string[] stokKalanVeSerino;
+            // When a partial shipment code is set, the remaining quantity is read per partial
+            // shipment. Index [0] holds the remaining quantity, [1] is passed on to the save call,
+            // and [3], [4] and [5] hold the document series, document sequence and customer code.
+            if (ParcaliSevkiyatKodu != "")
+            {
+                stokKalanVeSerino = ws.SiparisStokKalanMiktarParcaliSiparisToplama(gelenEvrakSeri, gelenEvrakSira, gelenStokKodu, gelen_sip_tip.ToString(), gelen_sip_cins.ToString(), ParcaliSevkiyatKodu);
+            }
+            else
+            {
+                stokKalanVeSerino = ws.SiparisStokKalanMiktarSiparisToplama(gelenEvrakSeri, gelenEvrakSira, gelenStokKodu, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
+            }
+
+            double emirdekiToplamMiktar = ws.SiparistekiToplamMiktar(gelenEvrakSeri, gelenEvrakSira, gelenStokKodu, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
+            double teslimatYapilanMiktar = ws.SiparistekiToplamTeslimMiktarSiparisToplama(gelenEvrakSeri, gelenEvrakSira, gelenStokKodu, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
+            // The tolerance is a percentage of the ordered quantity, e.g. 200 ordered at 5% gives
+            // an allowance of 10. The goods-receipt tolerance percentage is used even in the
+            // shipping branch.
+            double emirdekiToplamMiktarTolarans = emirdekiToplamMiktar * frmTerminalGiris.malKabulTolerans / 100;
+            double gelenKalanMiktar = emirdekiToplamMiktar - teslimatYapilanMiktar;
+
+
+            // When a tolerance is active, the server-side remaining quantity is replaced with
+            // ordered − delivered + allowance. For example, 200 ordered, 150 delivered and 10
+            // allowed gives 60. With 215 delivered the result is 200 + 10 − 215 = −5, which is
+            // then rejected as not on the order.
+            if (frmTerminalGiris.malKabulTolerans > 0 && girisCikisTipi == "G")
+            {
+                //Tolerans Hesaplamalrı
+                double gerceklesenTolerans = 0;
+
+                if (teslimatYapilanMiktar > emirdekiToplamMiktar)
+                {
+                    gerceklesenTolerans = (0);
+                    stokKalanVeSerino[0] = (emirdekiToplamMiktarTolarans + emirdekiToplamMiktar - teslimatYapilanMiktar).ToString();
+                }
+                else
+                {
+                    gerceklesenTolerans = emirdekiToplamMiktar - teslimatYapilanMiktar;
+                    stokKalanVeSerino[0] = (gerceklesenTolerans + emirdekiToplamMiktarTolarans).ToString();
+                }
+            }
+            if (frmTerminalGiris.malSevkTolerans > 0 && girisCikisTipi == "C")
+            {
+                //Tolerans Hesaplamalrı
+                double gerceklesenTolerans = 0;
+
+                if (teslimatYapilanMiktar > emirdekiToplamMiktar)
+                {
+                    gerceklesenTolerans = (0);
+                    stokKalanVeSerino[0] = (emirdekiToplamMiktarTolarans + emirdekiToplamMiktar - teslimatYapilanMiktar).ToString();
+                }
+                else
+                {
+                    gerceklesenTolerans = emirdekiToplamMiktar - teslimatYapilanMiktar;
+                    stokKalanVeSerino[0] = (gerceklesenTolerans + emirdekiToplamMiktarTolarans).ToString();
+                }
+            }
+            #endregion
+            // The remaining quantity is parsed after turning "," into ".", which is the opposite
+            // of the label conversion above. This relies on the current culture reading "." as the
+            // decimal point.
+            gelenKalanMiktar = double.Parse(stokKalanVeSerino[0].Replace(",", "."));
+            kontrolEvrakSeri = stokKalanVeSerino[3];
+            kontrolEvrakSira = stokKalanVeSerino[4];
+            kontrolMusteriKodu = stokKalanVeSerino[5];
+            // A negative value and zero give different messages. The second branch only catches
+            // exactly zero, because negatives are handled by the first.
+            if (gelenKalanMiktar < 0)
+            {
+                MessageBox.Show("Bu ürün Sipariş Listesinde bulunmamaktadır?");
+                EvrakBaslangicDegerleri();
+                return;
+            }
+            else if (gelenKalanMiktar <= 0)
+            {
+                MessageBox.Show("Bu ürünün tamamı sevk edilmiştir");
+                EvrakBaslangicDegerleri();
+                return;
+            }
+            else if (gelenMiktar > gelenKalanMiktar + 0.1)
+            {
+                MessageBox.Show("Bu ürünü fazla sevk edemezsiniz\nSipariş :" + emirdekiToplamMiktar + "\nTölerans Miktar: " + emirdekiToplamMiktarTolarans + "\nKalan Miktar:" + stokKalanVeSerino[0]);
+                txtMiktar.SelectAll();
+                txtMiktar.Focus();
+                return;
+            }
+
+            #region SKT Kontrol
+
+            bool ilgiliDepodaSKTvarmi = false;
+            // The expiry warning applies only in warehouses where SKTDEPO is "EVET". The day count
+            // is stored in a static field on frmTerminalGiris, so it is overwritten on every add.
+            if (ws.parametreDegerOku("SKTDEPO", islemYapilanDepoNo.ToString()) == "EVET")
+            {
+                ilgiliDepodaSKTvarmi = true;
+                frmTerminalGiris.sktUyariGunSayisi = int.Parse(ws.SKTGunSayisiStokKodunaGore(gelenStokKodu).ToString());
+            }
+            else
+            {
+                frmTerminalGiris.sktUyariGunSayisi = 0;
+            }
+
+
+            bool sktUyariVar = false;
+            if ( frmTerminalGiris.sktUyariGunSayisi != 0)
+            {
+                sktUyariVar = ws.SKTGunSayisi(gelenStokKodu, gelenPartiKodu, gelenLot, frmTerminalGiris.sktUyariGunSayisi);
+            }
+
+            // An expiry warning blocks the add; it is not just an informational message.
+            if (sktUyariVar == true)
+            {
+                MessageBox.Show("DİKKAT!!!. Sevk etmeye çalıştığınız Ürünün\nSon.Kul.Tar.: " + frmTerminalGiris.sktUyariGunSayisi + " günün altındadır.", "UYARI");
+                return;
+            }
+            #endregion
+
+            // int.Parse throws if the server returns a non-numeric document sequence at [4].
+            int seriLotSatirNo = int.Parse(kontrolEvrakSira);
+
+            //Bu kodlara ihtiyacım olacak
+            int yerlesimRowNo = ws.AdresYerlesimSatirNo(kontrolEvrakSeri, int.Parse(kontrolEvrakSira));
+            // A single GUID is shared by the "C" and "G" rows of a non-serial move, which pairs
+            // the two rows.
+            string yerlesimRowGuid = Guid.NewGuid().ToString();
+            //Burda gelen hedef adres kodunu ekrandan alıyoruz
+            string adresKodu = txtHedefAdresKodu.Text;
+
+            // gelenMiktar is always positive by this point. The "C" row uses the source address
+            // and the "G" row uses the target address, and a failed save only shows a message and
+            // does not stop the second save.
+            if (gelenMiktar > 0) //Adres Yerleşime Kayıt edilecek
+            {
+                string terminalNo = "";
+                string kullaniciKodu = "";
+
+                terminalNo = frmTerminalGiris.terminalNo;
+                kullaniciKodu = frmTerminalGiris.kullaniciAdi;
+
+                if (sto_detay_takip != 3)
+                {
+                    if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
+                        kullaniciKodu,
+                        kontrolEvrakSeri,
+                        seriLotSatirNo,
+                        dtEvrakTarihi.Value,
+                        DateTime.Now,
+                        DateTime.Now,
+                        islemYapilanDepoNo,
+                        gelenStokKodu,
+                        gelenPartiKodu,
+                        gelenLot,
+                        gelenLotNo,
+                        gelenMiktar,
+                        yerlesimRowNo.ToString(),
+                        stokKalanVeSerino[1].ToString(),
+                        gelenAdres,
+                        gelenBarkod,
+                        MbtTakipNoAna,
+                        yerlesimRowGuid,
+                        "SIPARISTOPLAMA",
+                        "C",
+                        normalIade,
+                        1,
+                        int.Parse(txtKoliNo.Text),
+                        uniqueEtiketBarkodu,
+                        txtRampaNo.Text,
+                        gelenProjeKodu,txtKoliAdi.Text) == false)
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+
+                    }
+
+                    if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
+                        kullaniciKodu,
+                        kontrolEvrakSeri,
+                        seriLotSatirNo,
+                        dtEvrakTarihi.Value,
+                        DateTime.Now,
+                        DateTime.Now,
+                        islemYapilanDepoNo,
+                        gelenStokKodu,
+                        gelenPartiKodu,
+                        gelenLot,
+                        gelenLotNo,
+                        gelenMiktar,
+                        yerlesimRowNo.ToString(),
+                        stokKalanVeSerino[1].ToString(),
+                        adresKodu,
+                        gelenBarkod,
+                        MbtTakipNoAna,
+                        yerlesimRowGuid,
+                        "SIPARISTOPLAMA",
+                        "G",
+                        normalIade,
+                        1,
+                        int.Parse(txtKoliNo.Text),
+                        uniqueEtiketBarkodu,
+                        txtRampaNo.Text,
+                        gelenProjeKodu, txtKoliAdi.Text) == false)
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+
+                    }
+
+                    
+                }
+                else if (sto_detay_takip == 3)
+                {
+
+                    // Each serial is written as its own pair of rows with quantity 1, its own GUID
+                    // and the serial's own source address. The serial number is passed in the
+                    // lot-number slot.
+                    for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                    {
+                        string seriSiraliNo = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+                        yerlesimRowGuid = Guid.NewGuid().ToString().ToUpper();
+
+                        if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
+                            kullaniciKodu,
+                            kontrolEvrakSeri,
+                            seriLotSatirNo,
+                            dtEvrakTarihi.Value,
+                            DateTime.Now,
+                            DateTime.Now,
+                            islemYapilanDepoNo,
+                            gelenStokKodu,
+                            gelenPartiKodu,
+                            gelenLot,
+                            seriSiraliNo,
+                            1,
+                            yerlesimRowNo.ToString(),
+                            stokKalanVeSerino[1].ToString(),
+                            Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
+                            gelenBarkod,
+                            MbtTakipNoAna,
+                            yerlesimRowGuid,
+                            "SIPARISTOPLAMA",
+                            "C",
+                            normalIade,
+                            1,
+                            int.Parse(txtKoliNo.Text),
+                            uniqueEtiketBarkodu,
+                            txtRampaNo.Text,
+                            gelenProjeKodu, txtKoliAdi.Text) == false)
+                        {
+                            MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+
+                        }
+                        if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
+                            kullaniciKodu,
+                            kontrolEvrakSeri,
+                            seriLotSatirNo,
+                            dtEvrakTarihi.Value,
+                            DateTime.Now,
+                            DateTime.Now,
+                            islemYapilanDepoNo,
+                            gelenStokKodu,
+                            gelenPartiKodu,
+                            gelenLot,
+                            seriSiraliNo,
+                            1,
+                            yerlesimRowNo.ToString(),
+                            stokKalanVeSerino[1].ToString(),
+                            adresKodu,
+                            gelenBarkod,
+                            MbtTakipNoAna,
+                            yerlesimRowGuid,
+                            "SIPARISTOPLAMA",
+                            "G",
+                            normalIade,
+                            1,
+                            int.Parse(txtKoliNo.Text),
+                            uniqueEtiketBarkodu,
+                            txtRampaNo.Text,
+                            gelenProjeKodu, txtKoliAdi.Text) == false)
+                        {
+                            MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+
+                        }
+
+                    }
+                    // Removing items at index i while i increases skips every other element, so
+                    // the Clear call afterwards is what actually empties the list.
+                    for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                    {
+                        Terminal_SeriListesi.stokKodu = "";
+                        Terminal_SeriListesi.okutulanMiktar = 0;
+
+                        Terminal_SeriListesi.okutulanSeriler.RemoveAt(i);
+                    }
+                    Terminal_SeriListesi.okutulanSeriler.Clear();
+                }
+            }
+
+            // Resets the entry fields, reloads the document lines and locks the document header to
+            // this warehouse, date, type and kind, so later lines must match them.
+            EvrakBaslangicDegerleri();
+            EvrakDetayYukle();
+            EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
+
+            txtBarkod.Focus();
+        }
+    }
+}
