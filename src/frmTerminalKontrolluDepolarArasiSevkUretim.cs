@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Data.SqlServerCe;
 
 namespace WS
 {
@@ -8,21 +9,29 @@ namespace WS
     {
         #region Gelen Sevk İşlemi Bilgileri
 
-        public static string gelenIsEmriNo;
-        public static string gelenHedefDepo;
-        public static string gelenKaynakDepo;
-        public static string gelenProjeKodu;
-        public static int gelenTip;
-        public static int gelenCins;
-        public static int gelenEvrakTip;
-        public static int gelenNormalIade;
-        public static int gelenDisTicaretTuru;
+        /// <summary>
+        /// Static, so values set before the screen opens stay shared by every instance and outlive
+        /// it; clear or overwrite them before each open to avoid stale data.
+        /// </summary>
+        public static string gelenIsEmriNo = "";
+        public static string gelenHedefDepo = "0";
+        public static string gelenKaynakDepo = "0";
+        public static string gelenProjeKodu = "";
+        /// <summary>
+        /// -1 means the caller has not set a value yet.
+        /// </summary>
+        public static int gelenTip = -1;
+        public static int gelenCins = -1;
+        public static int gelenEvrakTip = -1;
+        public static int gelenNormalIade = -1;
+        public static int gelenDisTicaretTuru = -1;
         /// <summary>
         /// The fixed document type and normal/return codes are passed to the unique-label check and
         /// the address placements.
         /// </summary>
         public static string evrakTipi = "TSPL";
         public static string normalIade = "Sİ";
+        public static string girisCikisTipi = "";
 
         #endregion
 

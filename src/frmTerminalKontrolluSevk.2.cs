@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DalreTix.StokKartSorgulama;
 using System.Drawing;
 using System.Data;
 

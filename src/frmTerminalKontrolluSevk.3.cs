@@ -5,7 +5,6 @@ using Microsoft.WindowsCE.Forms;
 using System.Xml.Serialization;
 using System.Data.SqlServerCe;
 using System.Xml.XPath;
-using WS.Yardimci_Sınıflar;
 using System.Data.SqlClient;
 
 namespace WS

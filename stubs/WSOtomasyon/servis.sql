@@ -1,0 +1,35 @@
+-- Replacement for the ERP database behind the web service: the tables, with only the columns
+-- that the screens' SQL and the service's own methods use. Run on every open; each statement
+-- may run again.
+
+-- The settings that parametreDegerOku reads: one row per name and warehouse ("-1": no warehouse).
+CREATE TABLE IF NOT EXISTS MBTPARAMETRELER (
+    PARAMETRE TEXT NOT NULL,
+    DEPONO TEXT NOT NULL DEFAULT '-1',
+    DEGER TEXT,
+    PRIMARY KEY (PARAMETRE, DEPONO)
+);
+
+CREATE TABLE IF NOT EXISTS SIPARISLER (
+    sip_Guid TEXT PRIMARY KEY,
+    sip_teslim_miktar REAL DEFAULT 0,
+    sip_kapat_fl INTEGER DEFAULT 0,
+    sip_birim_pntr INTEGER DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS STOK_HAREKETLERI (
+    sth_Guid TEXT PRIMARY KEY,
+    sth_sip_uid TEXT,
+    sth_miktar REAL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS CIHAZ_HAREKETLERI (
+    ChHar_master_uid TEXT,
+    ChHar_SeriNo TEXT,
+    ChHar_create_date TEXT
+);
+
+CREATE TABLE IF NOT EXISTS PARTILOT (
+    pl_partikodu TEXT,
+    pl_create_date TEXT
+);
