@@ -56,7 +56,7 @@ namespace WS
         /// <summary>
         /// A yes/no setting is on when the service holds "E" or "EVET" for it.
         /// </summary>
-        static bool Evetmi(string deger)
+        internal static bool Evetmi(string deger)
         {
             return deger == "E" || deger == "EVET";
         }
@@ -83,7 +83,7 @@ namespace WS
             SIPARISSEVKTOLERANSMESAJCIKSINMI = Evetmi(ws.parametreDegerOku("SIPARISSEVKTOLERANSMESAJCIKSINMI", "-1"));
             TEDARIKCIPARTILOTGIRILSIN = Evetmi(ws.parametreDegerOku("TEDARIKCIPARTILOTGIRILSIN", "-1"));
             TERMINALOFFLINE = Evetmi(ws.parametreDegerOku("TERMINALOFFLINE", "-1"));
-            UEMIKTARKAPALIIRSALIYE = Evetmi(ws.parametreDegerOku("UEMIKTARKAPALIIRSALIYE", "-1"));
+            Terminal_Islemler.UEParametreleriniYukle();
             malKabulTolerans = Sayi(ws.parametreDegerOku("malKabulTolerans", "-1"));
             malSevkTolerans = Sayi(ws.parametreDegerOku("malSevkTolerans", "-1"));
             sktUyariGunSayisi = (int)Sayi(ws.parametreDegerOku("sktUyariGunSayisi", "-1"));
@@ -97,6 +97,7 @@ namespace WS
             sifre = txtSifre.Text;
             terminalNo = txtTerminalNo.Text;
             ParametreleriYukle();
+            Terminal_KullaniciYetkileri.Yukle(kullaniciAdi);
 
             // Closing the menu ends the program, whose main form this is.
             frmTerminalAnaMenu anaMenu = new frmTerminalAnaMenu();

@@ -162,6 +162,21 @@ namespace WS.WSOtomasyon
                 return Metin(komut.ExecuteScalar());
             }
         }
+
+        /// <summary>
+        /// The user's permission flags (SUPERVISOR, ETIKET_YAZDIRMA, PARTI_LOT_KARTI, STOK_KARTI):
+        /// one row, or none for a user who has none.
+        /// </summary>
+        public DataSet KullaniciYetkileriGetir(string kullaniciAdi)
+        {
+            DataSet ds = new DataSet();
+            using (SqliteConnection baglanti = Baglan())
+            using (SqliteDataAdapter adaptor = new SqliteDataAdapter(Komut(baglanti, "SELECT SUPERVISOR, ETIKET_YAZDIRMA, PARTI_LOT_KARTI, STOK_KARTI FROM MBTKULLANICIYETKILERI WHERE KULLANICIADI=@p0", kullaniciAdi)))
+            {
+                adaptor.Fill(ds, "MBTKULLANICIYETKILERI");
+            }
+            return ds;
+        }
     }
 
     /// <summary>

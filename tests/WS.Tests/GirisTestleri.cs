@@ -39,5 +39,26 @@ namespace WS.Tests
             Assert.True(Ekran.AcikForm<frmTerminalAnaMenu>().Visible);
             Assert.False(giris.Visible);
         }
+
+        static void GirisYap(string kullaniciAdi)
+        {
+            frmTerminalGiris giris = new frmTerminalGiris();
+            giris.Show();
+            Ekran.Kontrol<TextBox>(giris, "txtKullaniciAdi").Text = kullaniciAdi;
+            Ekran.Kontrol<Button>(giris, "btnGiris").PerformClick();
+        }
+
+        [Fact]
+        public void YetkilerGirenKullaniciyaGoreYuklenir()
+        {
+            vt.Calistir("INSERT INTO MBTKULLANICIYETKILERI (KULLANICIADI, SUPERVISOR, ETIKET_YAZDIRMA, PARTI_LOT_KARTI, STOK_KARTI) VALUES ('sef', 1, 0, 1, 0)");
+
+            GirisYap("sef");
+            Assert.Equal(new[] { 1, 0, 1, 0 }, new[] { Terminal_KullaniciYetkileri.SUPERVISOR, Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA, Terminal_KullaniciYetkileri.PARTI_LOT_KARTI, Terminal_KullaniciYetkileri.STOK_KARTI });
+
+            Ekran.HepsiniKapat();
+            GirisYap("yeni");
+            Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { Terminal_KullaniciYetkileri.SUPERVISOR, Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA, Terminal_KullaniciYetkileri.PARTI_LOT_KARTI, Terminal_KullaniciYetkileri.STOK_KARTI });
+        }
     }
 }

@@ -36,7 +36,12 @@ namespace WS.Tests
         /// </summary>
         public string Oku(string sql, params object[] degerler)
         {
-            using (SqliteConnection baglanti = new SqliteConnection("Data Source=" + yol))
+            return DosyadanOku(yol, sql, degerler);
+        }
+
+        public static string DosyadanOku(string dosya, string sql, params object[] degerler)
+        {
+            using (SqliteConnection baglanti = new SqliteConnection("Data Source=" + dosya))
             {
                 baglanti.Open();
                 return Convert.ToString(Komut(baglanti, sql, degerler).ExecuteScalar(), CultureInfo.InvariantCulture);
