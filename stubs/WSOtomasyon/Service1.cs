@@ -83,21 +83,7 @@ namespace WS.WSOtomasyon
         /// </summary>
         public bool sqlCalistir(string kullaniciAdi, string sifre, string sql)
         {
-            using (SqliteConnection baglanti = Baglan())
-            {
-                try
-                {
-                    using (SqliteCommand komut = Komut(baglanti, SqliteIcinYaz(sql)))
-                    {
-                        komut.ExecuteNonQuery();
-                    }
-                    return true;
-                }
-                catch (Exception)
-                {
-                    return false;
-                }
-            }
+            return Yaz(SqliteIcinYaz(sql));
         }
 
         /// <summary>
@@ -169,13 +155,74 @@ namespace WS.WSOtomasyon
         /// </summary>
         public DataSet KullaniciYetkileriGetir(string kullaniciAdi)
         {
+            return Tablo("MBTKULLANICIYETKILERI", "SELECT SUPERVISOR, ETIKET_YAZDIRMA, PARTI_LOT_KARTI, STOK_KARTI FROM MBTKULLANICIYETKILERI WHERE KULLANICIADI=@p0", kullaniciAdi);
+        }
+
+        DataSet Tablo(string tabloAdi, string sql, params object[] degerler)
+        {
             DataSet ds = new DataSet();
             using (SqliteConnection baglanti = Baglan())
-            using (SqliteDataAdapter adaptor = new SqliteDataAdapter(Komut(baglanti, "SELECT SUPERVISOR, ETIKET_YAZDIRMA, PARTI_LOT_KARTI, STOK_KARTI FROM MBTKULLANICIYETKILERI WHERE KULLANICIADI=@p0", kullaniciAdi)))
+            using (SqliteDataAdapter adaptor = new SqliteDataAdapter(Komut(baglanti, sql, degerler)))
             {
-                adaptor.Fill(ds, "MBTKULLANICIYETKILERI");
+                adaptor.Fill(ds, tabloAdi);
             }
             return ds;
+        }
+
+        bool Yaz(string sql, params object[] degerler)
+        {
+            using (SqliteConnection baglanti = Baglan())
+            {
+                try
+                {
+                    using (SqliteCommand komut = Komut(baglanti, sql, degerler))
+                    {
+                        komut.ExecuteNonQuery();
+                    }
+                    return true;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The stock card, with its first barcode (bar_kodu), in a table named STOKLAR.
+        /// </summary>
+        public DataSet StokGetir(string stokKodu)
+        {
+            return Tablo("STOKLAR", "SELECT STOKLAR.*, (SELECT bar_kodu FROM BARKOD_TANIMLARI WHERE bar_stokkodu=sto_kod ORDER BY rowid LIMIT 1) AS bar_kodu FROM STOKLAR WHERE sto_kod=@p0", stokKodu);
+        }
+
+        /// <summary>
+        /// Opens a stock card with its unit and, where one is given, its barcode; false when the code
+        /// or the barcode is taken.
+        /// </summary>
+        public bool StokKartiKaydet(string stokKodu, string stokAdi, string birim, string barkod)
+        {
+            return Yaz("BEGIN; INSERT INTO STOKLAR (sto_kod, sto_isim, sto_birim1_ad) VALUES (@p0, @p1, @p2); " +
+                "INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) SELECT @p3, @p0 WHERE @p3 <> ''; COMMIT;", stokKodu, stokAdi, birim, barkod);
+        }
+
+        /// <summary>
+        /// Records the supplier's own lot code for a lot received from that supplier.
+        /// </summary>
+        public bool TedarikciPartiLotKaydet(string stokKodu, string partiKodu, string lotNo, string musteriKodu, string tedarikciPartiLot)
+        {
+            return Yaz("INSERT OR REPLACE INTO MBTTEDARIKCIPARTILOT (STOKKODU, PARTIKODU, LOTNO, MUSTERIKODU, TEDARIKCIPARTILOT) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                stokKodu, partiKodu, lotNo, musteriKodu, tedarikciPartiLot);
+        }
+
+        /// <summary>
+        /// The address placements of a document, of one stock where stokKodu is not empty, in line
+        /// order, in a table named MBTADRESYERLESIM.
+        /// </summary>
+        public DataSet AdresYerlesimListesi(string evrakSeri, string evrakSira, string evrakTipi, string girisCikisTipi, string normalIade, string stokKodu)
+        {
+            return Tablo("MBTADRESYERLESIM", "SELECT STOKKODU, ADRESKODU, MIKTAR, PARTIKODU, LOTNO FROM MBTADRESYERLESIM WHERE EVRAKSERI=@p0 AND EVRAKSIRA=@p1 AND EVRAKTIPI=@p2 " +
+                "AND GIRISCIKISTIPI=@p3 AND NORMALIADE=@p4 AND (@p5 = '' OR STOKKODU=@p5) ORDER BY SIRANO", evrakSeri, evrakSira, evrakTipi, girisCikisTipi, normalIade, stokKodu ?? "");
         }
     }
 

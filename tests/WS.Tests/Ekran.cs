@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -5,10 +8,16 @@ using System.Windows.Forms;
 namespace WS.Tests
 {
     /// <summary>
-    /// Drives the screens as a user does: their controls by name, and the forms left open.
+    /// Drives the screens as a user does: their controls by name, Enter in a box, the modal forms
+    /// and message boxes that they open, and the forms left open.
     /// </summary>
     static class Ekran
     {
+        /// <summary>
+        /// The texts of the message boxes answered through Cevapla, in order.
+        /// </summary>
+        public static readonly List<string> Mesajlar = new List<string>();
+
         public static T Kontrol<T>(Form form, string ad)
         {
             return (T)form.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
@@ -23,6 +32,68 @@ namespace WS.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Close();
+        }
+
+        public static void Enter(Control kontrol)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kontrol, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        /// <summary>
+        /// Answers a message box with the button of that text ("OK", "Yes", "No", "Cancel"),
+        /// recording the box's text in Mesajlar.
+        /// </summary>
+        public static Action<Form> Cevapla(string dugme)
+        {
+            return delegate (Form kutu)
+            {
+                Mesajlar.Add((string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu));
+                kutu.Controls.OfType<Button>().First(b => b.Text == dugme).PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// Runs ac, which opens modal forms, while a timer hands each form that it shows, in turn,
+        /// to the next step. A form still open when the steps have run out is closed after a few
+        /// seconds, and the test fails.
+        /// </summary>
+        public static void Modal(Action ac, params Action<Form>[] adimlar)
+        {
+            HashSet<Form> onceki = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> gorulen = new HashSet<Form>(onceki);
+            int sira = 0;
+            Exception hata = null;
+            Stopwatch sure = Stopwatch.StartNew();
+            Timer zamanlayici = new Timer();
+            zamanlayici.Interval = 50;
+            zamanlayici.Tick += delegate
+            {
+                Form yeni = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !gorulen.Contains(f));
+                if (yeni != null && sira < adimlar.Length && hata == null)
+                {
+                    gorulen.Add(yeni);
+                    sure.Restart();
+                    try { adimlar[sira++](yeni); }
+                    catch (Exception e) { hata = e; yeni.Close(); }
+                }
+                else if (sure.ElapsedMilliseconds > 5000)
+                {
+                    Form acik = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !onceki.Contains(f));
+                    if (acik != null)
+                    {
+                        hata = hata ?? new InvalidOperationException("left open: " + acik.Text);
+                        acik.Close();
+                        sure.Restart();
+                    }
+                }
+            };
+            zamanlayici.Start();
+            try { ac(); }
+            finally { zamanlayici.Dispose(); }
+            if (hata != null)
+                throw new InvalidOperationException("a modal step failed", hata);
+            if (sira < adimlar.Length)
+                throw new InvalidOperationException("steps left: " + (adimlar.Length - sira));
         }
     }
 }
