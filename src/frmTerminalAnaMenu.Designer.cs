@@ -2,14 +2,35 @@ namespace WS
 {
     partial class frmTerminalAnaMenu
     {
+        private System.Windows.Forms.Button btnIrsaliyeGiris;
+        private System.Windows.Forms.Button btnIrsaliyeCikis;
+
         private void InitializeComponent()
         {
+            this.btnIrsaliyeGiris = new System.Windows.Forms.Button();
+            this.btnIrsaliyeCikis = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // btnIrsaliyeGiris
+            // 
+            this.btnIrsaliyeGiris.Location = new System.Drawing.Point(8, 8);
+            this.btnIrsaliyeGiris.Size = new System.Drawing.Size(224, 28);
+            this.btnIrsaliyeGiris.Text = "İrsaliye Giriş";
+            this.btnIrsaliyeGiris.Click += new System.EventHandler(this.btnIrsaliyeGiris_Click);
+            // 
+            // btnIrsaliyeCikis
+            // 
+            this.btnIrsaliyeCikis.Location = new System.Drawing.Point(8, 40);
+            this.btnIrsaliyeCikis.Size = new System.Drawing.Size(224, 28);
+            this.btnIrsaliyeCikis.Text = "İrsaliye Çıkış";
+            this.btnIrsaliyeCikis.Click += new System.EventHandler(this.btnIrsaliyeCikis_Click);
             // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 300);
+            this.Controls.Add(this.btnIrsaliyeGiris);
+            this.Controls.Add(this.btnIrsaliyeCikis);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);

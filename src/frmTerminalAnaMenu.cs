@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace WS
@@ -11,6 +12,35 @@ namespace WS
         public frmTerminalAnaMenu()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The waybill: goods received ("G", movement type 0, document type 13) or sent ("C",
+        /// movement type 1, document type 1), a new document each time.
+        /// </summary>
+        void IrsaliyeAc(string girisCikisTipi, int tip, int evrakTip)
+        {
+            frmTerminalIrsaliye.girisCikisTipi = girisCikisTipi;
+            frmTerminalIrsaliye.gelenTip = tip;
+            frmTerminalIrsaliye.gelenCins = 0;
+            frmTerminalIrsaliye.gelenEvrakTip = evrakTip;
+            frmTerminalIrsaliye.gelenNormalIade = 0;
+            frmTerminalIrsaliye.gelenDisTicaretTuru = 0;
+            frmTerminalIrsaliye.evrakTipi = "IRS";
+            frmTerminalIrsaliye.normalIade = "N";
+            frmTerminalIrsaliye.sth_evrakno_seri = "";
+            frmTerminalIrsaliye.sth_evrakno_sira = "";
+            new frmTerminalIrsaliye().Show();
+        }
+
+        private void btnIrsaliyeGiris_Click(object sender, EventArgs e)
+        {
+            IrsaliyeAc("G", 0, 13);
+        }
+
+        private void btnIrsaliyeCikis_Click(object sender, EventArgs e)
+        {
+            IrsaliyeAc("C", 1, 1);
         }
     }
 }

@@ -21,6 +21,18 @@ namespace WS
 
         bool stokBulundumu = false;
 
+        /// <summary>
+        /// Adds the printers that a setting lists, their names separated by ';'.
+        /// </summary>
+        public static void YazicilariEkle(string yaziciListesi)
+        {
+            foreach (string yazici in yaziciListesi.Split(';'))
+            {
+                if (yazici.Trim() != "" && !yazicilar.Contains(yazici.Trim()))
+                    yazicilar.Add(yazici.Trim());
+            }
+        }
+
         public frmTerminalEtiketBasim()
         {
             InitializeComponent();

@@ -1,9 +1,233 @@
+using System;
+using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace WS
 {
     public partial class frmTerminalIrsaliye : Form
     {
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        #region Gelen Evrak Bilgileri
+
+        /// <summary>
+        /// Set by the menu before the screen opens: the movement's type, kind, document type and
+        /// normal/return codes, and the direction ("G" goods received, "C" goods sent).
+        /// </summary>
+        public static int gelenTip = -1;
+        public static int gelenCins = -1;
+        public static int gelenEvrakTip = -1;
+        public static int gelenNormalIade = -1;
+        public static int gelenDisTicaretTuru = 0;
+        public static string evrakTipi = "";
+        public static string normalIade = "";
+        public static string girisCikisTipi = "";
+        public static string sth_evrakno_seri = "";
+        public static string sth_evrakno_sira = "";
+
+        #endregion
+
+        int tip;
+        int cins;
+        int islemYapilanDepoNo = 0;
+        string MbtTakipNoAna = Guid.NewGuid().ToString();
+
+        bool stokBulundumu = false;
+        int sto_detay_takip = 0;
+        double cevrim = 1;
+        string stokKdvOrani = "0";
+        bool fifoVarmi = false;
+        string fifoTipi = "";
+        bool uniqueEtiketMi = false;
+        string uniqueEtiketBarkodu = "";
+        string kutuMiktari = "1";
+        string etiketDepoNo = "0";
+        string etiketAdresKodu = "";
+        string etiketAdrestekiMiktar = "0";
+
+        string secilenMusteriKodu = "";
+        string cari_temsilci_kodu = "";
+        string secilenAdresNo = "";
+        string secilenPlasiyerKodu = "";
+        string secilenSorumlulukMerkezi = "";
+        string secilenStokKodu = "";
+        string secilenDetayTakip = "";
+        string secilenPartiKodu = "";
+        string secilenLotNo = "";
+        string secilenSatirID = "0";
+        string secilenMiktar = "0";
+        string secilenSatirNo = "0";
+        string secilenGuid = "";
+
+        public frmTerminalIrsaliye()
+        {
+            InitializeComponent();
+            tip = gelenTip;
+            cins = gelenCins;
+            Text = girisCikisTipi == "G" ? "İrsaliye Giriş" : "İrsaliye Çıkış";
+            foreach (DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+            }
+            txtEvrakSeri.Text = sth_evrakno_seri;
+            txtEvrakSira.Text = sth_evrakno_sira;
+        }
+
+        /// <summary>
+        /// Finds the stock of a scanned barcode or a typed stock code and fills the line from it:
+        /// name, tracking, VAT code, the quantity in the warehouse, and a unique label's box
+        /// quantity, address and pallet.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            DataSet ds = Tipi == "BARKOD" ? ws.BarkodtanStokGetir(StokKoduYadaBarkodu, islemYapilanDepoNo) : ws.StokGetir(StokKoduYadaBarkodu);
+            DataTable dt = ds.Tables[Tipi == "BARKOD" ? "BARKOD_TANIMLARI" : "STOKLAR"];
+            TextBox arananKutu = Tipi == "BARKOD" ? txtBarkod : txtStokKodu;
+            if (dt.Rows.Count == 0)
+            {
+                EvrakBaslangicDegerleri();
+                arananKutu.BackColor = Color.Red;
+                arananKutu.SelectAll();
+                arananKutu.Focus();
+                return;
+            }
+            DataRow dr = dt.Rows[0];
+            arananKutu.BackColor = Color.LightGreen;
+            stokBulundumu = true;
+            if (dr["UNIQUEETIKET"].ToString() == "1")
+            {
+                uniqueEtiketMi = true;
+                uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+                kutuMiktari = dr["KUTUMIKTARI"].ToString();
+                etiketDepoNo = dr["DEPONO"].ToString();
+                etiketAdresKodu = dr["ADRESKODU"].ToString();
+                etiketAdrestekiMiktar = dr["ADRESTEKIMIKTAR"].ToString();
+                txtKoliNo.Text = dr["PALETNO"].ToString();
+                txtMiktar.Text = kutuMiktari;
+            }
+            else
+            {
+                uniqueEtiketMi = false;
+                uniqueEtiketBarkodu = "";
+                kutuMiktari = "1";
+                txtKoliNo.Text = "1";
+            }
+            txtStokKodu.Text = dr["sto_kod"].ToString();
+            txtStokAdi.Text = dr["sto_isim"].ToString();
+            txtUreticiKodu.Text = dr["sto_uretici_kodu"].ToString();
+            stokKdvOrani = dr["sto_toptan_vergi"].ToString();
+            sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+            lblDepodakiMiktar.Text = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today).ToString("0.000");
+            txtPartiKodu.Enabled = sto_detay_takip == 1 || sto_detay_takip == 2;
+            txtLotNo.Enabled = sto_detay_takip == 2;
+            if (Tipi == "BARKOD" && txtPartiKodu.Enabled)
+            {
+                txtPartiKodu.Text = dr["bar_partikodu"].ToString();
+                if (sto_detay_takip == 2)
+                    txtLotNo.Text = dr["bar_lotno"].ToString();
+            }
+            if (fifoVarmi)
+            {
+                EkleFifoHizli();
+                return;
+            }
+            TextBox siradakiKutu = txtPartiKodu.Enabled && txtPartiKodu.Text == "" ? txtPartiKodu : txtMiktar;
+            siradakiKutu.SelectAll();
+            siradakiKutu.Focus();
+        }
+
+        /// <summary>
+        /// Once a line is saved the document's header (warehouse, date, series, number and
+        /// customer) can no longer change, and the title shows how many lines it holds.
+        /// </summary>
+        private void EvrakUstBilgiKilitle(string depoNo, DateTime evrakTarihi, int tip, int cins)
+        {
+            cmbDepo.Enabled = false;
+            dtEvrakTarihi.Enabled = false;
+            txtEvrakSeri.Enabled = false;
+            txtEvrakSira.Enabled = false;
+            txtMusteriKodu.Enabled = false;
+            Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, girisCikisTipi).ToString();
+        }
+
+        /// <summary>
+        /// Lists the document's lines: id, stock, name, quantity, lot code, lot number, line
+        /// number and guid, in the columns that the line selection reads.
+        /// </summary>
+        private void EvrakDetayYukle(int tip, int cins)
+        {
+            lvListeUstBilgi.Items.Clear();
+            DataTable dt = ws.EvrakSatirlari(txtEvrakSeri.Text, txtEvrakSira.Text, tip, cins, gelenEvrakTip, gelenNormalIade).Tables["STOK_HAREKETLERI"];
+            foreach (DataRow dr in dt.Rows)
+            {
+                ListViewItem lvi = new ListViewItem(dr["sth_id"].ToString());
+                foreach (string kolon in new string[] { "sth_stok_kod", "sto_isim", "sth_miktar", "sth_parti_kodu", "sth_lot_no", "sth_satirno", "sth_Guid" })
+                    lvi.SubItems.Add(dr[kolon].ToString());
+                lvListeUstBilgi.Items.Add(lvi);
+            }
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedIndex == 2)
+                EvrakDetayYukle(tip, cins);
+        }
+
+        private void btnMiktarDegistir_Click(object sender, EventArgs e)
+        {
+            double yeniMiktar;
+            if (!double.TryParse(txtYeniMiktar.Text, out yeniMiktar) || yeniMiktar <= 0 || yeniMiktar > 99999999)
+            {
+                txtYeniMiktar.BackColor = Color.Red;
+                txtYeniMiktar.SelectAll();
+                txtYeniMiktar.Focus();
+                return;
+            }
+            txtYeniMiktar.BackColor = Color.LightGreen;
+            if (!ws.SatirMiktariDegistir(secilenGuid, yeniMiktar))
+                MessageBox.Show("Miktar Değiştirilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            EvrakDetayYukle(tip, cins);
+        }
+
+        private void AdresleriDoldur(string CariKodu)
+        {
+            DataSet ds = new DataSet();
+            ds = ws.CariHesapAdresleri(CariKodu);
+            DataTable dt = ds.Tables["CARI_HESAP_ADRESLERI_ARAMA"];
+            lvListeAdresler.Items.Clear();
+
+            if (dt == null) return;
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                DataRow dr = dt.Rows[i];
+                if (dr.RowState != DataRowState.Deleted)
+                {
+                    ListViewItem itm = new ListViewItem(dr["adr_adres_no"].ToString());
+                    itm.SubItems.Add(dr["adr_cadde"].ToString() + " " + dr["adr_mahalle"].ToString() + " " + dr["adr_sokak"].ToString() + " " + dr["adr_Semt"].ToString() + " " + dr["adr_Daire_No"].ToString() + " " + dr["adr_ilce"].ToString() + " " + dr["adr_il"].ToString());
+                    lvListeAdresler.Items.Add(itm);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The label printers of the warehouse (its setting ETIKETYAZICILARI) are offered by the
+        /// label dialog.
+        /// </summary>
+        private void Yazicilar()
+        {
+            frmTerminalEtiketBasim.yazicilar.Clear();
+            frmTerminalEtiketBasim.YazicilariEkle(ws.parametreDegerOku("ETIKETYAZICILARI", islemYapilanDepoNo.ToString()));
+        }
+
+        /// <summary>
+        /// The warehouse's stock label printers (its setting STOKETIKETYAZICILARI) are offered too.
+        /// </summary>
+        private void YazicilarStok()
+        {
+            frmTerminalEtiketBasim.YazicilariEkle(ws.parametreDegerOku("STOKETIKETYAZICILARI", islemYapilanDepoNo.ToString()));
+        }
+
         private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)

@@ -52,6 +52,28 @@ namespace WS.WSOtomasyon
             return komut;
         }
 
+        object Oku(string sql, params object[] degerler)
+        {
+            using (SqliteConnection baglanti = Baglan())
+            using (SqliteCommand komut = Komut(baglanti, sql, degerler))
+            {
+                return komut.ExecuteScalar();
+            }
+        }
+
+        static double Sayi(object deger)
+        {
+            return deger == null || deger == DBNull.Value ? 0 : Convert.ToDouble(deger, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Dates are kept as sortable text.
+        /// </summary>
+        static string Tarih(DateTime tarih)
+        {
+            return tarih.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+        }
+
         static string Metin(object deger)
         {
             return deger == null || deger == DBNull.Value ? "" : Convert.ToString(deger, CultureInfo.InvariantCulture);
@@ -186,14 +208,6 @@ namespace WS.WSOtomasyon
                     return false;
                 }
             }
-        }
-
-        /// <summary>
-        /// The stock card, with its first barcode (bar_kodu), in a table named STOKLAR.
-        /// </summary>
-        public DataSet StokGetir(string stokKodu)
-        {
-            return Tablo("STOKLAR", "SELECT STOKLAR.*, (SELECT bar_kodu FROM BARKOD_TANIMLARI WHERE bar_stokkodu=sto_kod ORDER BY rowid LIMIT 1) AS bar_kodu FROM STOKLAR WHERE sto_kod=@p0", stokKodu);
         }
 
         /// <summary>

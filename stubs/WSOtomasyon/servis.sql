@@ -19,33 +19,114 @@ CREATE TABLE IF NOT EXISTS MBTKULLANICIYETKILERI (
     STOK_KARTI INTEGER DEFAULT 0
 );
 
+CREATE TABLE IF NOT EXISTS DEPOLAR (
+    dep_no INTEGER PRIMARY KEY,
+    dep_adi TEXT,
+    dep_irsaliye_depo_tipi TEXT DEFAULT ''
+);
+
+-- The addresses (shelves) of each warehouse.
+CREATE TABLE IF NOT EXISTS MBTADRESLER (
+    DEPONO INTEGER,
+    ADRESKODU TEXT,
+    PRIMARY KEY (DEPONO, ADRESKODU)
+);
+
+CREATE TABLE IF NOT EXISTS CARI_HESAPLAR (
+    cari_kod TEXT PRIMARY KEY,
+    cari_unvan1 TEXT DEFAULT '',
+    cari_unvan2 TEXT DEFAULT '',
+    cari_vdaire_adi TEXT DEFAULT '',
+    cari_temsilci_kodu TEXT DEFAULT ''
+);
+
+CREATE TABLE IF NOT EXISTS CARI_HESAP_ADRESLERI (
+    adr_cari_kod TEXT,
+    adr_adres_no INTEGER,
+    adr_cadde TEXT DEFAULT '',
+    adr_mahalle TEXT DEFAULT '',
+    adr_sokak TEXT DEFAULT '',
+    adr_Semt TEXT DEFAULT '',
+    adr_Daire_No TEXT DEFAULT '',
+    adr_ilce TEXT DEFAULT '',
+    adr_il TEXT DEFAULT ''
+);
+
+-- sto_detay_takip: 0 none, 1 lot code, 2 lot code and number, 3 serial.
+-- sto_toptan_vergi: the VAT code that MBTKDVORANLARI turns into a rate.
 CREATE TABLE IF NOT EXISTS STOKLAR (
     sto_kod TEXT PRIMARY KEY,
-    sto_isim TEXT,
-    sto_birim1_ad TEXT,
-    sto_detay_takip INTEGER DEFAULT 0
+    sto_isim TEXT DEFAULT '',
+    sto_birim1_ad TEXT DEFAULT '',
+    sto_detay_takip INTEGER DEFAULT 0,
+    sto_uretici_kodu TEXT DEFAULT '',
+    sto_toptan_vergi TEXT DEFAULT '0',
+    sto_malkabul_dursun INTEGER DEFAULT 0,
+    sto_satis_dursun INTEGER DEFAULT 0,
+    sto_skt_uyari_gun INTEGER DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS MBTKDVORANLARI (
+    KOD TEXT PRIMARY KEY,
+    ORAN REAL
 );
 
 CREATE TABLE IF NOT EXISTS BARKOD_TANIMLARI (
     bar_kodu TEXT PRIMARY KEY,
-    bar_stokkodu TEXT
+    bar_stokkodu TEXT,
+    bar_partikodu TEXT DEFAULT '',
+    bar_lotno INTEGER DEFAULT 0,
+    bar_birimpntr INTEGER DEFAULT 1
 );
 
--- The address placements of the documents' lines.
+-- The unique labels: one box of one stock, with its quantity, warehouse, address and pallet;
+-- URETIMKAYDI is 1 once the label's production has been posted.
+CREATE TABLE IF NOT EXISTS ZZZ_MBTETIKETLERIMIZ (
+    BARKODTEK TEXT PRIMARY KEY,
+    STOKKODU TEXT,
+    PARTIKODU TEXT DEFAULT '',
+    LOTNO INTEGER DEFAULT 0,
+    KUTUMIKTARI REAL DEFAULT 0,
+    DEPONO INTEGER DEFAULT 0,
+    ADRESKODU TEXT DEFAULT '',
+    PALETNO INTEGER DEFAULT 1,
+    URETIMKAYDI INTEGER DEFAULT 0
+);
+
+-- The address placements of the documents' lines; MIKTAR counts in for "G", out for "C".
 CREATE TABLE IF NOT EXISTS MBTADRESYERLESIM (
+    TERMINALNO TEXT,
+    KULLANICIADI TEXT,
     EVRAKSERI TEXT,
     EVRAKSIRA INTEGER,
+    EVRAKTARIHI TEXT,
     EVRAKTIPI TEXT,
     GIRISCIKISTIPI TEXT,
     NORMALIADE TEXT,
     DEPONO INTEGER,
     SIRANO INTEGER,
+    STOKHARGUID TEXT,
     STOKKODU TEXT,
     PARTIKODU TEXT,
     LOTNO INTEGER,
+    SERINO TEXT DEFAULT '',
     ADRESKODU TEXT,
+    BARKOD TEXT,
     MIKTAR REAL,
-    TAKIPNO TEXT
+    KOLINO INTEGER,
+    TAKIPNOANA TEXT,
+    TAKIPNO TEXT,
+    UNIQUEETIKETBARKODU TEXT DEFAULT '',
+    PROJEKODU TEXT DEFAULT ''
+);
+
+-- Lots that may not be shipped from an address.
+CREATE TABLE IF NOT EXISTS MBTPARTILOTKISITLARI (
+    DEPONO TEXT,
+    ADRESKODU TEXT,
+    STOKKODU TEXT,
+    PARTIKODU TEXT,
+    LOTNO TEXT
 );
 
 -- The supplier's own lot code for a lot received from that supplier.
@@ -65,19 +146,63 @@ CREATE TABLE IF NOT EXISTS SIPARISLER (
     sip_birim_pntr INTEGER DEFAULT 1
 );
 
+-- sth_tip: 0 in, 1 out, 2 transfer (out of sth_cikis_depo_no into sth_giris_depo_no).
 CREATE TABLE IF NOT EXISTS STOK_HAREKETLERI (
-    sth_Guid TEXT PRIMARY KEY,
+    sth_id INTEGER PRIMARY KEY AUTOINCREMENT,
+    sth_Guid TEXT UNIQUE,
+    sth_tarih TEXT,
+    sth_tip INTEGER,
+    sth_cins INTEGER,
+    sth_normal_iade INTEGER,
+    sth_evraktip INTEGER,
+    sth_evrakno_seri TEXT,
+    sth_evrakno_sira INTEGER,
+    sth_satirno INTEGER,
+    sth_belge_no TEXT,
+    sth_belge_tarih TEXT,
+    sth_plasiyer_kodu TEXT,
+    sth_cari_kodu TEXT,
+    sth_stok_kod TEXT,
+    sth_fiyat REAL DEFAULT 0,
+    sth_miktar REAL DEFAULT 0,
+    sth_birim_pntr INTEGER DEFAULT 1,
+    sth_tutar REAL DEFAULT 0,
+    sth_iskonto1 REAL DEFAULT 0,
+    sth_iskonto2 REAL DEFAULT 0,
+    sth_iskonto3 REAL DEFAULT 0,
+    sth_iskonto4 REAL DEFAULT 0,
+    sth_iskonto5 REAL DEFAULT 0,
+    sth_iskonto6 REAL DEFAULT 0,
+    sth_vergi_oran REAL DEFAULT 0,
+    sth_vergi REAL DEFAULT 0,
+    sth_aciklama TEXT DEFAULT '',
+    sth_giris_depo_no INTEGER,
+    sth_cikis_depo_no INTEGER,
+    sth_doviz_cinsi TEXT DEFAULT '',
+    sth_stok_srm_merkezi TEXT DEFAULT '',
+    sth_adres_no INTEGER DEFAULT 1,
+    sth_parti_kodu TEXT DEFAULT '',
+    sth_lot_no INTEGER DEFAULT 0,
+    sth_disticaret_turu INTEGER DEFAULT 0,
+    sth_takipno_ana TEXT,
+    sth_takipno TEXT,
+    sth_proje_kodu TEXT DEFAULT '',
     sth_sip_uid TEXT,
-    sth_miktar REAL DEFAULT 0
+    sth_exim_kodu TEXT DEFAULT ''
 );
 
+-- The serials of the movements: ChHar_master_uid is the movement's sth_Guid.
 CREATE TABLE IF NOT EXISTS CIHAZ_HAREKETLERI (
     ChHar_master_uid TEXT,
+    ChHar_stok_kodu TEXT,
     ChHar_SeriNo TEXT,
     ChHar_create_date TEXT
 );
 
 CREATE TABLE IF NOT EXISTS PARTILOT (
+    pl_stokkodu TEXT,
     pl_partikodu TEXT,
+    pl_lotno INTEGER DEFAULT 0,
+    pl_son_kullanim_tar DATETIME,
     pl_create_date TEXT
 );

@@ -28,6 +28,27 @@ namespace WS.Tests
             return Application.OpenForms.OfType<T>().FirstOrDefault();
         }
 
+        /// <summary>
+        /// Opens the screen as the menu does: the menu's button of that name, clicked.
+        /// </summary>
+        public static T Menuden<T>(string dugme) where T : Form
+        {
+            frmTerminalAnaMenu menu = new frmTerminalAnaMenu();
+            menu.Show();
+            Kontrol<Button>(menu, dugme).PerformClick();
+            return AcikForm<T>();
+        }
+
+        public static void Tikla(Control kontrol)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kontrol, new object[] { EventArgs.Empty });
+        }
+
+        public static void Sec(ListView liste, int sira)
+        {
+            liste.Items[sira].Selected = true;
+        }
+
         public static void HepsiniKapat()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())

@@ -1,0 +1,172 @@
+// Replacement for the web service (see Service1.cs): the documents' numbers, their stock
+// movements (STOK_HAREKETLERI), serials (CIHAZ_HAREKETLERI) and address placements
+// (MBTADRESYERLESIM).
+using System;
+using System.Data;
+using Mono.Data.Sqlite;
+
+namespace WS.WSOtomasyon
+{
+    public partial class Service1
+    {
+        const string EvrakKosulu = "sth_evrakno_seri=@p0 AND sth_cins=@p1 AND sth_tip=@p2 AND sth_evraktip=@p3";
+
+        /// <summary>
+        /// The series of the last document of this kind in the warehouse; "" for none.
+        /// </summary>
+        public string SonStokHarEvrakSeri(string depoNo, int cins, int tip, int evrakTip)
+        {
+            return Metin(Oku("SELECT sth_evrakno_seri FROM STOK_HAREKETLERI WHERE (sth_giris_depo_no=@p0 OR sth_cikis_depo_no=@p0) AND sth_cins=@p1 AND sth_tip=@p2 AND sth_evraktip=@p3 " +
+                "ORDER BY sth_id DESC LIMIT 1", depoNo, cins, tip, evrakTip));
+        }
+
+        /// <summary>
+        /// The number for a new document of this kind in the series, in any warehouse: one past
+        /// the last.
+        /// </summary>
+        public int SonStokHarEvrakNoDeposuz(string evrakSeri, int cins, int tip, int evrakTip)
+        {
+            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_evrakno_sira), 0) + 1 FROM STOK_HAREKETLERI WHERE " + EvrakKosulu, evrakSeri, cins, tip, evrakTip));
+        }
+
+        /// <summary>
+        /// The number for a new waybill of this kind in the series: one past the last.
+        /// </summary>
+        public int SonIrsaliyeEvrakNo(string evrakSeri, int tip, int cins, int normalIade, int evrakTip)
+        {
+            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_evrakno_sira), 0) + 1 FROM STOK_HAREKETLERI WHERE " + EvrakKosulu + " AND sth_normal_iade=@p4",
+                evrakSeri, cins, tip, evrakTip, normalIade));
+        }
+
+        /// <summary>
+        /// The line number for the document's next line: one past its last, 0 for its first.
+        /// </summary>
+        public int StokHarEvrakSatirNo(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, int tip, int cins, int evrakTip, int normalIade)
+        {
+            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_satirno) + 1, 0) FROM STOK_HAREKETLERI WHERE " + EvrakKosulu + " AND sth_evrakno_sira=@p4 AND sth_normal_iade=@p5",
+                evrakSeri, cins, tip, evrakTip, evrakSira, normalIade));
+        }
+
+        /// <summary>
+        /// Saves a document line. The result is the line's guid, its line number ("-1" when it
+        /// was not saved) and its id.
+        /// </summary>
+        public string[] StokHarKaydet(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
+            string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
+            double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
+            string aciklama, string aciklama2, int depoNo, string dovizCinsi, string sorumlulukMerkezi, int adresNo, string dovizKuru,
+            string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
+            int ozelKod, string ozelAlan1, string ozelAlan2, double ozelDeger, string projeKodu)
+        {
+            string guid = Guid.NewGuid().ToString();
+            using (SqliteConnection baglanti = Baglan())
+            {
+                try
+                {
+                    using (SqliteCommand komut = Komut(baglanti, "INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_cins, sth_normal_iade, sth_evraktip, sth_evrakno_seri, " +
+                        "sth_evrakno_sira, sth_satirno, sth_belge_no, sth_belge_tarih, sth_plasiyer_kodu, sth_cari_kodu, sth_stok_kod, sth_fiyat, sth_miktar, sth_birim_pntr, sth_tutar, " +
+                        "sth_iskonto1, sth_iskonto2, sth_iskonto3, sth_iskonto4, sth_iskonto5, sth_iskonto6, sth_vergi_oran, sth_vergi, sth_aciklama, sth_giris_depo_no, sth_cikis_depo_no, " +
+                        "sth_doviz_cinsi, sth_stok_srm_merkezi, sth_adres_no, sth_parti_kodu, sth_lot_no, sth_disticaret_turu, sth_takipno_ana, sth_takipno, sth_proje_kodu) " +
+                        "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24, @p25, @p26, " +
+                        "@p27, @p27, @p28, @p29, @p30, @p31, @p32, @p33, @p34, @p35, @p36); SELECT last_insert_rowid();",
+                        guid, Tarih(evrakTarihi), tip, cins, normalIade, evrakTip, evrakSeri, evrakSira, satirNo, belgeNo, Tarih(belgeTarihi), plasiyerKodu, cariKodu, stokKodu,
+                        fiyat, miktar, birimPntr, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, depoNo,
+                        dovizCinsi, sorumlulukMerkezi, adresNo, partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, projeKodu))
+                    {
+                        return new string[] { guid, satirNo.ToString(), Metin(komut.ExecuteScalar()) };
+                    }
+                }
+                catch (SqliteException)
+                {
+                    return new string[] { "", "-1", "" };
+                }
+            }
+        }
+
+        /// <summary>
+        /// The document's lines with their stock names, in line order, in a table named
+        /// STOK_HAREKETLERI.
+        /// </summary>
+        public DataSet EvrakSatirlari(string evrakSeri, string evrakSira, int tip, int cins, int evrakTip, int normalIade)
+        {
+            return Tablo("STOK_HAREKETLERI", "SELECT sth_id, sth_stok_kod, IFNULL(sto_isim, '') AS sto_isim, sth_miktar, sth_parti_kodu, sth_lot_no, sth_satirno, sth_Guid " +
+                "FROM STOK_HAREKETLERI LEFT JOIN STOKLAR ON sto_kod=sth_stok_kod WHERE " + EvrakKosulu + " AND sth_evrakno_sira=@p4 AND sth_normal_iade=@p5 ORDER BY sth_satirno",
+                evrakSeri, cins, tip, evrakTip, evrakSira, normalIade);
+        }
+
+        /// <summary>
+        /// Changes a line's quantity, its amount and VAT with it, and the quantity of its
+        /// placements; false when there is no such line.
+        /// </summary>
+        public bool SatirMiktariDegistir(string stokHarGuid, double miktar)
+        {
+            if (Sayi(Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_Guid=@p0", stokHarGuid)) == 0)
+                return false;
+            return Yaz("UPDATE STOK_HAREKETLERI SET sth_miktar=@p1, sth_tutar=sth_fiyat * @p1, sth_vergi=sth_fiyat * @p1 * sth_vergi_oran / 100 WHERE sth_Guid=@p0; " +
+                "UPDATE MBTADRESYERLESIM SET MIKTAR=@p1 WHERE STOKHARGUID=@p0", stokHarGuid, miktar);
+        }
+
+        /// <summary>
+        /// How many lines the terminal has placed on the document.
+        /// </summary>
+        public int EvraktaOkutulanSatirSayisi(string evrakSeri, string evrakSira, string evrakTipi, string girisCikisTipi)
+        {
+            return (int)Sayi(Oku("SELECT COUNT(DISTINCT SIRANO) FROM MBTADRESYERLESIM WHERE EVRAKSERI=@p0 AND EVRAKSIRA=@p1 AND EVRAKTIPI=@p2 AND GIRISCIKISTIPI=@p3",
+                evrakSeri, evrakSira, evrakTipi, girisCikisTipi));
+        }
+
+        /// <summary>
+        /// Records a serial of the line saved as stokHarGuid.
+        /// </summary>
+        public bool SeriHareketAktarKaydet(string stokKodu, string seriNo, string stokHarGuid, string iade)
+        {
+            return Yaz("INSERT INTO CIHAZ_HAREKETLERI (ChHar_master_uid, ChHar_stok_kodu, ChHar_SeriNo, ChHar_create_date) VALUES (@p0, @p1, @p2, @p3)",
+                stokHarGuid, stokKodu, seriNo, Tarih(DateTime.Now));
+        }
+
+        /// <summary>
+        /// Places a document line at an address: the line's number and guid tie the placement to
+        /// it.
+        /// </summary>
+        public bool AdresYerlesimKaydet(string terminalNo, string kullaniciAdi, string evrakSeri, int evrakSira, DateTime evrakTarihi, DateTime baslangicTarihi, DateTime bitisTarihi,
+            int depoNo, string stokKodu, string partiKodu, int lotNo, string seriNo, double miktar, string satirNo, string stokHarGuid, string adresKodu, string barkod,
+            string takipNoAna, string takipNo, string evrakTipi, string girisCikisTipi, string normalIade, int birimPntr, int koliNo, string uniqueEtiketBarkodu)
+        {
+            return AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, evrakSeri, evrakSira, evrakTarihi, baslangicTarihi, bitisTarihi, depoNo, stokKodu, partiKodu, lotNo,
+                seriNo, miktar, satirNo, stokHarGuid, adresKodu, barkod, takipNoAna, takipNo, evrakTipi, girisCikisTipi, normalIade, birimPntr, koliNo, uniqueEtiketBarkodu, "");
+        }
+
+        public bool AdresYerlesimKaydetWithProject(string terminalNo, string kullaniciAdi, string evrakSeri, int evrakSira, DateTime evrakTarihi, DateTime baslangicTarihi, DateTime bitisTarihi,
+            int depoNo, string stokKodu, string partiKodu, int lotNo, string seriNo, double miktar, string satirNo, string stokHarGuid, string adresKodu, string barkod,
+            string takipNoAna, string takipNo, string evrakTipi, string girisCikisTipi, string normalIade, int birimPntr, int koliNo, string uniqueEtiketBarkodu, string projeKodu)
+        {
+            return Yaz("INSERT INTO MBTADRESYERLESIM (TERMINALNO, KULLANICIADI, EVRAKSERI, EVRAKSIRA, EVRAKTARIHI, EVRAKTIPI, GIRISCIKISTIPI, NORMALIADE, DEPONO, SIRANO, STOKHARGUID, " +
+                "STOKKODU, PARTIKODU, LOTNO, SERINO, ADRESKODU, BARKOD, MIKTAR, KOLINO, TAKIPNOANA, TAKIPNO, UNIQUEETIKETBARKODU, PROJEKODU) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22)",
+                terminalNo, kullaniciAdi, evrakSeri, evrakSira, Tarih(evrakTarihi), evrakTipi, girisCikisTipi, normalIade, depoNo, satirNo, stokHarGuid,
+                stokKodu, partiKodu, lotNo, seriNo, adresKodu, barkod, miktar, koliNo, takipNoAna, takipNo, uniqueEtiketBarkodu, projeKodu);
+        }
+
+        /// <summary>
+        /// True when the unique label is already placed at the address on this document.
+        /// </summary>
+        public bool UniqueEtiketEvraktaDahaOnceOkutulmusmu(string etiketBarkodu, string evrakSeri, string evrakSira, string evrakTipi, string girisCikisTipi, string depoNo, string adresKodu)
+        {
+            return Sayi(Oku("SELECT COUNT(*) FROM MBTADRESYERLESIM WHERE UNIQUEETIKETBARKODU=@p0 AND EVRAKSERI=@p1 AND EVRAKSIRA=@p2 AND EVRAKTIPI=@p3 AND GIRISCIKISTIPI=@p4 " +
+                "AND DEPONO=@p5 AND ADRESKODU=@p6", etiketBarkodu, evrakSeri, evrakSira, evrakTipi, girisCikisTipi, depoNo, adresKodu)) > 0;
+        }
+
+        /// <summary>
+        /// Takes a unique label off the document: its lines, their serials and its placements.
+        /// </summary>
+        public bool BarkodTekSil(string etiketBarkodu, string evrakTipi, string evrakSeri, string evrakSira, string girisCikisTipi, int depoNo, int tip, int cins, int evrakTip)
+        {
+            const string yerlesimler = "SELECT STOKHARGUID FROM MBTADRESYERLESIM WHERE UNIQUEETIKETBARKODU=@p0 AND EVRAKTIPI=@p1 AND EVRAKSERI=@p2 AND EVRAKSIRA=@p3 " +
+                "AND GIRISCIKISTIPI=@p4 AND DEPONO=@p5";
+            return Yaz("DELETE FROM STOK_HAREKETLERI WHERE sth_tip=@p6 AND sth_cins=@p7 AND sth_evraktip=@p8 AND sth_Guid IN (" + yerlesimler + "); " +
+                "DELETE FROM CIHAZ_HAREKETLERI WHERE ChHar_master_uid IN (" + yerlesimler + "); " +
+                "DELETE FROM MBTADRESYERLESIM WHERE rowid IN (SELECT rowid FROM MBTADRESYERLESIM WHERE UNIQUEETIKETBARKODU=@p0 AND EVRAKTIPI=@p1 AND EVRAKSERI=@p2 " +
+                "AND EVRAKSIRA=@p3 AND GIRISCIKISTIPI=@p4 AND DEPONO=@p5)", etiketBarkodu, evrakTipi, evrakSeri, evrakSira, girisCikisTipi, depoNo, tip, cins, evrakTip);
+        }
+    }
+}

@@ -1,0 +1,202 @@
+// Replacement for the web service (see Service1.cs): stock cards, barcodes and unique labels,
+// lots, warehouses and their addresses, customers, and the quantities on hand.
+using System;
+using System.Data;
+using Mono.Data.Sqlite;
+
+namespace WS.WSOtomasyon
+{
+    public partial class Service1
+    {
+        // The columns that the stock lookups give besides the card's own: a unique label's box,
+        // warehouse, address, quantity there and pallet, or the defaults of a plain barcode.
+        const string EtiketsizKolonlar = "0 AS UNIQUEETIKET, '' AS ETIKETBARKODU, 1 AS KUTUMIKTARI, 0 AS DEPONO, '' AS ADRESKODU, 0 AS ADRESTEKIMIKTAR, 1 AS PALETNO";
+
+        // What a placement row adds to its address: its quantity in for "G", out for "C".
+        const string YerlesimMiktari = "IFNULL(SUM(CASE GIRISCIKISTIPI WHEN 'G' THEN MIKTAR ELSE -MIKTAR END), 0)";
+
+        /// <summary>
+        /// The stock card, with its first barcode (bar_kodu), in a table named STOKLAR.
+        /// </summary>
+        public DataSet StokGetir(string stokKodu)
+        {
+            return Tablo("STOKLAR", "SELECT STOKLAR.*, (SELECT bar_kodu FROM BARKOD_TANIMLARI WHERE bar_stokkodu=sto_kod ORDER BY rowid LIMIT 1) AS bar_kodu, " +
+                EtiketsizKolonlar + " FROM STOKLAR WHERE sto_kod=@p0", stokKodu);
+        }
+
+        /// <summary>
+        /// The stock of a scanned barcode in a table named BARKOD_TANIMLARI: a unique label's
+        /// stock with the label's box (its quantity at its address in depoNo), else the stock of a
+        /// barcode, with the barcode's lot and unit.
+        /// </summary>
+        public DataSet BarkodtanStokGetir(string barkod, int depoNo)
+        {
+            DataSet etiket = Tablo("BARKOD_TANIMLARI", "SELECT STOKLAR.*, PARTIKODU AS bar_partikodu, LOTNO AS bar_lotno, 1 AS bar_birimpntr, 1 AS UNIQUEETIKET, " +
+                "BARKODTEK AS ETIKETBARKODU, KUTUMIKTARI, DEPONO, ADRESKODU, (SELECT " + YerlesimMiktari + " FROM MBTADRESYERLESIM y WHERE y.UNIQUEETIKETBARKODU=BARKODTEK " +
+                "AND y.ADRESKODU=e.ADRESKODU AND y.DEPONO=@p1) AS ADRESTEKIMIKTAR, PALETNO FROM ZZZ_MBTETIKETLERIMIZ e JOIN STOKLAR ON sto_kod=STOKKODU WHERE BARKODTEK=@p0", barkod, depoNo);
+            if (etiket.Tables[0].Rows.Count > 0)
+                return etiket;
+            return Tablo("BARKOD_TANIMLARI", "SELECT STOKLAR.*, bar_partikodu, bar_lotno, bar_birimpntr, " + EtiketsizKolonlar +
+                " FROM BARKOD_TANIMLARI JOIN STOKLAR ON sto_kod=bar_stokkodu WHERE bar_kodu=@p0", barkod);
+        }
+
+        /// <summary>
+        /// Stocks whose code starts with stokKodu and whose name holds stokAdi (either may be
+        /// empty), in a table named STOKARAMA.
+        /// </summary>
+        public DataSet StokAramasiYap(string stokKodu, string stokAdi)
+        {
+            return Tablo("STOKARAMA", "SELECT sto_kod, sto_isim, sto_detay_takip FROM STOKLAR WHERE sto_kod LIKE @p0 || '%' AND sto_isim LIKE '%' || @p1 || '%' ORDER BY sto_kod", stokKodu, stokAdi);
+        }
+
+        /// <summary>
+        /// One column of the stock card, as text; "" for a column that the card does not have.
+        /// </summary>
+        public string stokKolonOku(string stokKodu, string kolonAdi)
+        {
+            DataTable kolonlar = Tablo("KOLONLAR", "PRAGMA table_info(STOKLAR)").Tables[0];
+            if (kolonlar.Select("name = '" + kolonAdi.Replace("'", "''") + "'").Length == 0)
+                return "";
+            return Metin(Oku("SELECT \"" + kolonAdi + "\" FROM STOKLAR WHERE sto_kod=@p0", stokKodu));
+        }
+
+        /// <summary>
+        /// The VAT rate in percent of a stock card's VAT code; 0 for an unknown code.
+        /// </summary>
+        public double kdvOraniOku(string kdvKodu)
+        {
+            return Sayi(Oku("SELECT ORAN FROM MBTKDVORANLARI WHERE KOD=@p0", kdvKodu));
+        }
+
+        public int SKTGunSayisiStokKodunaGore(string stokKodu)
+        {
+            return (int)Sayi(Oku("SELECT sto_skt_uyari_gun FROM STOKLAR WHERE sto_kod=@p0", stokKodu));
+        }
+
+        /// <summary>
+        /// True when the lot's expiry date is less than gunSayisi days away.
+        /// </summary>
+        public bool SKTGunSayisi(string stokKodu, string partiKodu, int lotNo, int gunSayisi)
+        {
+            return Sayi(Oku("SELECT COUNT(*) FROM PARTILOT WHERE pl_stokkodu=@p0 AND pl_partikodu=@p1 AND pl_lotno=@p2 " +
+                "AND julianday(pl_son_kullanim_tar) - julianday(date('now', 'localtime')) < @p3", stokKodu, partiKodu, lotNo, gunSayisi)) > 0;
+        }
+
+        public bool partiLotKartiVarmi(string partiKodu, int lotNo)
+        {
+            return Sayi(Oku("SELECT COUNT(*) FROM PARTILOT WHERE pl_partikodu=@p0 AND pl_lotno=@p1", partiKodu, lotNo)) > 0;
+        }
+
+        public bool partiLotKartiVarmiStokKoduKontrol(string stokKodu, string partiKodu, int lotNo)
+        {
+            return Sayi(Oku("SELECT COUNT(*) FROM PARTILOT WHERE pl_stokkodu=@p0 AND pl_partikodu=@p1 AND pl_lotno=@p2", stokKodu, partiKodu, lotNo)) > 0;
+        }
+
+        public bool partiLotKaydet(string stokKodu, string partiKodu, int lotNo)
+        {
+            return Yaz("INSERT INTO PARTILOT (pl_stokkodu, pl_partikodu, pl_lotno, pl_create_date) VALUES (@p0, @p1, @p2, @p3)", stokKodu, partiKodu, lotNo, Tarih(DateTime.Now));
+        }
+
+        public bool partiLotKaydetSKTli(string stokKodu, string partiKodu, int lotNo, DateTime sonKullanimTarihi)
+        {
+            return Yaz("INSERT INTO PARTILOT (pl_stokkodu, pl_partikodu, pl_lotno, pl_son_kullanim_tar, pl_create_date) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                stokKodu, partiKodu, lotNo, Tarih(sonKullanimTarihi.Date), Tarih(DateTime.Now));
+        }
+
+        /// <summary>
+        /// The lot cards of the stock, in a table named PARTILOT.
+        /// </summary>
+        public DataSet PartiLotListesi(string stokKodu, string depoNo)
+        {
+            return Tablo("PARTILOT", "SELECT pl_partikodu, pl_lotno, pl_son_kullanim_tar FROM PARTILOT WHERE pl_stokkodu=@p0 ORDER BY pl_partikodu, pl_lotno", stokKodu);
+        }
+
+        /// <summary>
+        /// True when the lot may not be shipped from the address.
+        /// </summary>
+        public bool partiLotKisitVarmiPartiPartiLotKartiAdresBazli(string depoNo, string adresKodu, string stokKodu, string partiKodu, string lotNo)
+        {
+            return Sayi(Oku("SELECT COUNT(*) FROM MBTPARTILOTKISITLARI WHERE DEPONO=@p0 AND ADRESKODU=@p1 AND STOKKODU=@p2 AND PARTIKODU=@p3 AND LOTNO=@p4",
+                depoNo, adresKodu, stokKodu, partiKodu, lotNo)) > 0;
+        }
+
+        /// <summary>
+        /// 1 once the unique label's production has been posted, else 0.
+        /// </summary>
+        public int UretimKaydiVarmi(string etiketBarkodu)
+        {
+            return (int)Sayi(Oku("SELECT URETIMKAYDI FROM ZZZ_MBTETIKETLERIMIZ WHERE BARKODTEK=@p0", etiketBarkodu));
+        }
+
+        public DataSet DepoListesi()
+        {
+            return Tablo("DEPOLAR", "SELECT dep_no, dep_adi FROM DEPOLAR ORDER BY dep_no");
+        }
+
+        /// <summary>
+        /// The placement type (FIFO and the like) that the warehouse applies to waybills; "" for
+        /// none.
+        /// </summary>
+        public string depodaUgulanacakDepoTipiIrsaliye(string depoNo)
+        {
+            return Metin(Oku("SELECT dep_irsaliye_depo_tipi FROM DEPOLAR WHERE dep_no=@p0", depoNo));
+        }
+
+        public bool AdresKoduVarmi(string adresKodu, string depoNo)
+        {
+            return Sayi(Oku("SELECT COUNT(*) FROM MBTADRESLER WHERE ADRESKODU=@p0 AND DEPONO=@p1", adresKodu, depoNo)) > 0;
+        }
+
+        /// <summary>
+        /// The stock's quantity in the warehouse on the date: what came in less what went out.
+        /// </summary>
+        public double fn_DepodakiMiktar(string stokKodu, int depoNo, DateTime tarih)
+        {
+            return fn_DepodakiPartiliMiktar(stokKodu, depoNo, tarih, null, 0);
+        }
+
+        /// <summary>
+        /// The quantity of one lot of the stock in the warehouse on the date (every lot when
+        /// partiKodu is null).
+        /// </summary>
+        public double fn_DepodakiPartiliMiktar(string stokKodu, int depoNo, DateTime tarih, string partiKodu, int lotNo)
+        {
+            return Sayi(Oku("SELECT SUM(CASE WHEN sth_tip IN (0, 2) AND sth_giris_depo_no=@p1 THEN sth_miktar WHEN sth_tip IN (1, 2) AND sth_cikis_depo_no=@p1 THEN -sth_miktar ELSE 0 END) " +
+                "FROM STOK_HAREKETLERI WHERE sth_stok_kod=@p0 AND sth_tarih < @p2 AND (@p3 IS NULL OR (sth_parti_kodu=@p3 AND sth_lot_no=@p4))",
+                stokKodu, depoNo, Tarih(tarih.Date.AddDays(1)), partiKodu, lotNo));
+        }
+
+        /// <summary>
+        /// The stock's quantity at an address of the warehouse, from the placements; an empty lot
+        /// code, lot number 0 and an empty serial take every lot and serial.
+        /// </summary>
+        public double AdrestekiMiktar(string stokKodu, string partiKodu, int lotNo, string seriNo, string depoNo, string adresKodu)
+        {
+            return Sayi(Oku("SELECT " + YerlesimMiktari + " FROM MBTADRESYERLESIM WHERE STOKKODU=@p0 AND (@p1 = '' OR PARTIKODU=@p1) AND (@p2 = 0 OR LOTNO=@p2) " +
+                "AND (@p3 = '' OR SERINO=@p3) AND DEPONO=@p4 AND ADRESKODU=@p5", stokKodu, partiKodu, lotNo, seriNo, depoNo, adresKodu));
+        }
+
+        /// <summary>
+        /// The quantity of a unique label at an address of the warehouse.
+        /// </summary>
+        public float adrestekiMiktarTekBarkod(string adresKodu, string etiketBarkodu, string depoNo)
+        {
+            return (float)Sayi(Oku("SELECT " + YerlesimMiktari + " FROM MBTADRESYERLESIM WHERE ADRESKODU=@p0 AND UNIQUEETIKETBARKODU=@p1 AND DEPONO=@p2", adresKodu, etiketBarkodu, depoNo));
+        }
+
+        /// <summary>
+        /// Customers whose code starts with cariKodu and whose title holds unvan, in a table named
+        /// CARI_HESAPLAR_ARAMA.
+        /// </summary>
+        public DataSet CariAramasiYap(string cariKodu, string unvan)
+        {
+            return Tablo("CARI_HESAPLAR_ARAMA", "SELECT cari_kod, cari_unvan1, cari_unvan2, cari_vdaire_adi, cari_temsilci_kodu FROM CARI_HESAPLAR " +
+                "WHERE cari_kod LIKE @p0 || '%' AND (cari_unvan1 || ' ' || cari_unvan2) LIKE '%' || @p1 || '%' ORDER BY cari_kod", cariKodu, unvan);
+        }
+
+        public DataSet CariHesapAdresleri(string cariKodu)
+        {
+            return Tablo("CARI_HESAP_ADRESLERI_ARAMA", "SELECT * FROM CARI_HESAP_ADRESLERI WHERE adr_cari_kod=@p0 ORDER BY adr_adres_no", cariKodu);
+        }
+    }
+}

@@ -1,0 +1,262 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WS.Tests
+{
+    /// <summary>
+    /// The waybill screen, opened from the menu for goods received or sent.
+    /// </summary>
+    public class IrsaliyeTestleri : IDisposable
+    {
+        readonly ServisVeritabani vt = new ServisVeritabani();
+        frmTerminalIrsaliye ekran;
+
+        public IrsaliyeTestleri()
+        {
+            frmTerminalGiris.kullaniciAdi = "depocu";
+            frmTerminalGiris.terminalNo = "T1";
+            frmTerminalGiris.adresYerlesimKaydet = true;
+            frmTerminalGiris.dinamikDepoAktif = false;
+            frmTerminalGiris.varsayilanAdresDepoNoOlsun = false;
+            frmTerminalGiris.sanalKlavye = false;
+            frmTerminalGiris.TEDARIKCIPARTILOTGIRILSIN = false;
+            Terminal_KullaniciYetkileri.SUPERVISOR = 0;
+            Terminal_KullaniciYetkileri.PARTI_LOT_KARTI = 0;
+            Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA = 0;
+            Terminal_SeriListesi.okutulanSeriler.Clear();
+            Ekran.Mesajlar.Clear();
+            vt.Calistir("INSERT INTO DEPOLAR (dep_no, dep_adi) VALUES (1, 'Merkez'), (2, 'Şube')");
+            vt.Calistir("INSERT INTO MBTADRESLER (DEPONO, ADRESKODU) VALUES (1, 'A-01')");
+            vt.Calistir("INSERT INTO MBTKDVORANLARI (KOD, ORAN) VALUES ('1', 18)");
+            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip, sto_toptan_vergi) VALUES ('STK1', 'Vida', 0, '1'), ('LOT1', 'Boya', 2, '1')");
+            vt.Calistir("INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) VALUES ('8690001', 'STK1')");
+            vt.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('120.01', 'Acme Ltd'), ('320.05', 'Tedarik AŞ')");
+            vt.Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod, adr_adres_no, adr_cadde, adr_il) VALUES ('120.01', 1, 'Liman Cd.', 'İzmir')");
+        }
+
+        public void Dispose()
+        {
+            Ekran.HepsiniKapat();
+            vt.Dispose();
+        }
+
+        T K<T>(string ad)
+        {
+            return Ekran.Kontrol<T>(ekran, ad);
+        }
+
+        void Yaz(string kutu, string metin, bool enter = false)
+        {
+            TextBox txt = K<TextBox>(kutu);
+            txt.Text = metin;
+            if (enter)
+                Ekran.Enter(txt);
+        }
+
+        /// <summary>
+        /// Opens the screen from the menu, picks the customer and warehouse 1.
+        /// </summary>
+        void EvrakBaslat(string yon)
+        {
+            ekran = Ekran.Menuden<frmTerminalIrsaliye>(yon == "G" ? "btnIrsaliyeGiris" : "btnIrsaliyeCikis");
+            K<TabControl>("tabControl1").SelectedIndex = 4;
+            Yaz("txtCariKodu", "120");
+            K<Button>("btnCariAra").PerformClick();
+            Ekran.Sec(K<ListView>("lvListeMusteri"), 0);
+            K<Button>("btnCariSecDevamEt").PerformClick();
+            K<ComboBox>("cmbDepo").SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Scans a barcode, types quantity and price and presses Enter, answering each message
+        /// box with OK.
+        /// </summary>
+        void SatirOkut(string barkod, string miktar, string fiyat = "2.5", int mesajlar = 0)
+        {
+            Yaz("txtBarkod", barkod, true);
+            Yaz("txtFiyat", fiyat);
+            Ekran.Modal(() => Yaz("txtMiktar", miktar, true), Enumerable.Repeat(Ekran.Cevapla("OK"), mesajlar).ToArray());
+        }
+
+        string Say(string sql)
+        {
+            return vt.Oku(sql);
+        }
+
+        [Fact]
+        public void EvrakCariVeDepoIleBaslar()
+        {
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tip, sth_cins, sth_evraktip, sth_normal_iade, sth_evrakno_seri, sth_evrakno_sira, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('G1', 1, 0, 1, 0, 'IRS', 41, 1, 1)");
+
+            EvrakBaslat("C");
+
+            Assert.Equal("120.01", K<TextBox>("txtMusteriKodu").Text);
+            Assert.Equal("IRS", K<TextBox>("txtEvrakSeri").Text);
+            Assert.Equal("42", K<TextBox>("txtEvrakSira").Text);
+        }
+
+        [Fact]
+        public void SatirStokHareketiVeAdresYerlesimiOlarakKaydedilir()
+        {
+            EvrakBaslat("G");
+            Yaz("txtEvrakSeri", "A");
+            Yaz("txtEvrakSira", "1");
+            Yaz("txtAdresKodu", "A-01");
+
+            SatirOkut("8690001", "4");
+
+            Assert.Equal("STK1|4.0|10.0|1.8|0|0|1|120.01", Say("SELECT sth_stok_kod || '|' || sth_miktar || '|' || sth_tutar || '|' || sth_vergi || '|' || sth_tip || '|' || sth_satirno || '|' || sth_giris_depo_no || '|' || sth_cari_kodu FROM STOK_HAREKETLERI WHERE sth_evrakno_seri='A' AND sth_evrakno_sira=1"));
+            Assert.Equal("A-01|4.0|G|0", Say("SELECT y.ADRESKODU || '|' || y.MIKTAR || '|' || y.GIRISCIKISTIPI || '|' || y.SIRANO FROM MBTADRESYERLESIM y JOIN STOK_HAREKETLERI ON sth_Guid=y.STOKHARGUID"));
+            Assert.Equal("1", ekran.Text);
+            Assert.Equal("", K<TextBox>("txtBarkod").Text);
+            Assert.False(K<ComboBox>("cmbDepo").Enabled);
+        }
+    
+        void YeniEvrak(string yon)
+        {
+            EvrakBaslat(yon);
+            Yaz("txtEvrakSeri", "A");
+            Yaz("txtEvrakSira", "1");
+            Yaz("txtAdresKodu", "A-01");
+        }
+
+        [Fact]
+        public void SatirlarListelenirMiktariDegisirSilinenSatirYerlesimiyleGider()
+        {
+            YeniEvrak("G");
+            SatirOkut("8690001", "4");
+            SatirOkut("8690001", "6");
+            K<TabControl>("tabControl1").SelectedIndex = 2;
+            ListView satirlar = K<ListView>("lvListeUstBilgi");
+            Assert.Equal(new[] { "STK1 Vida 4", "STK1 Vida 6" }, satirlar.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text + " " + i.SubItems[3].Text));
+
+            Ekran.Sec(satirlar, 0);
+            Yaz("txtYeniMiktar", "3");
+            K<Button>("btnMiktarDegistir").PerformClick();
+            Assert.Equal("3.0|3.0|7.5", Say("SELECT sth_miktar || '|' || MIKTAR || '|' || sth_tutar FROM STOK_HAREKETLERI JOIN MBTADRESYERLESIM ON STOKHARGUID=sth_Guid WHERE sth_satirno=0"));
+
+            frmTerminalGiris.adresYerlesimKaydet = false;
+            Ekran.Sec(satirlar, 1);
+            Ekran.Modal(() => Ekran.Tikla(K<PictureBox>("pictureSatirSil")), Ekran.Cevapla("Yes"), Ekran.Cevapla("OK"));
+
+            Assert.Equal("Satır Silindi", Ekran.Mesajlar.Last());
+            Assert.Equal("0", Say("SELECT group_concat(sth_satirno) FROM STOK_HAREKETLERI"));
+            Assert.Equal("0", Say("SELECT group_concat(SIRANO) FROM MBTADRESYERLESIM"));
+            Assert.Equal(1, satirlar.Items.Count);
+        }
+
+        [Fact]
+        public void StokLotAdresYerlesimVeEtiketBakilir()
+        {
+            vt.Calistir("INSERT INTO PARTILOT (pl_stokkodu, pl_partikodu, pl_lotno, pl_son_kullanim_tar) VALUES ('LOT1', 'P1', 2, '2030-01-31 00:00:00')");
+            vt.Calistir("INSERT INTO MBTPARAMETRELER (PARAMETRE, DEPONO, DEGER) VALUES ('ETIKETYAZICILARI', '1', 'ZEBRA1;ZEBRA2')");
+            YeniEvrak("G");
+            K<TabControl>("tabControl1").SelectedIndex = 3;
+            Yaz("txtStokKoduArama", "LOT");
+            K<Button>("btnArama").PerformClick();
+            Ekran.Sec(K<ListView>("lvListeStokArama"), 0);
+            ListView lotlar = K<ListView>("lvPartiLot");
+            Assert.Equal("P1 2 31-01-2030", lotlar.Items[0].Text + " " + lotlar.Items[0].SubItems[1].Text + " " + lotlar.Items[0].SubItems[2].Text);
+            Ekran.Sec(lotlar, 0);
+            K<Button>("btnDevam").PerformClick();
+            Assert.Equal(new[] { "LOT1", "Boya", "P1", "2" }, new[] { "txtStokKodu", "txtStokAdi", "txtPartiKodu", "txtLotNo" }.Select(k => K<TextBox>(k).Text));
+            Assert.Equal(1, K<TabControl>("tabControl1").SelectedIndex);
+
+            Yaz("txtAdresKodu", "A-01");
+            SatirOkut("8690001", "4");
+            K<TabControl>("tabControl1").SelectedIndex = 2;
+            Ekran.Sec(K<ListView>("lvListeUstBilgi"), 0);
+            string[] yerlesimler = null;
+            Ekran.Modal(() => Ekran.Tikla(K<PictureBox>("pictureSatirSil")), d =>
+            {
+                yerlesimler = Ekran.Kontrol<ListView>(d, "lvListeAdresYerlesim").Items.Cast<ListViewItem>().Select(i => i.Text + "@" + i.SubItems[1].Text).ToArray();
+                d.Close();
+            });
+            Assert.Equal(new[] { "STK1@A-01" }, yerlesimler);
+
+            Ekran.Modal(() => K<Button>("btnEtiketBasimEvragi").PerformClick(), Ekran.Cevapla("OK"));
+            Assert.Equal("Yetkiniz Yok", Ekran.Mesajlar.Last());
+            Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA = 1;
+            string[] yazicilar = null;
+            Ekran.Modal(() => K<Button>("btnEtiketBasimEvragi").PerformClick(), d =>
+            {
+                yazicilar = Ekran.Kontrol<ComboBox>(d, "cmbYazici").Items.Cast<string>().ToArray();
+                d.Close();
+            });
+            Assert.Equal(new[] { "ZEBRA1", "ZEBRA2" }, yazicilar);
+        }
+
+        [Fact]
+        public void MiktarSinirlarinDisindaysaKaydedilmez()
+        {
+            YeniEvrak("G");
+            foreach (string miktar in new[] { "0", "-2", "100000000" })
+            {
+                SatirOkut("8690001", miktar);
+                Assert.Equal(System.Drawing.Color.Red, K<TextBox>("txtMiktar").BackColor);
+            }
+            Assert.Equal("0", Say("SELECT COUNT(*) FROM STOK_HAREKETLERI"));
+        }
+
+        [Fact]
+        public void DinamikDepodaBilinmeyenAdresReddedilir()
+        {
+            frmTerminalGiris.dinamikDepoAktif = true;
+            YeniEvrak("G");
+            Yaz("txtBarkod", "8690001", true);
+            Yaz("txtMiktar", "4");
+
+            Yaz("txtAdresKodu", "Z-99", true);
+            Assert.Equal(System.Drawing.Color.Red, K<TextBox>("txtAdresKodu").BackColor);
+            Assert.Equal("0", Say("SELECT COUNT(*) FROM STOK_HAREKETLERI"));
+
+            Yaz("txtAdresKodu", "A-01", true);
+            Assert.Equal("A-01", Say("SELECT ADRESKODU FROM MBTADRESYERLESIM"));
+        }
+
+        void LotluSatir(string parti, string lot, DateTime skt, params Action<Form>[] cevaplar)
+        {
+            Yaz("txtStokKodu", "LOT1", true);
+            Yaz("txtPartiKodu", parti);
+            Yaz("txtLotNo", lot);
+            Yaz("txtFiyat", "1");
+            K<DateTimePicker>("dtpSKT").Value = skt;
+            Ekran.Modal(() => Yaz("txtMiktar", "2", true), cevaplar);
+        }
+
+        [Fact]
+        public void BilinmeyenLotYetkisizReddedilirYetkiliyleSktIleAcilir()
+        {
+            YeniEvrak("G");
+            LotluSatir("P9", "1", DateTime.Today.AddMonths(1));
+            Assert.Equal(System.Drawing.Color.Red, K<TextBox>("txtPartiKodu").BackColor);
+
+            Terminal_KullaniciYetkileri.PARTI_LOT_KARTI = 1;
+            LotluSatir("P9", "1", DateTime.Today, Ekran.Cevapla("Yes"), Ekran.Cevapla("OK"));
+            Assert.Equal("SKT Tarihi Bugün Olamaz!!!!!!", Ekran.Mesajlar.Last());
+            Assert.Equal("0", Say("SELECT COUNT(*) FROM STOK_HAREKETLERI"));
+
+            LotluSatir("P9", "1", DateTime.Today.AddMonths(1), Ekran.Cevapla("Yes"));
+            Assert.Equal("LOT1 P9 1 " + DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd"), Say("SELECT pl_stokkodu || ' ' || pl_partikodu || ' ' || pl_lotno || ' ' || date(pl_son_kullanim_tar) FROM PARTILOT"));
+            Assert.Equal("P9/1", Say("SELECT sth_parti_kodu || '/' || sth_lot_no FROM STOK_HAREKETLERI"));
+        }
+
+        [Fact]
+        public void CikistaDepodakindenFazlasiVerilemez()
+        {
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_cins, sth_evraktip, sth_normal_iade, sth_evrakno_seri, sth_evrakno_sira, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('G0', @p0, 0, 0, 13, 0, 'GIR', 1, 'STK1', 3, 1, 1)", DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"));
+            YeniEvrak("C");
+
+            SatirOkut("8690001", "5", mesajlar: 1);
+            Assert.Equal("İşlem Yaptığınız 1 Depoda\nStoğu Negatife düşüremezsiniz!", Ekran.Mesajlar.Last());
+            Assert.Equal("0", Say("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_tip=1"));
+
+            SatirOkut("8690001", "3");
+            Assert.Equal("3", Say("SELECT sth_miktar FROM STOK_HAREKETLERI WHERE sth_tip=1 AND sth_cikis_depo_no=1"));
+        }
+    }
+}
