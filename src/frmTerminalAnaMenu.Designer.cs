@@ -4,11 +4,13 @@ namespace WS
     {
         private System.Windows.Forms.Button btnIrsaliyeGiris;
         private System.Windows.Forms.Button btnIrsaliyeCikis;
+        private System.Windows.Forms.Button btnSatisFaturasi;
 
         private void InitializeComponent()
         {
             this.btnIrsaliyeGiris = new System.Windows.Forms.Button();
             this.btnIrsaliyeCikis = new System.Windows.Forms.Button();
+            this.btnSatisFaturasi = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // btnIrsaliyeGiris
@@ -25,12 +27,20 @@ namespace WS
             this.btnIrsaliyeCikis.Text = "İrsaliye Çıkış";
             this.btnIrsaliyeCikis.Click += new System.EventHandler(this.btnIrsaliyeCikis_Click);
             // 
+            // btnSatisFaturasi
+            // 
+            this.btnSatisFaturasi.Location = new System.Drawing.Point(8, 72);
+            this.btnSatisFaturasi.Size = new System.Drawing.Size(224, 28);
+            this.btnSatisFaturasi.Text = "Satış Faturası";
+            this.btnSatisFaturasi.Click += new System.EventHandler(this.btnSatisFaturasi_Click);
+            // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 300);
             this.Controls.Add(this.btnIrsaliyeGiris);
             this.Controls.Add(this.btnIrsaliyeCikis);
+            this.Controls.Add(this.btnSatisFaturasi);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);

@@ -42,5 +42,23 @@ namespace WS
         {
             IrsaliyeAc("C", 1, 1);
         }
+
+        /// <summary>
+        /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
+        /// </summary>
+        private void btnSatisFaturasi_Click(object sender, EventArgs e)
+        {
+            FrmTerminalFatura.girisCikisTipi = "C";
+            FrmTerminalFatura.evrakTipi = "SATISFATURASI";
+            FrmTerminalFatura.normalIade = "N";
+            FrmTerminalFatura.gelenTip = 1;
+            FrmTerminalFatura.gelenCins = 0;
+            FrmTerminalFatura.gelenEvrakTip = 4;
+            FrmTerminalFatura.gelenNormalIade = 0;
+            FrmTerminalFatura.gelenDisTicaretTuru = 0;
+            FrmTerminalFatura.sth_evrakno_seri = "";
+            FrmTerminalFatura.sth_evrakno_sira = "";
+            new FrmTerminalFatura().Show();
+        }
     }
 }

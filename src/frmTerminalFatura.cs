@@ -37,6 +37,141 @@ namespace WS
 
         public static string sth_evrakno_sira = "";
 
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        int tip;
+        int cins;
+        int islemYapilanDepoNo = 0;
+        string MbtTakipNoAna = Guid.NewGuid().ToString();
+        bool fifoVarmi = false;
+        bool stokBulundumu = false;
+        int sto_detay_takip = 0;
+        bool uniqueEtiketMi = false;
+        string uniqueEtiketBarkodu = "";
+        string secilenAdresNo = "";
+        string secilenPlasiyerKodu = "";
+        string secilenSorumlulukMerkezi = "";
+
+        public FrmTerminalFatura()
+        {
+            InitializeComponent();
+            tip = gelenTip;
+            cins = gelenCins;
+            foreach (System.Data.DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+            }
+            txtEvrakSeri.Text = sth_evrakno_seri;
+            txtEvrakSira.Text = sth_evrakno_sira;
+        }
+
+        /// <summary>
+        /// The warehouse chosen; a warehouse that applies a placement type (FIFO) to waybills
+        /// posts each scanned line at once.
+        /// </summary>
+        private void cmbDepo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            islemYapilanDepoNo = Convert.ToInt32(cmbDepo.Text.Split(';')[0]);
+            fifoVarmi = ws.depodaUgulanacakDepoTipiIrsaliye(islemYapilanDepoNo.ToString()) != "";
+        }
+
+        /// <summary>
+        /// Clears the line after each post so the next scan starts afresh; the header stays.
+        /// </summary>
+        void EvrakBaslangicDegerleri()
+        {
+            stokBulundumu = false;
+            sto_detay_takip = 0;
+            uniqueEtiketMi = false;
+            uniqueEtiketBarkodu = "";
+            stokKdvOrani = "0";
+            txtBarkod.Text = "";
+            txtStokKodu.Text = "";
+            txtPartiKodu.Text = "";
+            txtLotNo.Text = "0";
+            txtMiktar.Text = "0";
+            txtKoliNo.Text = "1";
+            txtAdresKodu.Text = frmTerminalGiris.varsayilanAdresDepoNoOlsun ? islemYapilanDepoNo.ToString() : "";
+            txtBarkod.BackColor = Color.Red;
+            txtBarkod.Focus();
+        }
+
+        /// <summary>
+        /// Once a line is posted the invoice's header can no longer change, and the title shows
+        /// how many lines it holds.
+        /// </summary>
+        void EvrakUstBilgiKilitle(string depoNo, DateTime evrakTarihi, int tip, int cins)
+        {
+            cmbDepo.Enabled = false;
+            dtEvrakTarihi.Enabled = false;
+            txtEvrakSeri.Enabled = false;
+            txtEvrakSira.Enabled = false;
+            txtMusteriKodu.Enabled = false;
+            Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, girisCikisTipi).ToString();
+        }
+
+        /// <summary>
+        /// Fills the line from the stock that a barcode or stock code finds: its code, tracking
+        /// and VAT code, and a unique label's box quantity and pallet.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            System.Data.DataRow dr = StokBilgisi.Bul(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo);
+            TextBox arananKutu = Tipi == "BARKOD" ? txtBarkod : txtStokKodu;
+            if (dr == null)
+            {
+                EvrakBaslangicDegerleri();
+                arananKutu.BackColor = Color.Red;
+                arananKutu.SelectAll();
+                arananKutu.Focus();
+                return;
+            }
+            arananKutu.BackColor = Color.LightGreen;
+            stokBulundumu = true;
+            uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu = uniqueEtiketMi ? dr["ETIKETBARKODU"].ToString() : "";
+            txtKoliNo.Text = dr["PALETNO"].ToString();
+            if (uniqueEtiketMi)
+                txtMiktar.Text = dr["KUTUMIKTARI"].ToString();
+            txtStokKodu.Text = dr["sto_kod"].ToString();
+            stokKdvOrani = dr["sto_toptan_vergi"].ToString();
+            sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+            txtPartiKodu.Enabled = sto_detay_takip == 1 || sto_detay_takip == 2;
+            txtLotNo.Enabled = sto_detay_takip == 2;
+            if (Tipi == "BARKOD" && txtPartiKodu.Enabled)
+            {
+                txtPartiKodu.Text = dr["bar_partikodu"].ToString();
+                if (sto_detay_takip == 2)
+                    txtLotNo.Text = dr["bar_lotno"].ToString();
+            }
+            if (fifoVarmi)
+            {
+                EkleFifoHizli();
+                return;
+            }
+            TextBox siradakiKutu = txtPartiKodu.Enabled && txtPartiKodu.Text == "" ? txtPartiKodu : txtMiktar;
+            siradakiKutu.SelectAll();
+            siradakiKutu.Focus();
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+                StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+        }
+
+        private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+                StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+        }
+
+        private void txtMiktar_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                Ekle();
+        }
+
         // Evrak yazılır.
         private void EkleFifoHizli()
         {

@@ -81,10 +81,9 @@ namespace WS
         /// </summary>
         private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
         {
-            DataSet ds = Tipi == "BARKOD" ? ws.BarkodtanStokGetir(StokKoduYadaBarkodu, islemYapilanDepoNo) : ws.StokGetir(StokKoduYadaBarkodu);
-            DataTable dt = ds.Tables[Tipi == "BARKOD" ? "BARKOD_TANIMLARI" : "STOKLAR"];
+            DataRow dr = StokBilgisi.Bul(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo);
             TextBox arananKutu = Tipi == "BARKOD" ? txtBarkod : txtStokKodu;
-            if (dt.Rows.Count == 0)
+            if (dr == null)
             {
                 EvrakBaslangicDegerleri();
                 arananKutu.BackColor = Color.Red;
@@ -92,7 +91,6 @@ namespace WS
                 arananKutu.Focus();
                 return;
             }
-            DataRow dr = dt.Rows[0];
             arananKutu.BackColor = Color.LightGreen;
             stokBulundumu = true;
             if (dr["UNIQUEETIKET"].ToString() == "1")

@@ -18,6 +18,26 @@ namespace WS.Tests
         /// </summary>
         public static readonly List<string> Mesajlar = new List<string>();
 
+        /// <summary>
+        /// The state a login leaves, with every setting and permission off but address
+        /// placement, and no serial scanned.
+        /// </summary>
+        public static void GirisYapilmis()
+        {
+            frmTerminalGiris.kullaniciAdi = "depocu";
+            frmTerminalGiris.terminalNo = "T1";
+            frmTerminalGiris.adresYerlesimKaydet = true;
+            frmTerminalGiris.dinamikDepoAktif = false;
+            frmTerminalGiris.varsayilanAdresDepoNoOlsun = false;
+            frmTerminalGiris.sanalKlavye = false;
+            frmTerminalGiris.TEDARIKCIPARTILOTGIRILSIN = false;
+            Terminal_KullaniciYetkileri.SUPERVISOR = 0;
+            Terminal_KullaniciYetkileri.PARTI_LOT_KARTI = 0;
+            Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA = 0;
+            Terminal_SeriListesi.okutulanSeriler.Clear();
+            Ekran.Mesajlar.Clear();
+        }
+
         public static T Kontrol<T>(Form form, string ad)
         {
             return (T)form.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);

@@ -15,25 +15,8 @@ namespace WS.Tests
 
         public IrsaliyeTestleri()
         {
-            frmTerminalGiris.kullaniciAdi = "depocu";
-            frmTerminalGiris.terminalNo = "T1";
-            frmTerminalGiris.adresYerlesimKaydet = true;
-            frmTerminalGiris.dinamikDepoAktif = false;
-            frmTerminalGiris.varsayilanAdresDepoNoOlsun = false;
-            frmTerminalGiris.sanalKlavye = false;
-            frmTerminalGiris.TEDARIKCIPARTILOTGIRILSIN = false;
-            Terminal_KullaniciYetkileri.SUPERVISOR = 0;
-            Terminal_KullaniciYetkileri.PARTI_LOT_KARTI = 0;
-            Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA = 0;
-            Terminal_SeriListesi.okutulanSeriler.Clear();
-            Ekran.Mesajlar.Clear();
-            vt.Calistir("INSERT INTO DEPOLAR (dep_no, dep_adi) VALUES (1, 'Merkez'), (2, 'Şube')");
-            vt.Calistir("INSERT INTO MBTADRESLER (DEPONO, ADRESKODU) VALUES (1, 'A-01')");
-            vt.Calistir("INSERT INTO MBTKDVORANLARI (KOD, ORAN) VALUES ('1', 18)");
-            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip, sto_toptan_vergi) VALUES ('STK1', 'Vida', 0, '1'), ('LOT1', 'Boya', 2, '1')");
-            vt.Calistir("INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) VALUES ('8690001', 'STK1')");
-            vt.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('120.01', 'Acme Ltd'), ('320.05', 'Tedarik AŞ')");
-            vt.Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod, adr_adres_no, adr_cadde, adr_il) VALUES ('120.01', 1, 'Liman Cd.', 'İzmir')");
+            Ekran.GirisYapilmis();
+            vt.TemelKayitlar();
         }
 
         public void Dispose()

@@ -22,6 +22,21 @@ namespace WS.Tests
             new WSOtomasyon.Service1().parametreDegerOku("", "-1");
         }
 
+        /// <summary>
+        /// What the screens' jobs start from: two warehouses, an address, a VAT rate, a plain and
+        /// a lot-tracked stock with a barcode, and two customers.
+        /// </summary>
+        public void TemelKayitlar()
+        {
+            Calistir("INSERT INTO DEPOLAR (dep_no, dep_adi) VALUES (1, 'Merkez'), (2, 'Şube')");
+            Calistir("INSERT INTO MBTADRESLER (DEPONO, ADRESKODU) VALUES (1, 'A-01')");
+            Calistir("INSERT INTO MBTKDVORANLARI (KOD, ORAN) VALUES ('1', 18)");
+            Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip, sto_toptan_vergi) VALUES ('STK1', 'Vida', 0, '1'), ('LOT1', 'Boya', 2, '1')");
+            Calistir("INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) VALUES ('8690001', 'STK1')");
+            Calistir("INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('120.01', 'Acme Ltd'), ('320.05', 'Tedarik AŞ')");
+            Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod, adr_adres_no, adr_cadde, adr_il) VALUES ('120.01', 1, 'Liman Cd.', 'İzmir')");
+        }
+
         public void Calistir(string sql, params object[] degerler)
         {
             using (SqliteConnection baglanti = new SqliteConnection("Data Source=" + yol))
