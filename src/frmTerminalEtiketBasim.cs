@@ -22,11 +22,30 @@ namespace WS
         bool stokBulundumu = false;
 
         /// <summary>
-        /// Adds the printers that a setting lists, their names separated by ';'.
+        /// The warehouse's label printers (its setting ETIKETYAZICILARI) are offered; a screen
+        /// loads them when its warehouse is chosen.
         /// </summary>
-        public static void YazicilariEkle(string yaziciListesi)
+        public static void DepoYazicilari(string depoNo)
         {
-            foreach (string yazici in yaziciListesi.Split(';'))
+            yazicilar.Clear();
+            YazicilariEkle("ETIKETYAZICILARI", depoNo);
+        }
+
+        /// <summary>
+        /// The warehouse's stock label printers (its setting STOKETIKETYAZICILARI) are offered
+        /// too.
+        /// </summary>
+        public static void DepoStokYazicilari(string depoNo)
+        {
+            YazicilariEkle("STOKETIKETYAZICILARI", depoNo);
+        }
+
+        /// <summary>
+        /// Adds the printers that a warehouse's setting lists, their names separated by ';'.
+        /// </summary>
+        static void YazicilariEkle(string parametreAdi, string depoNo)
+        {
+            foreach (string yazici in new WSOtomasyon.Service1().parametreDegerOku(parametreAdi, depoNo).Split(';'))
             {
                 if (yazici.Trim() != "" && !yazicilar.Contains(yazici.Trim()))
                     yazicilar.Add(yazici.Trim());

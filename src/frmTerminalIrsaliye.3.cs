@@ -235,6 +235,10 @@ namespace WS
                                     {
                                         if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                                         {
+                                            return;
+                                        }
+                                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                        {
                                             frmTerminalSeriTopluGirisi.okutulacakStokKodu = this.txtStokKodu.Text;
                                             ftstg = new frmTerminalSeriTopluGirisi();
                                             ftstg.ShowDialog();

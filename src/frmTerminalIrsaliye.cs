@@ -125,6 +125,18 @@ namespace WS
                 if (sto_detay_takip == 2)
                     txtLotNo.Text = dr["bar_lotno"].ToString();
             }
+            // A serial-tracked stock takes the scanned barcode as its serial, at the address in the
+            // box; Ekle posts the serials that the list holds.
+            if (sto_detay_takip == 3)
+            {
+                Terminal_SeriListesi.stokKodu = txtStokKodu.Text;
+                Terminal_SeriListesi seri = new Terminal_SeriListesi();
+                seri.seriNumarasi = txtBarkod.Text;
+                seri.adresKodu = txtAdresKodu.Text;
+                Terminal_SeriListesi.okutulanSeriler.Add(seri);
+                Terminal_SeriListesi.okutulanMiktar = 1;
+                txtMiktar.Text = "1";
+            }
             if (fifoVarmi)
             {
                 EkleFifoHizli();
@@ -149,21 +161,9 @@ namespace WS
             Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, girisCikisTipi).ToString();
         }
 
-        /// <summary>
-        /// Lists the document's lines: id, stock, name, quantity, lot code, lot number, line
-        /// number and guid, in the columns that the line selection reads.
-        /// </summary>
         private void EvrakDetayYukle(int tip, int cins)
         {
-            lvListeUstBilgi.Items.Clear();
-            DataTable dt = ws.EvrakSatirlari(txtEvrakSeri.Text, txtEvrakSira.Text, tip, cins, gelenEvrakTip, gelenNormalIade).Tables["STOK_HAREKETLERI"];
-            foreach (DataRow dr in dt.Rows)
-            {
-                ListViewItem lvi = new ListViewItem(dr["sth_id"].ToString());
-                foreach (string kolon in new string[] { "sth_stok_kod", "sto_isim", "sth_miktar", "sth_parti_kodu", "sth_lot_no", "sth_satirno", "sth_Guid" })
-                    lvi.SubItems.Add(dr[kolon].ToString());
-                lvListeUstBilgi.Items.Add(lvi);
-            }
+            EvrakEkrani.SatirlariListele(ws, lvListeUstBilgi, txtEvrakSeri.Text, txtEvrakSira.Text, tip, cins, gelenEvrakTip, gelenNormalIade);
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
@@ -174,17 +174,7 @@ namespace WS
 
         private void btnMiktarDegistir_Click(object sender, EventArgs e)
         {
-            double yeniMiktar;
-            if (!double.TryParse(txtYeniMiktar.Text, out yeniMiktar) || yeniMiktar <= 0 || yeniMiktar > 99999999)
-            {
-                txtYeniMiktar.BackColor = Color.Red;
-                txtYeniMiktar.SelectAll();
-                txtYeniMiktar.Focus();
-                return;
-            }
-            txtYeniMiktar.BackColor = Color.LightGreen;
-            if (!ws.SatirMiktariDegistir(secilenGuid, yeniMiktar))
-                MessageBox.Show("Miktar Değiştirilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            EvrakEkrani.MiktarDegistir(ws, txtYeniMiktar, secilenGuid);
             EvrakDetayYukle(tip, cins);
         }
 
@@ -208,22 +198,14 @@ namespace WS
             }
         }
 
-        /// <summary>
-        /// The label printers of the warehouse (its setting ETIKETYAZICILARI) are offered by the
-        /// label dialog.
-        /// </summary>
         private void Yazicilar()
         {
-            frmTerminalEtiketBasim.yazicilar.Clear();
-            frmTerminalEtiketBasim.YazicilariEkle(ws.parametreDegerOku("ETIKETYAZICILARI", islemYapilanDepoNo.ToString()));
+            frmTerminalEtiketBasim.DepoYazicilari(islemYapilanDepoNo.ToString());
         }
 
-        /// <summary>
-        /// The warehouse's stock label printers (its setting STOKETIKETYAZICILARI) are offered too.
-        /// </summary>
         private void YazicilarStok()
         {
-            frmTerminalEtiketBasim.YazicilariEkle(ws.parametreDegerOku("STOKETIKETYAZICILARI", islemYapilanDepoNo.ToString()));
+            frmTerminalEtiketBasim.DepoStokYazicilari(islemYapilanDepoNo.ToString());
         }
 
         private void txtBarkod_KeyDown(object sender, KeyEventArgs e)

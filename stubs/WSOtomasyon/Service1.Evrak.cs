@@ -21,20 +21,20 @@ namespace WS.WSOtomasyon
         }
 
         /// <summary>
-        /// The number for a new document of this kind in the series, in any warehouse: one past
-        /// the last.
+        /// The last number of a document of this kind in the series, in any warehouse; 0 for
+        /// none.
         /// </summary>
         public int SonStokHarEvrakNoDeposuz(string evrakSeri, int cins, int tip, int evrakTip)
         {
-            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_evrakno_sira), 0) + 1 FROM STOK_HAREKETLERI WHERE " + EvrakKosulu, evrakSeri, cins, tip, evrakTip));
+            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_evrakno_sira), 0) FROM STOK_HAREKETLERI WHERE " + EvrakKosulu, evrakSeri, cins, tip, evrakTip));
         }
 
         /// <summary>
-        /// The number for a new waybill of this kind in the series: one past the last.
+        /// The last number of a waybill of this kind in the series; 0 for none.
         /// </summary>
         public int SonIrsaliyeEvrakNo(string evrakSeri, int tip, int cins, int normalIade, int evrakTip)
         {
-            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_evrakno_sira), 0) + 1 FROM STOK_HAREKETLERI WHERE " + EvrakKosulu + " AND sth_normal_iade=@p4",
+            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_evrakno_sira), 0) FROM STOK_HAREKETLERI WHERE " + EvrakKosulu + " AND sth_normal_iade=@p4",
                 evrakSeri, cins, tip, evrakTip, normalIade));
         }
 

@@ -78,7 +78,8 @@ namespace WS.Tests
 
             Assert.Equal("120.01", K<TextBox>("txtMusteriKodu").Text);
             Assert.Equal("IRS", K<TextBox>("txtEvrakSeri").Text);
-            Assert.Equal("42", K<TextBox>("txtEvrakSira").Text);
+            // The waybill goes on where the last one of its series stands.
+            Assert.Equal("41", K<TextBox>("txtEvrakSira").Text);
         }
 
         [Fact]
