@@ -112,46 +112,24 @@ namespace WS
 
         /// <summary>
         /// Fills the line from the stock that a barcode or stock code finds: its code, tracking
-        /// and VAT code, and a unique label's box quantity and pallet.
+        /// and VAT code, and a unique label's box.
         /// </summary>
         private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
         {
-            System.Data.DataRow dr = StokBilgisi.Bul(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo);
-            TextBox arananKutu = Tipi == "BARKOD" ? txtBarkod : txtStokKodu;
+            System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
             if (dr == null)
             {
                 EvrakBaslangicDegerleri();
-                arananKutu.BackColor = Color.Red;
-                arananKutu.SelectAll();
-                arananKutu.Focus();
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
                 return;
             }
-            arananKutu.BackColor = Color.LightGreen;
             stokBulundumu = true;
             uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
-            uniqueEtiketBarkodu = uniqueEtiketMi ? dr["ETIKETBARKODU"].ToString() : "";
-            txtKoliNo.Text = dr["PALETNO"].ToString();
-            if (uniqueEtiketMi)
-                txtMiktar.Text = dr["KUTUMIKTARI"].ToString();
-            txtStokKodu.Text = dr["sto_kod"].ToString();
+            uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
             stokKdvOrani = dr["sto_toptan_vergi"].ToString();
             sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
-            txtPartiKodu.Enabled = sto_detay_takip == 1 || sto_detay_takip == 2;
-            txtLotNo.Enabled = sto_detay_takip == 2;
-            if (Tipi == "BARKOD" && txtPartiKodu.Enabled)
-            {
-                txtPartiKodu.Text = dr["bar_partikodu"].ToString();
-                if (sto_detay_takip == 2)
-                    txtLotNo.Text = dr["bar_lotno"].ToString();
-            }
             if (fifoVarmi)
-            {
                 EkleFifoHizli();
-                return;
-            }
-            TextBox siradakiKutu = txtPartiKodu.Enabled && txtPartiKodu.Text == "" ? txtPartiKodu : txtMiktar;
-            siradakiKutu.SelectAll();
-            siradakiKutu.Focus();
         }
 
         private void txtBarkod_KeyDown(object sender, KeyEventArgs e)

@@ -76,75 +76,32 @@ namespace WS
 
         /// <summary>
         /// Finds the stock of a scanned barcode or a typed stock code and fills the line from it:
-        /// name, tracking, VAT code, the quantity in the warehouse, and a unique label's box
-        /// quantity, address and pallet.
+        /// name, tracking, VAT code, the quantity in the warehouse, and a unique label's box,
+        /// warehouse and address.
         /// </summary>
         private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
         {
-            DataRow dr = StokBilgisi.Bul(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo);
-            TextBox arananKutu = Tipi == "BARKOD" ? txtBarkod : txtStokKodu;
+            DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
             if (dr == null)
             {
                 EvrakBaslangicDegerleri();
-                arananKutu.BackColor = Color.Red;
-                arananKutu.SelectAll();
-                arananKutu.Focus();
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
                 return;
             }
-            arananKutu.BackColor = Color.LightGreen;
             stokBulundumu = true;
-            if (dr["UNIQUEETIKET"].ToString() == "1")
-            {
-                uniqueEtiketMi = true;
-                uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
-                kutuMiktari = dr["KUTUMIKTARI"].ToString();
-                etiketDepoNo = dr["DEPONO"].ToString();
-                etiketAdresKodu = dr["ADRESKODU"].ToString();
-                etiketAdrestekiMiktar = dr["ADRESTEKIMIKTAR"].ToString();
-                txtKoliNo.Text = dr["PALETNO"].ToString();
-                txtMiktar.Text = kutuMiktari;
-            }
-            else
-            {
-                uniqueEtiketMi = false;
-                uniqueEtiketBarkodu = "";
-                kutuMiktari = "1";
-                txtKoliNo.Text = "1";
-            }
-            txtStokKodu.Text = dr["sto_kod"].ToString();
+            uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+            kutuMiktari = dr["KUTUMIKTARI"].ToString();
+            etiketDepoNo = dr["DEPONO"].ToString();
+            etiketAdresKodu = dr["ADRESKODU"].ToString();
+            etiketAdrestekiMiktar = dr["ADRESTEKIMIKTAR"].ToString();
             txtStokAdi.Text = dr["sto_isim"].ToString();
             txtUreticiKodu.Text = dr["sto_uretici_kodu"].ToString();
             stokKdvOrani = dr["sto_toptan_vergi"].ToString();
             sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
             lblDepodakiMiktar.Text = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today).ToString("0.000");
-            txtPartiKodu.Enabled = sto_detay_takip == 1 || sto_detay_takip == 2;
-            txtLotNo.Enabled = sto_detay_takip == 2;
-            if (Tipi == "BARKOD" && txtPartiKodu.Enabled)
-            {
-                txtPartiKodu.Text = dr["bar_partikodu"].ToString();
-                if (sto_detay_takip == 2)
-                    txtLotNo.Text = dr["bar_lotno"].ToString();
-            }
-            // A serial-tracked stock takes the scanned barcode as its serial, at the address in the
-            // box; Ekle posts the serials that the list holds.
-            if (sto_detay_takip == 3)
-            {
-                Terminal_SeriListesi.stokKodu = txtStokKodu.Text;
-                Terminal_SeriListesi seri = new Terminal_SeriListesi();
-                seri.seriNumarasi = txtBarkod.Text;
-                seri.adresKodu = txtAdresKodu.Text;
-                Terminal_SeriListesi.okutulanSeriler.Add(seri);
-                Terminal_SeriListesi.okutulanMiktar = 1;
-                txtMiktar.Text = "1";
-            }
             if (fifoVarmi)
-            {
                 EkleFifoHizli();
-                return;
-            }
-            TextBox siradakiKutu = txtPartiKodu.Enabled && txtPartiKodu.Text == "" ? txtPartiKodu : txtMiktar;
-            siradakiKutu.SelectAll();
-            siradakiKutu.Focus();
         }
 
         /// <summary>
