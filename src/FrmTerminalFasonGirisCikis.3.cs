@@ -204,11 +204,11 @@ namespace WS
                 if (lvListeUstBilgi.Items.Count > 0)
                 {
 
-                    frmTerminalAdresYerlesim.evrakSeri = txtEvrakSeri.Text;
-                    frmTerminalAdresYerlesim.evrakSira = txtEvrakSira.Text;
-                    frmTerminalAdresYerlesim.normalIade = normalIade;
-                    frmTerminalAdresYerlesim.evrakTipi = evrakTipi;
-                    frmTerminalAdresYerlesim.girisCikisTipi = girisCikisTipi;
+                    WS.frmTerminalAdresYerlesim.evrakSeri = txtEvrakSeri.Text;
+                    WS.frmTerminalAdresYerlesim.evrakSira = txtEvrakSira.Text;
+                    WS.frmTerminalAdresYerlesim.normalIade = normalIade;
+                    WS.frmTerminalAdresYerlesim.evrakTipi = evrakTipi;
+                    WS.frmTerminalAdresYerlesim.girisCikisTipi = girisCikisTipi;
                     frmTerminalAdresYerlesim frmTerminalAdresYerlesim = new frmTerminalAdresYerlesim();
                     frmTerminalAdresYerlesim.ShowDialog();
                 }
@@ -414,7 +414,7 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 btnArama.Focus();
-                frmTerminalKlayve.yazilanYazi = txtStokKoduArama.Text;
+                WS.frmTerminalKlayve.yazilanYazi = txtStokKoduArama.Text;
                 frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtStokKoduArama, btnArama);
                 frmTerminalKlayve.ShowDialog();
             }
@@ -435,7 +435,7 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 btnArama.Focus();
-                frmTerminalKlayve.yazilanYazi = txtStokAdiArama.Text;
+                WS.frmTerminalKlayve.yazilanYazi = txtStokAdiArama.Text;
                 frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtStokAdiArama, btnArama);
                 frmTerminalKlayve.ShowDialog();
             }
@@ -456,7 +456,7 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 btnCariAra.Focus();
-                frmTerminalKlayve.yazilanYazi = txtCariKodu.Text;
+                WS.frmTerminalKlayve.yazilanYazi = txtCariKodu.Text;
                 frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtCariKodu, btnCariAra);
                 frmTerminalKlayve.ShowDialog();
             }
@@ -477,7 +477,7 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 btnCariAra.Focus();
-                frmTerminalKlayve.yazilanYazi = txtUnvan.Text;
+                WS.frmTerminalKlayve.yazilanYazi = txtUnvan.Text;
                 frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtUnvan, btnCariAra);
                 frmTerminalKlayve.ShowDialog();
             }

@@ -6,6 +6,168 @@ namespace WS
 {
 	public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
 	{
+		WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+		/// <summary>
+		/// Set by the menu before the screen opens: the movement's type, kind, document type and
+		/// normal/return codes, and the direction ("G" from the subcontractor, "C" to it).
+		/// </summary>
+		public static int gelenTip = -1;
+		public static int gelenCins = -1;
+		public static int gelenEvrakTip = -1;
+		public static int gelenNormalIade = -1;
+		public static int gelenDisTicaretTuru = 0;
+		public static string evrakTipi = "";
+		public static string normalIade = "";
+		public static string girisCikisTipi = "";
+
+		int tip;
+		int cins;
+		int islemYapilanDepoNo = 0;
+		string MbtTakipNoAna = Guid.NewGuid().ToString();
+		bool fifoVarmi = false;
+		string fifoTipi = "";
+		bool stokBulundumu = false;
+		int sto_detay_takip = 0;
+		string stokKdvOrani = "0";
+		bool uniqueEtiketMi = false;
+		string uniqueEtiketBarkodu = "";
+		string etiketDepoNo = "0";
+		string etiketAdresKodu = "";
+		string etiketAdrestekiMiktar = "0";
+
+		string secilenMusteriKodu = "";
+		string cari_temsilci_kodu = "";
+		string secilenAdresNo = "";
+		string secilenPlasiyerKodu = "";
+		string secilenSorumlulukMerkezi = "";
+		string secilenStokKodu = "";
+		string secilenDetayTakip = "";
+		string secilenPartiKodu = "";
+		string secilenLotNo = "";
+		string secilenSatirID = "0";
+		string secilenMiktar = "0";
+		string secilenSatirNo = "0";
+		string secilenGuid = "";
+
+		public FrmTerminalFasonGirisCikis()
+		{
+			InitializeComponent();
+			tip = gelenTip;
+			cins = gelenCins;
+			Text = girisCikisTipi == "G" ? "Fason Giriş" : "Fason Çıkış";
+			foreach (System.Data.DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+			{
+				cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+			}
+		}
+
+		/// <summary>
+		/// Clears the line after each save so the next scan starts afresh; the document's header
+		/// and work order stay.
+		/// </summary>
+		void EvrakBaslangicDegerleri()
+		{
+			stokBulundumu = false;
+			sto_detay_takip = 0;
+			stokKdvOrani = "0";
+			uniqueEtiketMi = false;
+			uniqueEtiketBarkodu = "";
+			etiketDepoNo = "0";
+			etiketAdresKodu = "";
+			etiketAdrestekiMiktar = "0";
+			txtBarkod.Text = "";
+			txtStokKodu.Text = "";
+			txtPartiKodu.Text = "";
+			txtLotNo.Text = "0";
+			txtMiktar.Text = "0";
+			txtKoliNo.Text = "1";
+			txtAdresKodu.Text = frmTerminalGiris.varsayilanAdresDepoNoOlsun ? islemYapilanDepoNo.ToString() : "";
+			TextBox siradakiKutu = frmTerminalGiris.dinamikDepoAktif ? txtAdresKodu : txtBarkod;
+			txtBarkod.BackColor = Color.Red;
+			siradakiKutu.SelectAll();
+			siradakiKutu.Focus();
+		}
+
+		/// <summary>
+		/// Once a line is saved the document's header (warehouse, date, series, number, customer
+		/// and work order) can no longer change, and the title shows how many lines it holds.
+		/// </summary>
+		void EvrakUstBilgiKilitle(string depoNo, DateTime evrakTarihi, int tip, int cins)
+		{
+			cmbDepo.Enabled = false;
+			dtEvrakTarihi.Enabled = false;
+			txtEvrakSeri.Enabled = false;
+			txtEvrakSira.Enabled = false;
+			txtMusteriKodu.Enabled = false;
+			txtIsEmriNo.Enabled = false;
+			Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, girisCikisTipi).ToString();
+		}
+
+		void EvrakDetayYukle(int tip, int cins)
+		{
+			EvrakEkrani.SatirlariListele(ws, lvListeUstBilgi, txtEvrakSeri.Text, txtEvrakSira.Text, tip, cins, gelenEvrakTip, gelenNormalIade);
+		}
+
+		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (tabControl1.SelectedIndex == 2)
+				EvrakDetayYukle(tip, cins);
+		}
+
+		private void btnMiktarDegistir_Click(object sender, EventArgs e)
+		{
+			EvrakEkrani.MiktarDegistir(ws, txtYeniMiktar, secilenGuid);
+			EvrakDetayYukle(tip, cins);
+		}
+
+		/// <summary>
+		/// Fills the line from the stock that a barcode or stock code finds: its tracking, VAT
+		/// code, and a unique label's box, warehouse and address.
+		/// </summary>
+		private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+		{
+			System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
+			if (dr == null)
+			{
+				EvrakBaslangicDegerleri();
+				StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
+				return;
+			}
+			stokBulundumu = true;
+			uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+			uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+			etiketDepoNo = dr["DEPONO"].ToString();
+			etiketAdresKodu = dr["ADRESKODU"].ToString();
+			etiketAdrestekiMiktar = dr["ADRESTEKIMIKTAR"].ToString();
+			stokKdvOrani = dr["sto_toptan_vergi"].ToString();
+			sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+			if (fifoVarmi)
+				EkleFifoHizli();
+		}
+
+		private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+				StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+		}
+
+		private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+				StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+		}
+
+		private void Yazicilar()
+		{
+			frmTerminalEtiketBasim.DepoYazicilari(islemYapilanDepoNo.ToString());
+		}
+
+		private void YazicilarStok()
+		{
+			frmTerminalEtiketBasim.DepoStokYazicilari(islemYapilanDepoNo.ToString());
+		}
+
 		/// <summary>
 		/// Saves one scanned line: validates quantity, writes the stock movement, records
 		/// placement, shows line count, then resets the form for the next scan. A non-numeric

@@ -5,12 +5,16 @@ namespace WS
         private System.Windows.Forms.Button btnIrsaliyeGiris;
         private System.Windows.Forms.Button btnIrsaliyeCikis;
         private System.Windows.Forms.Button btnSatisFaturasi;
+        private System.Windows.Forms.Button btnFasonGiris;
+        private System.Windows.Forms.Button btnFasonCikis;
 
         private void InitializeComponent()
         {
             this.btnIrsaliyeGiris = new System.Windows.Forms.Button();
             this.btnIrsaliyeCikis = new System.Windows.Forms.Button();
             this.btnSatisFaturasi = new System.Windows.Forms.Button();
+            this.btnFasonGiris = new System.Windows.Forms.Button();
+            this.btnFasonCikis = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // btnIrsaliyeGiris
@@ -34,6 +38,20 @@ namespace WS
             this.btnSatisFaturasi.Text = "Satış Faturası";
             this.btnSatisFaturasi.Click += new System.EventHandler(this.btnSatisFaturasi_Click);
             // 
+            // btnFasonGiris
+            // 
+            this.btnFasonGiris.Location = new System.Drawing.Point(8, 104);
+            this.btnFasonGiris.Size = new System.Drawing.Size(224, 28);
+            this.btnFasonGiris.Text = "Fason Giriş";
+            this.btnFasonGiris.Click += new System.EventHandler(this.btnFasonGiris_Click);
+            // 
+            // btnFasonCikis
+            // 
+            this.btnFasonCikis.Location = new System.Drawing.Point(8, 136);
+            this.btnFasonCikis.Size = new System.Drawing.Size(224, 28);
+            this.btnFasonCikis.Text = "Fason Çıkış";
+            this.btnFasonCikis.Click += new System.EventHandler(this.btnFasonCikis_Click);
+            // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
@@ -41,6 +59,8 @@ namespace WS
             this.Controls.Add(this.btnIrsaliyeGiris);
             this.Controls.Add(this.btnIrsaliyeCikis);
             this.Controls.Add(this.btnSatisFaturasi);
+            this.Controls.Add(this.btnFasonGiris);
+            this.Controls.Add(this.btnFasonCikis);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);

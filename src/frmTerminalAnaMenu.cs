@@ -44,6 +44,33 @@ namespace WS
         }
 
         /// <summary>
+        /// The subcontract document: goods back from the subcontractor ("G", movement type 0,
+        /// document type 13) or sent to it ("C", movement type 1, document type 1).
+        /// </summary>
+        void FasonAc(string girisCikisTipi, int tip, int evrakTip)
+        {
+            FrmTerminalFasonGirisCikis.girisCikisTipi = girisCikisTipi;
+            FrmTerminalFasonGirisCikis.gelenTip = tip;
+            FrmTerminalFasonGirisCikis.gelenCins = 0;
+            FrmTerminalFasonGirisCikis.gelenEvrakTip = evrakTip;
+            FrmTerminalFasonGirisCikis.gelenNormalIade = 0;
+            FrmTerminalFasonGirisCikis.gelenDisTicaretTuru = 0;
+            FrmTerminalFasonGirisCikis.evrakTipi = "FASON";
+            FrmTerminalFasonGirisCikis.normalIade = "N";
+            new FrmTerminalFasonGirisCikis().Show();
+        }
+
+        private void btnFasonGiris_Click(object sender, EventArgs e)
+        {
+            FasonAc("G", 0, 13);
+        }
+
+        private void btnFasonCikis_Click(object sender, EventArgs e)
+        {
+            FasonAc("C", 1, 1);
+        }
+
+        /// <summary>
         /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
         /// </summary>
         private void btnSatisFaturasi_Click(object sender, EventArgs e)

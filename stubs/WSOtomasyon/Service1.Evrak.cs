@@ -54,18 +54,18 @@ namespace WS.WSOtomasyon
         string HareketYaz(string guid, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
             string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar, double[] iskontolar, double kdvOrani, double kdvTutari,
             string aciklama, int girisDepoNo, int cikisDepoNo, string dovizCinsi, string sorumlulukMerkezi, int adresNo, string partiKodu, int lotNo, int disTicaretTuru,
-            string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade, string projeKodu, string siparisGuid)
+            string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade, string projeKodu, string siparisGuid, string isEmriKodu = "")
         {
             using (SqliteConnection baglanti = Baglan())
             using (SqliteCommand komut = Komut(baglanti, "INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_cins, sth_normal_iade, sth_evraktip, sth_evrakno_seri, " +
                 "sth_evrakno_sira, sth_satirno, sth_belge_no, sth_belge_tarih, sth_plasiyer_kodu, sth_cari_kodu, sth_stok_kod, sth_fiyat, sth_miktar, sth_birim_pntr, sth_tutar, " +
                 "sth_iskonto1, sth_iskonto2, sth_iskonto3, sth_iskonto4, sth_iskonto5, sth_iskonto6, sth_vergi_oran, sth_vergi, sth_aciklama, sth_giris_depo_no, sth_cikis_depo_no, " +
-                "sth_doviz_cinsi, sth_stok_srm_merkezi, sth_adres_no, sth_parti_kodu, sth_lot_no, sth_disticaret_turu, sth_takipno_ana, sth_takipno, sth_proje_kodu, sth_sip_uid) " +
+                "sth_doviz_cinsi, sth_stok_srm_merkezi, sth_adres_no, sth_parti_kodu, sth_lot_no, sth_disticaret_turu, sth_takipno_ana, sth_takipno, sth_proje_kodu, sth_sip_uid, sth_isemri_kodu) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24, @p25, @p26, " +
-                "@p27, @p28, @p29, @p30, @p31, @p32, @p33, @p34, @p35, @p36, @p37, @p38); SELECT last_insert_rowid();",
+                "@p27, @p28, @p29, @p30, @p31, @p32, @p33, @p34, @p35, @p36, @p37, @p38, @p39); SELECT last_insert_rowid();",
                 guid, Tarih(evrakTarihi), tip, cins, normalIade, evrakTip, evrakSeri, evrakSira, satirNo, belgeNo, Tarih(belgeTarihi), plasiyerKodu, cariKodu, stokKodu,
                 fiyat, miktar, birimPntr, tutar, iskontolar[0], iskontolar[1], iskontolar[2], iskontolar[3], iskontolar[4], iskontolar[5], kdvOrani, kdvTutari, aciklama,
-                girisDepoNo, cikisDepoNo, dovizCinsi, sorumlulukMerkezi, adresNo, partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, projeKodu, siparisGuid))
+                girisDepoNo, cikisDepoNo, dovizCinsi, sorumlulukMerkezi, adresNo, partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, projeKodu, siparisGuid, isEmriKodu))
             {
                 return Metin(komut.ExecuteScalar());
             }
@@ -94,6 +94,39 @@ namespace WS.WSOtomasyon
             {
                 return new string[] { "", "-1", "" };
             }
+        }
+
+        /// <summary>
+        /// Saves a line tied to the work order isEmriKodu, with the work order's project. The
+        /// result is the line's guid, its line number ("-1" when it was not saved) and its id.
+        /// </summary>
+        public string[] StokHarKaydetIsEmriBaglantili(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
+            string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
+            double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
+            string aciklama, string aciklama2, int depoNo, string dovizCinsi, string sorumlulukMerkezi, int irsaliyeFislenecek, string bagKalemKodu,
+            string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
+            int ozelKod, string ozelAlan1, string ozelAlan2, double ozelDeger, string isEmriKodu, string projeKodu)
+        {
+            string guid = Guid.NewGuid().ToString();
+            try
+            {
+                string id = HareketYaz(guid, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, birimPntr, tutar,
+                    new[] { iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6 }, kdvOrani, kdvTutari, aciklama, depoNo, depoNo, dovizCinsi, sorumlulukMerkezi, 1,
+                    partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, tip, cins, evrakTip, normalIade, projeKodu, "", isEmriKodu);
+                return new string[] { guid, satirNo.ToString(), id };
+            }
+            catch (SqliteException)
+            {
+                return new string[] { "", "-1", "" };
+            }
+        }
+
+        /// <summary>
+        /// The project of a work order; "" for none.
+        /// </summary>
+        public string IsEmriProjeKoduGetir(string isEmriKodu)
+        {
+            return Metin(Oku("SELECT is_ProjeKodu FROM ISEMIRLERI WHERE is_Kod=@p0", isEmriKodu));
         }
 
         /// <summary>

@@ -146,6 +146,12 @@ CREATE TABLE IF NOT EXISTS SIPARISLER (
     sip_birim_pntr INTEGER DEFAULT 1
 );
 
+-- The work orders, with their projects.
+CREATE TABLE IF NOT EXISTS ISEMIRLERI (
+    is_Kod TEXT PRIMARY KEY,
+    is_ProjeKodu TEXT DEFAULT ''
+);
+
 -- sth_tip: 0 in, 1 out, 2 transfer (out of sth_cikis_depo_no into sth_giris_depo_no).
 CREATE TABLE IF NOT EXISTS STOK_HAREKETLERI (
     sth_id INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -188,6 +194,7 @@ CREATE TABLE IF NOT EXISTS STOK_HAREKETLERI (
     sth_takipno TEXT,
     sth_proje_kodu TEXT DEFAULT '',
     sth_sip_uid TEXT,
+    sth_isemri_kodu TEXT DEFAULT '',
     sth_exim_kodu TEXT DEFAULT ''
 );
 

@@ -8,36 +8,13 @@ namespace WS.Tests
     /// <summary>
     /// The sales invoice screen, opened from the menu.
     /// </summary>
-    public class FaturaTestleri : IDisposable
+    public class FaturaTestleri : EkranTesti
     {
-        readonly ServisVeritabani vt = new ServisVeritabani();
-        FrmTerminalFatura ekran;
-
         public FaturaTestleri()
         {
-            Ekran.GirisYapilmis();
-            vt.TemelKayitlar();
             vt.Calistir("INSERT INTO MBTKDVORANLARI (KOD, ORAN) VALUES ('2', 20)");
             vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip, sto_toptan_vergi) VALUES ('PRT1', 'Kablo', 1, '2')");
             vt.Calistir("INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) VALUES ('8690009', 'PRT1')");
-        }
-
-        public void Dispose()
-        {
-            Ekran.HepsiniKapat();
-            vt.Dispose();
-        }
-
-        T K<T>(string ad)
-        {
-            return Ekran.Kontrol<T>(ekran, ad);
-        }
-
-        void Yaz(string kutu, string metin, bool enter = false)
-        {
-            K<TextBox>(kutu).Text = metin;
-            if (enter)
-                Ekran.Enter(K<TextBox>(kutu));
         }
 
         void FaturaBaslat()

@@ -8,47 +8,15 @@ namespace WS.Tests
     /// <summary>
     /// The waybill screen, opened from the menu for goods received or sent.
     /// </summary>
-    public class IrsaliyeTestleri : IDisposable
+    public class IrsaliyeTestleri : EkranTesti
     {
-        readonly ServisVeritabani vt = new ServisVeritabani();
-        frmTerminalIrsaliye ekran;
-
-        public IrsaliyeTestleri()
-        {
-            Ekran.GirisYapilmis();
-            vt.TemelKayitlar();
-        }
-
-        public void Dispose()
-        {
-            Ekran.HepsiniKapat();
-            vt.Dispose();
-        }
-
-        T K<T>(string ad)
-        {
-            return Ekran.Kontrol<T>(ekran, ad);
-        }
-
-        void Yaz(string kutu, string metin, bool enter = false)
-        {
-            TextBox txt = K<TextBox>(kutu);
-            txt.Text = metin;
-            if (enter)
-                Ekran.Enter(txt);
-        }
-
         /// <summary>
         /// Opens the screen from the menu, picks the customer and warehouse 1.
         /// </summary>
         void EvrakBaslat(string yon)
         {
             ekran = Ekran.Menuden<frmTerminalIrsaliye>(yon == "G" ? "btnIrsaliyeGiris" : "btnIrsaliyeCikis");
-            K<TabControl>("tabControl1").SelectedIndex = 4;
-            Yaz("txtCariKodu", "120");
-            K<Button>("btnCariAra").PerformClick();
-            Ekran.Sec(K<ListView>("lvListeMusteri"), 0);
-            K<Button>("btnCariSecDevamEt").PerformClick();
+            CariSec("120");
             K<ComboBox>("cmbDepo").SelectedIndex = 0;
         }
 
