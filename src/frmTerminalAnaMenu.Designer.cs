@@ -7,6 +7,7 @@ namespace WS
         private System.Windows.Forms.Button btnSatisFaturasi;
         private System.Windows.Forms.Button btnFasonGiris;
         private System.Windows.Forms.Button btnFasonCikis;
+        private System.Windows.Forms.Button btnDepolarArasiSevk;
 
         private void InitializeComponent()
         {
@@ -15,6 +16,7 @@ namespace WS
             this.btnSatisFaturasi = new System.Windows.Forms.Button();
             this.btnFasonGiris = new System.Windows.Forms.Button();
             this.btnFasonCikis = new System.Windows.Forms.Button();
+            this.btnDepolarArasiSevk = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // btnIrsaliyeGiris
@@ -52,6 +54,13 @@ namespace WS
             this.btnFasonCikis.Text = "Fason Çıkış";
             this.btnFasonCikis.Click += new System.EventHandler(this.btnFasonCikis_Click);
             // 
+            // btnDepolarArasiSevk
+            // 
+            this.btnDepolarArasiSevk.Location = new System.Drawing.Point(8, 168);
+            this.btnDepolarArasiSevk.Size = new System.Drawing.Size(224, 28);
+            this.btnDepolarArasiSevk.Text = "Depolar Arası Sevk";
+            this.btnDepolarArasiSevk.Click += new System.EventHandler(this.btnDepolarArasiSevk_Click);
+            // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
@@ -61,6 +70,7 @@ namespace WS
             this.Controls.Add(this.btnSatisFaturasi);
             this.Controls.Add(this.btnFasonGiris);
             this.Controls.Add(this.btnFasonCikis);
+            this.Controls.Add(this.btnDepolarArasiSevk);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);

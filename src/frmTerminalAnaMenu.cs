@@ -71,6 +71,21 @@ namespace WS
         }
 
         /// <summary>
+        /// The transfer between two warehouses: movement type 2, document type 2.
+        /// </summary>
+        private void btnDepolarArasiSevk_Click(object sender, EventArgs e)
+        {
+            frmTerminalDepolarArasiSevk.tip = 2;
+            frmTerminalDepolarArasiSevk.cins = 0;
+            frmTerminalDepolarArasiSevk.gelenEvrakTip = 2;
+            frmTerminalDepolarArasiSevk.gelenNormalIade = 0;
+            frmTerminalDepolarArasiSevk.gelenDisTicaretTuru = 0;
+            frmTerminalDepolarArasiSevk.evrakTipi = "DAT";
+            frmTerminalDepolarArasiSevk.normalIade = "N";
+            new frmTerminalDepolarArasiSevk().Show();
+        }
+
+        /// <summary>
         /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
         /// </summary>
         private void btnSatisFaturasi_Click(object sender, EventArgs e)

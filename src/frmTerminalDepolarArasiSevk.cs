@@ -8,6 +8,144 @@ namespace WS
 {
     public partial class frmTerminalDepolarArasiSevk : System.Windows.Forms.Form
     {
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        /// <summary>
+        /// Set by the menu before the screen opens: the movement's type, kind, document type and
+        /// normal/return codes.
+        /// </summary>
+        public static int tip = -1;
+        public static int cins = -1;
+        public static int gelenEvrakTip = -1;
+        public static int gelenNormalIade = -1;
+        public static int gelenDisTicaretTuru = 0;
+        public static string evrakTipi = "";
+        public static string normalIade = "";
+
+        int islemYapilanDepoNo = 0;
+        int islemYapilacakHedefDepo = 0;
+        string MbtTakipNoAna = Guid.NewGuid().ToString();
+        bool DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU = false;
+        bool stokBulundumu = false;
+        int sto_detay_takip = 0;
+        bool uniqueEtiketMi = false;
+        string uniqueEtiketBarkodu = "";
+        double birim1Cevrim = 1;
+        double birim2Cevrim = 0;
+        double birim3Cevrim = 0;
+        double birim4Cevrim = 0;
+
+        public frmTerminalDepolarArasiSevk()
+        {
+            InitializeComponent();
+            foreach (System.Data.DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbKaynakDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+                cmbHedefDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+            }
+        }
+
+        /// <summary>
+        /// The source warehouse, and its setting DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU ("E": only
+        /// unique labels may be sent).
+        /// </summary>
+        private void cmbKaynakDepo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            islemYapilanDepoNo = Convert.ToInt32(cmbKaynakDepo.Text.Split(';')[0]);
+            DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU = ws.parametreDegerOku("DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU", islemYapilanDepoNo.ToString()) == "E";
+        }
+
+        private void cmbHedefDepo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            islemYapilacakHedefDepo = Convert.ToInt32(cmbHedefDepo.Text.Split(';')[0]);
+        }
+
+        /// <summary>
+        /// Clears the line after each save so the next scan starts afresh; the header and the
+        /// target address stay.
+        /// </summary>
+        void EvrakBaslangicDegerleri()
+        {
+            stokBulundumu = false;
+            sto_detay_takip = 0;
+            uniqueEtiketMi = false;
+            uniqueEtiketBarkodu = "";
+            txtBarkod.Text = "";
+            txtStokKodu.Text = "";
+            txtPartiKodu.Text = "";
+            txtLotNo.Text = "0";
+            txtMiktar.Text = "0";
+            txtKoliNo.Text = "1";
+            cmbBirim.Items.Clear();
+            txtAdresKodu.Text = frmTerminalGiris.varsayilanAdresDepoNoOlsun ? islemYapilanDepoNo.ToString() : "";
+            txtBarkod.BackColor = Color.Red;
+            txtBarkod.Focus();
+        }
+
+        /// <summary>
+        /// Once a line is saved the transfer's warehouses, date, series and number can no longer
+        /// change, and the title shows how many lines it holds.
+        /// </summary>
+        void EvrakUstBilgiKilitle(string kaynakDepoNo, string hedefDepoNo, DateTime evrakTarihi, int tip, int cins)
+        {
+            cmbKaynakDepo.Enabled = false;
+            cmbHedefDepo.Enabled = false;
+            dtEvrakTarihi.Enabled = false;
+            txtEvrakSeri.Enabled = false;
+            txtEvrakSira.Enabled = false;
+            Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C").ToString();
+        }
+
+        /// <summary>
+        /// Fills the line from the stock that a barcode or stock code finds, with its units: each
+        /// unit that the card has, and its factor in the first unit.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
+            if (dr == null)
+            {
+                EvrakBaslangicDegerleri();
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
+                return;
+            }
+            stokBulundumu = true;
+            uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+            sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+            birim1Cevrim = Convert.ToDouble(dr["sto_birim1_katsayi"]);
+            birim2Cevrim = Convert.ToDouble(dr["sto_birim2_katsayi"]);
+            birim3Cevrim = Convert.ToDouble(dr["sto_birim3_katsayi"]);
+            birim4Cevrim = Convert.ToDouble(dr["sto_birim4_katsayi"]);
+            cmbBirim.Items.Clear();
+            cmbBirim.Items.Add(dr["sto_birim1_ad"].ToString() == "" ? "ADET" : dr["sto_birim1_ad"].ToString());
+            if (birim2Cevrim != 0)
+                cmbBirim.Items.Add(dr["sto_birim2_ad"].ToString());
+            if (birim3Cevrim != 0)
+                cmbBirim.Items.Add(dr["sto_birim3_ad"].ToString());
+            if (birim4Cevrim != 0)
+                cmbBirim.Items.Add(dr["sto_birim4_ad"].ToString());
+            cmbBirim.SelectedIndex = 0;
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+                StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+        }
+
+        private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+                StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+        }
+
+        private void txtMiktar_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                Ekle();
+        }
+
         /// <summary>
         /// Validates one transfer line and saves it. Every guard returns early after marking and
         /// focusing the field at fault, so the checks run in screen order and nothing reaches the

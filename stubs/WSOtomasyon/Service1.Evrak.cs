@@ -122,6 +122,45 @@ namespace WS.WSOtomasyon
         }
 
         /// <summary>
+        /// Saves a waybill or transfer line: out of cikisDepoNo into girisDepoNo (one warehouse for
+        /// a waybill). The result is the line's guid, its line number ("-1" when it was not
+        /// saved) and its id.
+        /// </summary>
+        public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
+            string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
+            double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
+            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string dipKdvDurumu,
+            string kdvsizTutar, string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
+            int ozelKod = 0)
+        {
+            return StokHarKaydetIrsaliyeVeDATWithProject(kullaniciAdi, sifre, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu,
+                fiyat, miktar, birimPntr, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, aciklama2, girisDepoNo, cikisDepoNo,
+                dovizCinsi, dovizKuru, aciklama3, aktarimEvrakNo, dipKdvDurumu, kdvsizTutar, partiKodu, lotNo, disTicaretTuru, seriNo, takipNoAna, takipNo, tip, cins, evrakTip,
+                normalIade, ozelKod, "", "");
+        }
+
+        public string[] StokHarKaydetIrsaliyeVeDATWithProject(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
+            string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
+            double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
+            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string dipKdvDurumu,
+            string kdvsizTutar, string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
+            int ozelKod, string ozelAlan, string projeKodu)
+        {
+            string guid = Guid.NewGuid().ToString();
+            try
+            {
+                string id = HareketYaz(guid, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, birimPntr, tutar,
+                    new[] { iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6 }, kdvOrani, kdvTutari, aciklama, girisDepoNo, cikisDepoNo, dovizCinsi, "", 1,
+                    partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, tip, cins, evrakTip, normalIade, projeKodu, "");
+                return new string[] { guid, satirNo.ToString(), id };
+            }
+            catch (SqliteException)
+            {
+                return new string[] { "", "-1", "" };
+            }
+        }
+
+        /// <summary>
         /// The project of a work order; "" for none.
         /// </summary>
         public string IsEmriProjeKoduGetir(string isEmriKodu)

@@ -87,6 +87,11 @@ namespace WS.WSOtomasyon
             return Sayi(Oku("SELECT COUNT(*) FROM PARTILOT WHERE pl_partikodu=@p0 AND pl_lotno=@p1", partiKodu, lotNo)) > 0;
         }
 
+        public bool StokPartiLotKartiVarmi(string stokKodu, string partiKodu, int lotNo)
+        {
+            return partiLotKartiVarmiStokKoduKontrol(stokKodu, partiKodu, lotNo);
+        }
+
         public bool partiLotKartiVarmiStokKoduKontrol(string stokKodu, string partiKodu, int lotNo)
         {
             return Sayi(Oku("SELECT COUNT(*) FROM PARTILOT WHERE pl_stokkodu=@p0 AND pl_partikodu=@p1 AND pl_lotno=@p2", stokKodu, partiKodu, lotNo)) > 0;
@@ -126,6 +131,31 @@ namespace WS.WSOtomasyon
         public int UretimKaydiVarmi(string etiketBarkodu)
         {
             return (int)Sayi(Oku("SELECT URETIMKAYDI FROM ZZZ_MBTETIKETLERIMIZ WHERE BARKODTEK=@p0", etiketBarkodu));
+        }
+
+        /// <summary>
+        /// The quantity in the unique label's box when the box is in the warehouse, else 0.
+        /// </summary>
+        public double BarkodTekKoliMiktariDepoda(string etiketBarkodu, int depoNo)
+        {
+            return Sayi(Oku("SELECT KUTUMIKTARI FROM ZZZ_MBTETIKETLERIMIZ WHERE BARKODTEK=@p0 AND DEPONO=@p1", etiketBarkodu, depoNo));
+        }
+
+        /// <summary>
+        /// The stock's average unit cost in the warehouse: what came in, amount over quantity; 0
+        /// when nothing came in.
+        /// </summary>
+        public double OrtalamaFiyat(string stokKodu, int depoNo)
+        {
+            return Sayi(Oku("SELECT SUM(sth_tutar) / SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE sth_stok_kod=@p0 AND sth_tip=0 AND sth_giris_depo_no=@p1 AND sth_miktar > 0", stokKodu, depoNo));
+        }
+
+        /// <summary>
+        /// The stock's price on a sales price list for a warehouse; 0 for none.
+        /// </summary>
+        public double fn_StokSatisFiyati(string stokKodu, int fiyatListesiNo, int depoNo)
+        {
+            return Sayi(Oku("SELECT sfiyat_fiyati FROM STOK_SATIS_FIYAT_LISTELERI WHERE sfiyat_stokkod=@p0 AND sfiyat_listesirano=@p1 AND sfiyat_deposirano=@p2", stokKodu, fiyatListesiNo, depoNo));
         }
 
         public DataSet DepoListesi()

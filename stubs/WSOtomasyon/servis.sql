@@ -58,12 +58,26 @@ CREATE TABLE IF NOT EXISTS STOKLAR (
     sto_kod TEXT PRIMARY KEY,
     sto_isim TEXT DEFAULT '',
     sto_birim1_ad TEXT DEFAULT '',
+    sto_birim1_katsayi REAL DEFAULT 1,
+    sto_birim2_ad TEXT DEFAULT '',
+    sto_birim2_katsayi REAL DEFAULT 0,
+    sto_birim3_ad TEXT DEFAULT '',
+    sto_birim3_katsayi REAL DEFAULT 0,
+    sto_birim4_ad TEXT DEFAULT '',
+    sto_birim4_katsayi REAL DEFAULT 0,
     sto_detay_takip INTEGER DEFAULT 0,
     sto_uretici_kodu TEXT DEFAULT '',
     sto_toptan_vergi TEXT DEFAULT '0',
     sto_malkabul_dursun INTEGER DEFAULT 0,
     sto_satis_dursun INTEGER DEFAULT 0,
     sto_skt_uyari_gun INTEGER DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS STOK_SATIS_FIYAT_LISTELERI (
+    sfiyat_stokkod TEXT,
+    sfiyat_listesirano INTEGER,
+    sfiyat_deposirano INTEGER,
+    sfiyat_fiyati REAL
 );
 
 CREATE TABLE IF NOT EXISTS MBTKDVORANLARI (
