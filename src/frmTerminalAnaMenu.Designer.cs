@@ -2,78 +2,114 @@ namespace WS
 {
     partial class frmTerminalAnaMenu
     {
+        private System.Windows.Forms.Label lblSiparis;
+        private System.Windows.Forms.TextBox txtSiparisSeri;
+        private System.Windows.Forms.TextBox txtSiparisSira;
         private System.Windows.Forms.Button btnIrsaliyeGiris;
         private System.Windows.Forms.Button btnIrsaliyeCikis;
         private System.Windows.Forms.Button btnSatisFaturasi;
         private System.Windows.Forms.Button btnFasonGiris;
         private System.Windows.Forms.Button btnFasonCikis;
         private System.Windows.Forms.Button btnDepolarArasiSevk;
+        private System.Windows.Forms.Button btnKontrolluDepolarArasiSevk;
 
         private void InitializeComponent()
         {
+            this.lblSiparis = new System.Windows.Forms.Label();
+            this.txtSiparisSeri = new System.Windows.Forms.TextBox();
+            this.txtSiparisSira = new System.Windows.Forms.TextBox();
             this.btnIrsaliyeGiris = new System.Windows.Forms.Button();
             this.btnIrsaliyeCikis = new System.Windows.Forms.Button();
             this.btnSatisFaturasi = new System.Windows.Forms.Button();
             this.btnFasonGiris = new System.Windows.Forms.Button();
             this.btnFasonCikis = new System.Windows.Forms.Button();
             this.btnDepolarArasiSevk = new System.Windows.Forms.Button();
+            this.btnKontrolluDepolarArasiSevk = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // lblSiparis
+            // 
+            this.lblSiparis.Location = new System.Drawing.Point(8, 10);
+            this.lblSiparis.Size = new System.Drawing.Size(100, 20);
+            this.lblSiparis.Text = "Sipariş Seri/Sıra";
+            // 
+            // txtSiparisSeri
+            // 
+            this.txtSiparisSeri.Location = new System.Drawing.Point(110, 8);
+            this.txtSiparisSeri.Size = new System.Drawing.Size(56, 20);
+            // 
+            // txtSiparisSira
+            // 
+            this.txtSiparisSira.Location = new System.Drawing.Point(170, 8);
+            this.txtSiparisSira.Size = new System.Drawing.Size(62, 20);
             // 
             // btnIrsaliyeGiris
             // 
-            this.btnIrsaliyeGiris.Location = new System.Drawing.Point(8, 8);
+            this.btnIrsaliyeGiris.Location = new System.Drawing.Point(8, 36);
             this.btnIrsaliyeGiris.Size = new System.Drawing.Size(224, 28);
             this.btnIrsaliyeGiris.Text = "İrsaliye Giriş";
             this.btnIrsaliyeGiris.Click += new System.EventHandler(this.btnIrsaliyeGiris_Click);
             // 
             // btnIrsaliyeCikis
             // 
-            this.btnIrsaliyeCikis.Location = new System.Drawing.Point(8, 40);
+            this.btnIrsaliyeCikis.Location = new System.Drawing.Point(8, 68);
             this.btnIrsaliyeCikis.Size = new System.Drawing.Size(224, 28);
             this.btnIrsaliyeCikis.Text = "İrsaliye Çıkış";
             this.btnIrsaliyeCikis.Click += new System.EventHandler(this.btnIrsaliyeCikis_Click);
             // 
             // btnSatisFaturasi
             // 
-            this.btnSatisFaturasi.Location = new System.Drawing.Point(8, 72);
+            this.btnSatisFaturasi.Location = new System.Drawing.Point(8, 100);
             this.btnSatisFaturasi.Size = new System.Drawing.Size(224, 28);
             this.btnSatisFaturasi.Text = "Satış Faturası";
             this.btnSatisFaturasi.Click += new System.EventHandler(this.btnSatisFaturasi_Click);
             // 
             // btnFasonGiris
             // 
-            this.btnFasonGiris.Location = new System.Drawing.Point(8, 104);
+            this.btnFasonGiris.Location = new System.Drawing.Point(8, 132);
             this.btnFasonGiris.Size = new System.Drawing.Size(224, 28);
             this.btnFasonGiris.Text = "Fason Giriş";
             this.btnFasonGiris.Click += new System.EventHandler(this.btnFasonGiris_Click);
             // 
             // btnFasonCikis
             // 
-            this.btnFasonCikis.Location = new System.Drawing.Point(8, 136);
+            this.btnFasonCikis.Location = new System.Drawing.Point(8, 164);
             this.btnFasonCikis.Size = new System.Drawing.Size(224, 28);
             this.btnFasonCikis.Text = "Fason Çıkış";
             this.btnFasonCikis.Click += new System.EventHandler(this.btnFasonCikis_Click);
             // 
             // btnDepolarArasiSevk
             // 
-            this.btnDepolarArasiSevk.Location = new System.Drawing.Point(8, 168);
+            this.btnDepolarArasiSevk.Location = new System.Drawing.Point(8, 196);
             this.btnDepolarArasiSevk.Size = new System.Drawing.Size(224, 28);
             this.btnDepolarArasiSevk.Text = "Depolar Arası Sevk";
             this.btnDepolarArasiSevk.Click += new System.EventHandler(this.btnDepolarArasiSevk_Click);
+            // 
+            // btnKontrolluDepolarArasiSevk
+            // 
+            this.btnKontrolluDepolarArasiSevk.Location = new System.Drawing.Point(8, 228);
+            this.btnKontrolluDepolarArasiSevk.Size = new System.Drawing.Size(224, 28);
+            this.btnKontrolluDepolarArasiSevk.Text = "Kontrollü Depo Sevk (Sipariş)";
+            this.btnKontrolluDepolarArasiSevk.Click += new System.EventHandler(this.btnKontrolluDepolarArasiSevk_Click);
             // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 300);
+            this.Controls.Add(this.lblSiparis);
+            this.Controls.Add(this.txtSiparisSeri);
+            this.Controls.Add(this.txtSiparisSira);
             this.Controls.Add(this.btnIrsaliyeGiris);
             this.Controls.Add(this.btnIrsaliyeCikis);
             this.Controls.Add(this.btnSatisFaturasi);
             this.Controls.Add(this.btnFasonGiris);
             this.Controls.Add(this.btnFasonCikis);
             this.Controls.Add(this.btnDepolarArasiSevk);
+            this.Controls.Add(this.btnKontrolluDepolarArasiSevk);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -9,6 +9,8 @@ namespace WS
     /// </summary>
     public partial class frmTerminalAnaMenu : Form
     {
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
         public frmTerminalAnaMenu()
         {
             InitializeComponent();
@@ -83,6 +85,32 @@ namespace WS
             frmTerminalDepolarArasiSevk.evrakTipi = "DAT";
             frmTerminalDepolarArasiSevk.normalIade = "N";
             new frmTerminalDepolarArasiSevk().Show();
+        }
+
+        /// <summary>
+        /// The transfer checked against the transfer order whose series and number are typed on
+        /// the menu; the order gives the warehouses.
+        /// </summary>
+        private void btnKontrolluDepolarArasiSevk_Click(object sender, EventArgs e)
+        {
+            string[] depolar = ws.DepolarArasiSiparisDepolari(txtSiparisSeri.Text, txtSiparisSira.Text);
+            if (depolar[0] == "")
+            {
+                MessageBox.Show("Sipariş bulunamadı.");
+                return;
+            }
+            frmTerminalKontrolluDepolarArasiSevk.gelenEvrakSeri = txtSiparisSeri.Text;
+            frmTerminalKontrolluDepolarArasiSevk.gelenEvrakSira = txtSiparisSira.Text;
+            frmTerminalKontrolluDepolarArasiSevk.gelenKaynakDepo = depolar[0];
+            frmTerminalKontrolluDepolarArasiSevk.gelenHedefDepo = depolar[1];
+            frmTerminalKontrolluDepolarArasiSevk.tip = 2;
+            frmTerminalKontrolluDepolarArasiSevk.cins = 0;
+            frmTerminalKontrolluDepolarArasiSevk.gelenEvrakTip = 2;
+            frmTerminalKontrolluDepolarArasiSevk.gelenNormalIade = 0;
+            frmTerminalKontrolluDepolarArasiSevk.gelenDisTicaretTuru = 0;
+            frmTerminalKontrolluDepolarArasiSevk.evrakTipi = "DAT";
+            frmTerminalKontrolluDepolarArasiSevk.normalIade = "N";
+            new frmTerminalKontrolluDepolarArasiSevk().Show();
         }
 
         /// <summary>

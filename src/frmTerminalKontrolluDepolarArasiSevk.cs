@@ -7,6 +7,139 @@ namespace WS
 {
     public partial class frmTerminalKontrolluDepolarArasiSevk : System.Windows.Forms.Form
     {
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        /// <summary>
+        /// Set by the menu before the screen opens: the transfer order (series and number), the
+        /// warehouse that ordered and receives the goods (gelenKaynakDepo) and the one that sends
+        /// them (gelenHedefDepo), and the movement's type, kind and codes.
+        /// </summary>
+        public static string gelenEvrakSeri = "";
+        public static string gelenEvrakSira = "";
+        public static string gelenKaynakDepo = "0";
+        public static string gelenHedefDepo = "0";
+        public static int tip = -1;
+        public static int cins = -1;
+        public static int gelenEvrakTip = -1;
+        public static int gelenNormalIade = -1;
+        public static int gelenDisTicaretTuru = 0;
+        public static string evrakTipi = "";
+        public static string normalIade = "";
+
+        int islemYapilanDepoNo = 0;
+        int islemYapilacakHedefDepo = 0;
+        string MbtTakipNoAna = Guid.NewGuid().ToString();
+        bool DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU = false;
+        bool stokBulundumu = false;
+        int sto_detay_takip = 0;
+        bool uniqueEtiketMi = false;
+        string uniqueEtiketBarkodu = "";
+        string etiketDepoNo = "0";
+        string etiketAdresKodu = "";
+        string etiketAdrestekiMiktar = "0";
+
+        public frmTerminalKontrolluDepolarArasiSevk()
+        {
+            InitializeComponent();
+            Text = gelenEvrakSeri + "-" + gelenEvrakSira;
+            foreach (System.Data.DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbDepoGonderecek.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+                cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+                if (depo["dep_no"].ToString() == gelenHedefDepo)
+                    cmbDepoGonderecek.SelectedIndex = cmbDepoGonderecek.Items.Count - 1;
+                if (depo["dep_no"].ToString() == gelenKaynakDepo)
+                    cmbDepo.SelectedIndex = cmbDepo.Items.Count - 1;
+            }
+        }
+
+        /// <summary>
+        /// The sending warehouse, and its setting DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU ("E": only
+        /// unique labels may be sent).
+        /// </summary>
+        private void cmbDepoGonderecek_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            islemYapilanDepoNo = Convert.ToInt32(cmbDepoGonderecek.Text.Split(';')[0]);
+            DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU = ws.parametreDegerOku("DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU", islemYapilanDepoNo.ToString()) == "E";
+        }
+
+        private void cmbDepo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            islemYapilacakHedefDepo = Convert.ToInt32(cmbDepo.Text.Split(';')[0]);
+        }
+
+        /// <summary>
+        /// Clears the line after each save so the next scan starts afresh; the header and the
+        /// target address stay.
+        /// </summary>
+        void EvrakBaslangicDegerleri()
+        {
+            stokBulundumu = false;
+            sto_detay_takip = 0;
+            uniqueEtiketMi = false;
+            uniqueEtiketBarkodu = "";
+            etiketDepoNo = "0";
+            etiketAdresKodu = "";
+            etiketAdrestekiMiktar = "0";
+            txtBarkod.Text = "";
+            txtStokKodu.Text = "";
+            txtPartiKodu.Text = "";
+            txtLotNo.Text = "0";
+            txtMiktar.Text = "0";
+            txtKoliNo.Text = "1";
+            txtAdresKodu.Text = frmTerminalGiris.varsayilanAdresDepoNoOlsun ? islemYapilanDepoNo.ToString() : "";
+            txtBarkod.BackColor = Color.Red;
+            txtBarkod.Focus();
+        }
+
+        /// <summary>
+        /// Once a line is saved the transfer's warehouses, date, series and number can no longer
+        /// change, and the title shows how many lines it holds.
+        /// </summary>
+        void EvrakUstBilgiKilitle(string kaynakDepoNo, string hedefDepoNo, DateTime evrakTarihi, int tip, int cins)
+        {
+            cmbDepoGonderecek.Enabled = false;
+            cmbDepo.Enabled = false;
+            dtEvrakTarihi.Enabled = false;
+            txtEvrakSeri.Enabled = false;
+            txtEvrakSira.Enabled = false;
+            Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C").ToString();
+        }
+
+        /// <summary>
+        /// Fills the line from the stock that a barcode or stock code finds: its tracking and a
+        /// unique label's box, warehouse and address.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
+            if (dr == null)
+            {
+                EvrakBaslangicDegerleri();
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
+                return;
+            }
+            stokBulundumu = true;
+            uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+            etiketDepoNo = dr["DEPONO"].ToString();
+            etiketAdresKodu = dr["ADRESKODU"].ToString();
+            etiketAdrestekiMiktar = dr["ADRESTEKIMIKTAR"].ToString();
+            sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+                StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+        }
+
+        private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+                StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+        }
+
         #region Methodlar
 
         /// <summary>

@@ -153,6 +153,19 @@ CREATE TABLE IF NOT EXISTS MBTTEDARIKCIPARTILOT (
     PRIMARY KEY (STOKKODU, PARTIKODU, LOTNO, MUSTERIKODU)
 );
 
+-- Transfer orders: ssip_girdepo ordered and receives, ssip_cikdepo sends.
+CREATE TABLE IF NOT EXISTS DEPOLAR_ARASI_SIPARISLER (
+    ssip_Guid TEXT PRIMARY KEY,
+    ssip_evrakno_seri TEXT,
+    ssip_evrakno_sira INTEGER,
+    ssip_stok_kod TEXT,
+    ssip_miktar REAL DEFAULT 0,
+    ssip_teslim_miktar REAL DEFAULT 0,
+    ssip_tutar REAL DEFAULT 0,
+    ssip_girdepo INTEGER,
+    ssip_cikdepo INTEGER
+);
+
 CREATE TABLE IF NOT EXISTS SIPARISLER (
     sip_Guid TEXT PRIMARY KEY,
     sip_teslim_miktar REAL DEFAULT 0,

@@ -49,12 +49,15 @@ namespace WS.Tests
         }
 
         /// <summary>
-        /// Opens the screen as the menu does: the menu's button of that name, clicked.
+        /// Opens the screen as the menu does: the order's series and number typed on the menu,
+        /// and the menu's button of that name clicked.
         /// </summary>
-        public static T Menuden<T>(string dugme) where T : Form
+        public static T Menuden<T>(string dugme, string siparisSeri = "", string siparisSira = "") where T : Form
         {
             frmTerminalAnaMenu menu = new frmTerminalAnaMenu();
             menu.Show();
+            Kontrol<TextBox>(menu, "txtSiparisSeri").Text = siparisSeri;
+            Kontrol<TextBox>(menu, "txtSiparisSira").Text = siparisSira;
             Kontrol<Button>(menu, dugme).PerformClick();
             return AcikForm<T>();
         }
