@@ -12,6 +12,7 @@ namespace WS
         private System.Windows.Forms.Button btnFasonCikis;
         private System.Windows.Forms.Button btnDepolarArasiSevk;
         private System.Windows.Forms.Button btnKontrolluDepolarArasiSevk;
+        private System.Windows.Forms.Button btnUretimeSevk;
 
         private void InitializeComponent()
         {
@@ -25,13 +26,14 @@ namespace WS
             this.btnFasonCikis = new System.Windows.Forms.Button();
             this.btnDepolarArasiSevk = new System.Windows.Forms.Button();
             this.btnKontrolluDepolarArasiSevk = new System.Windows.Forms.Button();
+            this.btnUretimeSevk = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblSiparis
             // 
             this.lblSiparis.Location = new System.Drawing.Point(8, 10);
             this.lblSiparis.Size = new System.Drawing.Size(100, 20);
-            this.lblSiparis.Text = "Sipariş Seri/Sıra";
+            this.lblSiparis.Text = "Sipariş/İş Emri";
             // 
             // txtSiparisSeri
             // 
@@ -92,6 +94,13 @@ namespace WS
             this.btnKontrolluDepolarArasiSevk.Text = "Kontrollü Depo Sevk (Sipariş)";
             this.btnKontrolluDepolarArasiSevk.Click += new System.EventHandler(this.btnKontrolluDepolarArasiSevk_Click);
             // 
+            // btnUretimeSevk
+            // 
+            this.btnUretimeSevk.Location = new System.Drawing.Point(8, 260);
+            this.btnUretimeSevk.Size = new System.Drawing.Size(224, 28);
+            this.btnUretimeSevk.Text = "Üretime Sevk (İş Emri)";
+            this.btnUretimeSevk.Click += new System.EventHandler(this.btnUretimeSevk_Click);
+            // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
@@ -106,6 +115,7 @@ namespace WS
             this.Controls.Add(this.btnFasonCikis);
             this.Controls.Add(this.btnDepolarArasiSevk);
             this.Controls.Add(this.btnKontrolluDepolarArasiSevk);
+            this.Controls.Add(this.btnUretimeSevk);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);

@@ -114,6 +114,30 @@ namespace WS
         }
 
         /// <summary>
+        /// The transfer to production for the work order whose code is typed in the menu's series
+        /// box; the work order gives the warehouses and the project.
+        /// </summary>
+        private void btnUretimeSevk_Click(object sender, EventArgs e)
+        {
+            string[] depolar = ws.IsEmriDepolari(txtSiparisSeri.Text);
+            if (depolar[0] == "")
+            {
+                MessageBox.Show("İş emri bulunamadı.");
+                return;
+            }
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenIsEmriNo = txtSiparisSeri.Text;
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenProjeKodu = ws.IsEmriProjeKoduGetir(txtSiparisSeri.Text);
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenKaynakDepo = depolar[0];
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenHedefDepo = depolar[1];
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenTip = 2;
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenCins = 0;
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenEvrakTip = 2;
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenNormalIade = 0;
+            frmTerminalKontrolluDepolarArasiSevkUretim.gelenDisTicaretTuru = 0;
+            new frmTerminalKontrolluDepolarArasiSevkUretim().Show();
+        }
+
+        /// <summary>
         /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
         /// </summary>
         private void btnSatisFaturasi_Click(object sender, EventArgs e)

@@ -35,6 +35,133 @@ namespace WS
 
         #endregion
 
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        int tip;
+        int cins;
+        int islemYapilanDepoNo = 0;
+        int islemYapilacakHedefDepo = 0;
+        string MiroliaTakipNoAna = Guid.NewGuid().ToString();
+        bool fifoVarmi = false;
+        string fifoTipi = "";
+        bool stokBulundumu = false;
+        int sto_detay_takip = 0;
+        bool uniqueEtiketMi = false;
+        string uniqueEtiketBarkodu = "";
+        string etiketDepoNo = "0";
+        string etiketAdresKodu = "";
+        string etiketAdrestekiMiktar = "0";
+
+        /// <summary>
+        /// Opens on the work order that the menu gives, with its source and target warehouses
+        /// chosen.
+        /// </summary>
+        public frmTerminalKontrolluDepolarArasiSevkUretim()
+        {
+            InitializeComponent();
+            tip = gelenTip;
+            cins = gelenCins;
+            Text = gelenIsEmriNo + " " + gelenProjeKodu;
+            foreach (System.Data.DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbKaynakDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+                cmbHedefDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+                if (depo["dep_no"].ToString() == gelenKaynakDepo)
+                    cmbKaynakDepo.SelectedIndex = cmbKaynakDepo.Items.Count - 1;
+                if (depo["dep_no"].ToString() == gelenHedefDepo)
+                    cmbHedefDepo.SelectedIndex = cmbHedefDepo.Items.Count - 1;
+            }
+        }
+
+        private void cmbHedefDepo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            islemYapilacakHedefDepo = Convert.ToInt32(cmbHedefDepo.Text.Split(';')[0]);
+        }
+
+        /// <summary>
+        /// A series given, the number of a new transfer in it comes from the service: one past
+        /// the series' last.
+        /// </summary>
+        private void txtEvrakSeri_LostFocus(object sender, EventArgs e)
+        {
+            if (txtEvrakSeri.Text == "")
+                txtEvrakSeri.Focus();
+            else
+                txtEvrakSira.Text = (ws.SonStokHarEvrakNoDeposuz(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip) + 1).ToString();
+        }
+
+        /// <summary>
+        /// Clears the line after each save so the next scan starts afresh; the header and the
+        /// target address stay.
+        /// </summary>
+        void EvrakBaslangicDegerleri()
+        {
+            stokBulundumu = false;
+            sto_detay_takip = 0;
+            uniqueEtiketMi = false;
+            uniqueEtiketBarkodu = "";
+            etiketDepoNo = "0";
+            etiketAdresKodu = "";
+            etiketAdrestekiMiktar = "0";
+            txtBarkod.Text = "";
+            txtStokKodu.Text = "";
+            txtPartiKodu.Text = "";
+            txtLotNo.Text = "0";
+            txtMiktar.Text = "0";
+            txtKoliNo.Text = "1";
+            txtAdresKodu.Text = frmTerminalGiris.varsayilanAdresDepoNoOlsun ? islemYapilanDepoNo.ToString() : "";
+            txtBarkod.BackColor = Color.Red;
+            txtBarkod.Focus();
+        }
+
+        /// <summary>
+        /// Once a line is saved the transfer's warehouses, date, series and number can no longer
+        /// change, and the title shows how many lines it holds.
+        /// </summary>
+        void EvrakUstBilgiKilitle(string kaynakDepoNo, string hedefDepoNo, DateTime evrakTarihi, int tip, int cins)
+        {
+            cmbKaynakDepo.Enabled = false;
+            cmbHedefDepo.Enabled = false;
+            dtEvrakTarihi.Enabled = false;
+            txtEvrakSeri.Enabled = false;
+            txtEvrakSira.Enabled = false;
+            Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C").ToString();
+        }
+
+        /// <summary>
+        /// Fills the line from the stock that a barcode or stock code finds: its tracking and a
+        /// unique label's box, warehouse and address.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
+            if (dr == null)
+            {
+                EvrakBaslangicDegerleri();
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
+                return;
+            }
+            stokBulundumu = true;
+            uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+            etiketDepoNo = dr["DEPONO"].ToString();
+            etiketAdresKodu = dr["ADRESKODU"].ToString();
+            etiketAdrestekiMiktar = dr["ADRESTEKIMIKTAR"].ToString();
+            sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+                StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+        }
+
+        private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+                StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+        }
+
         #region Ekle - MIROLIA Akışı (Unique Etiket + Üretim Kayıt Kontrolü)
 
         private void Ekle()

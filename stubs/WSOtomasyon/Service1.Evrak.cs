@@ -123,7 +123,7 @@ namespace WS.WSOtomasyon
 
         /// <summary>
         /// Saves a waybill or transfer line: out of cikisDepoNo into girisDepoNo (one warehouse for
-        /// a waybill). The result is the line's guid, its line number ("-1" when it was not
+        /// a waybill), with the project and the work order it serves where given. The result is the line's guid, its line number ("-1" when it was not
         /// saved) and its id.
         /// </summary>
         public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
@@ -144,20 +144,47 @@ namespace WS.WSOtomasyon
             double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
             string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string dipKdvDurumu,
             string kdvsizTutar, string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
-            int ozelKod, string ozelAlan, string projeKodu)
+            int ozelKod, string isEmriKodu, string projeKodu)
         {
             string guid = Guid.NewGuid().ToString();
             try
             {
                 string id = HareketYaz(guid, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, birimPntr, tutar,
                     new[] { iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6 }, kdvOrani, kdvTutari, aciklama, girisDepoNo, cikisDepoNo, dovizCinsi, "", 1,
-                    partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, tip, cins, evrakTip, normalIade, projeKodu, "");
+                    partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, tip, cins, evrakTip, normalIade, projeKodu, "", isEmriKodu);
                 return new string[] { guid, satirNo.ToString(), id };
             }
             catch (SqliteException)
             {
                 return new string[] { "", "-1", "" };
             }
+        }
+
+        /// <summary>
+        /// The warehouses of a work order: where its materials are taken from, then where it is
+        /// produced; both "" when there is no such work order.
+        /// </summary>
+        public string[] IsEmriDepolari(string isEmriKodu)
+        {
+            return new string[]
+            {
+                Metin(Oku("SELECT is_KaynakDepo FROM ISEMIRLERI WHERE is_Kod=@p0", isEmriKodu)),
+                Metin(Oku("SELECT is_HedefDepo FROM ISEMIRLERI WHERE is_Kod=@p0", isEmriKodu))
+            };
+        }
+
+        /// <summary>
+        /// What is left to send to production of a material of the work order: what it plans less
+        /// what was already sent out of the warehouse for it; "-1" when the work order does not
+        /// use the stock.
+        /// </summary>
+        public string[] UretimSiparisStokKalanMiktar(string isEmriKodu, string depoNo, string stokKodu)
+        {
+            if (Sayi(Oku("SELECT COUNT(*) FROM ISEMRI_MALZEME_PLANLAMA WHERE upl_isemri=@p0 AND upl_kodu=@p1", isEmriKodu, stokKodu)) == 0)
+                return new string[] { "-1" };
+            double kalan = Sayi(Oku("SELECT SUM(upl_miktar) FROM ISEMRI_MALZEME_PLANLAMA WHERE upl_isemri=@p0 AND upl_kodu=@p1", isEmriKodu, stokKodu))
+                - Sayi(Oku("SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE sth_isemri_kodu=@p0 AND sth_stok_kod=@p1 AND sth_tip=2 AND sth_cikis_depo_no=@p2", isEmriKodu, stokKodu, depoNo));
+            return new string[] { kalan.ToString(System.Globalization.CultureInfo.InvariantCulture) };
         }
 
         /// <summary>

@@ -172,6 +172,14 @@ namespace WS.WSOtomasyon
             return Metin(Oku("SELECT dep_irsaliye_depo_tipi FROM DEPOLAR WHERE dep_no=@p0", depoNo));
         }
 
+        /// <summary>
+        /// The placement type that the warehouse applies to transfers; "" for none.
+        /// </summary>
+        public string depodaUgulanacakDepoTipiDAT(string depoNo)
+        {
+            return Metin(Oku("SELECT dep_dat_depo_tipi FROM DEPOLAR WHERE dep_no=@p0", depoNo));
+        }
+
         public bool AdresKoduVarmi(string adresKodu, string depoNo)
         {
             return Sayi(Oku("SELECT COUNT(*) FROM MBTADRESLER WHERE ADRESKODU=@p0 AND DEPONO=@p1", adresKodu, depoNo)) > 0;

@@ -22,7 +22,8 @@ CREATE TABLE IF NOT EXISTS MBTKULLANICIYETKILERI (
 CREATE TABLE IF NOT EXISTS DEPOLAR (
     dep_no INTEGER PRIMARY KEY,
     dep_adi TEXT,
-    dep_irsaliye_depo_tipi TEXT DEFAULT ''
+    dep_irsaliye_depo_tipi TEXT DEFAULT '',
+    dep_dat_depo_tipi TEXT DEFAULT ''
 );
 
 -- The addresses (shelves) of each warehouse.
@@ -173,10 +174,19 @@ CREATE TABLE IF NOT EXISTS SIPARISLER (
     sip_birim_pntr INTEGER DEFAULT 1
 );
 
--- The work orders, with their projects.
+-- The work orders, with their projects, the warehouse their materials come from and the one
+-- they are produced in; and the materials each plans to use.
 CREATE TABLE IF NOT EXISTS ISEMIRLERI (
     is_Kod TEXT PRIMARY KEY,
-    is_ProjeKodu TEXT DEFAULT ''
+    is_ProjeKodu TEXT DEFAULT '',
+    is_KaynakDepo INTEGER,
+    is_HedefDepo INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS ISEMRI_MALZEME_PLANLAMA (
+    upl_isemri TEXT,
+    upl_kodu TEXT,
+    upl_miktar REAL DEFAULT 0
 );
 
 -- sth_tip: 0 in, 1 out, 2 transfer (out of sth_cikis_depo_no into sth_giris_depo_no).
