@@ -64,6 +64,27 @@ namespace WS
         }
 
         /// <summary>
+        /// Lists the stock's units (the first, "ADET" when unnamed, then each with a factor) and
+        /// gives each unit's factor in the first unit, as the card holds it.
+        /// </summary>
+        public static double[] BirimleriDoldur(DataRow dr, ComboBox cmbBirim)
+        {
+            double[] cevrimler = new double[4];
+            cmbBirim.Items.Clear();
+            for (int i = 0; i < 4; i++)
+            {
+                cevrimler[i] = System.Convert.ToDouble(dr["sto_birim" + (i + 1) + "_katsayi"]);
+                string ad = dr["sto_birim" + (i + 1) + "_ad"].ToString();
+                if (i == 0)
+                    cmbBirim.Items.Add(ad == "" ? "ADET" : ad);
+                else if (cevrimler[i] != 0)
+                    cmbBirim.Items.Add(ad);
+            }
+            cmbBirim.SelectedIndex = 0;
+            return cevrimler;
+        }
+
+        /// <summary>
         /// Marks the box that was searched red, for a barcode or code that finds no stock.
         /// </summary>
         public static void Bulunamadi(string tipi, TextBox txtBarkod, TextBox txtStokKodu)

@@ -13,6 +13,7 @@ namespace WS
         private System.Windows.Forms.Button btnDepolarArasiSevk;
         private System.Windows.Forms.Button btnKontrolluDepolarArasiSevk;
         private System.Windows.Forms.Button btnUretimeSevk;
+        private System.Windows.Forms.Button btnMillilestirme;
 
         private void InitializeComponent()
         {
@@ -27,13 +28,14 @@ namespace WS
             this.btnDepolarArasiSevk = new System.Windows.Forms.Button();
             this.btnKontrolluDepolarArasiSevk = new System.Windows.Forms.Button();
             this.btnUretimeSevk = new System.Windows.Forms.Button();
+            this.btnMillilestirme = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblSiparis
             // 
             this.lblSiparis.Location = new System.Drawing.Point(8, 10);
             this.lblSiparis.Size = new System.Drawing.Size(100, 20);
-            this.lblSiparis.Text = "Sipariş/İş Emri";
+            this.lblSiparis.Text = "Sipariş/İş Emri/Exim";
             // 
             // txtSiparisSeri
             // 
@@ -101,6 +103,13 @@ namespace WS
             this.btnUretimeSevk.Text = "Üretime Sevk (İş Emri)";
             this.btnUretimeSevk.Click += new System.EventHandler(this.btnUretimeSevk_Click);
             // 
+            // btnMillilestirme
+            // 
+            this.btnMillilestirme.Location = new System.Drawing.Point(8, 292);
+            this.btnMillilestirme.Size = new System.Drawing.Size(224, 28);
+            this.btnMillilestirme.Text = "Millileştirme (Exim Kodu)";
+            this.btnMillilestirme.Click += new System.EventHandler(this.btnMillilestirme_Click);
+            // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
@@ -116,6 +125,7 @@ namespace WS
             this.Controls.Add(this.btnDepolarArasiSevk);
             this.Controls.Add(this.btnKontrolluDepolarArasiSevk);
             this.Controls.Add(this.btnUretimeSevk);
+            this.Controls.Add(this.btnMillilestirme);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);

@@ -138,6 +138,25 @@ namespace WS
         }
 
         /// <summary>
+        /// Nationalization: bonded goods move to free stock under the export/import code typed in
+        /// the menu's first box (movement type 2, document type 2).
+        /// </summary>
+        private void btnMillilestirme_Click(object sender, EventArgs e)
+        {
+            frmTerminalMillilestirme millilestirme = new frmTerminalMillilestirme();
+            millilestirme.eximKodu = txtSiparisSeri.Text;
+            millilestirme.evrakTipi = "MILLILESTIRME";
+            millilestirme.normalIade = "N";
+            millilestirme.girisCikisTipi = "C";
+            millilestirme.gelenTip = 2;
+            millilestirme.gelenCins = 0;
+            millilestirme.gelenEvrakTip = 2;
+            millilestirme.gelenNormalIade = 0;
+            millilestirme.gelenDisTicaretTuru = 0;
+            millilestirme.Show();
+        }
+
+        /// <summary>
         /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
         /// </summary>
         private void btnSatisFaturasi_Click(object sender, EventArgs e)

@@ -113,19 +113,11 @@ namespace WS
             uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
             uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
             sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
-            birim1Cevrim = Convert.ToDouble(dr["sto_birim1_katsayi"]);
-            birim2Cevrim = Convert.ToDouble(dr["sto_birim2_katsayi"]);
-            birim3Cevrim = Convert.ToDouble(dr["sto_birim3_katsayi"]);
-            birim4Cevrim = Convert.ToDouble(dr["sto_birim4_katsayi"]);
-            cmbBirim.Items.Clear();
-            cmbBirim.Items.Add(dr["sto_birim1_ad"].ToString() == "" ? "ADET" : dr["sto_birim1_ad"].ToString());
-            if (birim2Cevrim != 0)
-                cmbBirim.Items.Add(dr["sto_birim2_ad"].ToString());
-            if (birim3Cevrim != 0)
-                cmbBirim.Items.Add(dr["sto_birim3_ad"].ToString());
-            if (birim4Cevrim != 0)
-                cmbBirim.Items.Add(dr["sto_birim4_ad"].ToString());
-            cmbBirim.SelectedIndex = 0;
+            double[] cevrimler = StokBilgisi.BirimleriDoldur(dr, cmbBirim);
+            birim1Cevrim = cevrimler[0];
+            birim2Cevrim = cevrimler[1];
+            birim3Cevrim = cevrimler[2];
+            birim4Cevrim = cevrimler[3];
         }
 
         private void txtBarkod_KeyDown(object sender, KeyEventArgs e)

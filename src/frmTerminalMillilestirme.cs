@@ -8,6 +8,146 @@ namespace WS
 
     public partial class frmTerminalMillilestirme : System.Windows.Forms.Form
     {
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        /// <summary>
+        /// Set by the menu on the screen it opens: the movement's type, kind and codes, the
+        /// document type ("MILLILESTIRME") and the import's export/import code.
+        /// </summary>
+        public int gelenTip = -1;
+        public int gelenCins = -1;
+        public int gelenEvrakTip = -1;
+        public int gelenNormalIade = -1;
+        public int gelenDisTicaretTuru = 0;
+        public string evrakTipi = "";
+        public string normalIade = "";
+        public string girisCikisTipi = "";
+        public string eximKodu = "";
+
+        int tip;
+        int cins;
+        int islemYapilanDepoNo = 0;
+        int islemYapilacakHedefDepo = 0;
+        /// <summary>
+        /// The document's tracking number, shared by its lines; each line has its own besides.
+        /// </summary>
+        string MiroliaTakipNoAna = Guid.NewGuid().ToString();
+        bool stokBulundumu = false;
+        int sto_detay_takip = 0;
+        bool uniqueEtiketMi = false;
+        string uniqueEtiketBarkodu = "";
+        double birim1Cevrim = 1;
+        double birim2Cevrim = 0;
+        double birim3Cevrim = 0;
+        double birim4Cevrim = 0;
+
+        public frmTerminalMillilestirme()
+        {
+            InitializeComponent();
+            foreach (System.Data.DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbKaynakDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+                cmbHedefDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+            }
+        }
+
+        /// <summary>
+        /// The menu's codes take effect when the screen shows.
+        /// </summary>
+        private void frmTerminalMillilestirme_Load(object sender, EventArgs e)
+        {
+            tip = gelenTip;
+            cins = gelenCins;
+            Text = "Millileştirme " + eximKodu;
+        }
+
+        private void cmbKaynakDepo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            islemYapilanDepoNo = Convert.ToInt32(cmbKaynakDepo.Text.Split(';')[0]);
+        }
+
+        private void cmbHedefDepo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            islemYapilacakHedefDepo = Convert.ToInt32(cmbHedefDepo.Text.Split(';')[0]);
+        }
+
+        /// <summary>
+        /// Clears the line after each save so the next scan starts afresh; the header and the
+        /// target address stay.
+        /// </summary>
+        void EvrakBaslangicDegerleri()
+        {
+            stokBulundumu = false;
+            sto_detay_takip = 0;
+            uniqueEtiketMi = false;
+            uniqueEtiketBarkodu = "";
+            txtBarkod.Text = "";
+            txtStokKodu.Text = "";
+            txtPartiKodu.Text = "";
+            txtLotNo.Text = "0";
+            txtMiktar.Text = "0";
+            txtKoliNo.Text = "1";
+            cmbBirim.Items.Clear();
+            txtAdresKodu.Text = frmTerminalGiris.varsayilanAdresDepoNoOlsun ? islemYapilanDepoNo.ToString() : "";
+            txtBarkod.BackColor = Color.Red;
+            txtBarkod.Focus();
+        }
+
+        /// <summary>
+        /// Once a line is saved the document's warehouses, date, series and number can no longer
+        /// change, and the title shows how many lines it holds.
+        /// </summary>
+        void EvrakUstBilgiKilitle(string kaynakDepoNo, string hedefDepoNo, DateTime evrakTarihi, int tip, int cins)
+        {
+            cmbKaynakDepo.Enabled = false;
+            cmbHedefDepo.Enabled = false;
+            dtEvrakTarihi.Enabled = false;
+            txtEvrakSeri.Enabled = false;
+            txtEvrakSira.Enabled = false;
+            Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C").ToString();
+        }
+
+        /// <summary>
+        /// Fills the line from the stock that a barcode or stock code finds, with its units.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
+            if (dr == null)
+            {
+                EvrakBaslangicDegerleri();
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
+                return;
+            }
+            stokBulundumu = true;
+            uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+            sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+            double[] cevrimler = StokBilgisi.BirimleriDoldur(dr, cmbBirim);
+            birim1Cevrim = cevrimler[0];
+            birim2Cevrim = cevrimler[1];
+            birim3Cevrim = cevrimler[2];
+            birim4Cevrim = cevrimler[3];
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+                StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+        }
+
+        private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+                StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+        }
+
+        private void txtMiktar_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                Ekle();
+        }
+
         private static string SqlMetni(string deger)
         {
             if (deger == null)
@@ -400,7 +540,7 @@ namespace WS
                             int sthDovOdemeVadesi = 1;
                             string sthTakipNo = "0";
                             string sthTicaretTuru = "0";
-                            string MiroliaTakipNoAna = Guid.NewGuid().ToString();
+                            string MiroliaTakipNo = Guid.NewGuid().ToString();
                             double dovizKur = 1.0;
                             double sthOtvBrutFiyat = 0.0;
                             double sthOivTutari = 0.0;
@@ -438,7 +578,7 @@ namespace WS
                             }
                             else
                             {
-                                string[] kayitSonucu = this.ws.StokHarKaydetIrsaliyeVeDAT(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, faturaNumarasi, sthTipNo, this.dtEvrakTarihi.Value, cariKodu, basKonKodu, stokKodu, sthBrutFiyat * dovizKur, miktar, 1, sthTutari * dovizKur, sthKdvTutar * dovizKur, sthOtvtutar * dovizKur, sthOivTutari * dovizKur, sthIskontoTutar * dovizKur, sthMasrafTutar * dovizKur, sthTevkifatTutar * dovizKur, sthOivOran, sthOtvBrutFiyat * dovizKur, sthProjeKod, sthFormulKodu, this.islemYapilacakHedefDepo, this.islemYapilanDepoNo, sthDovizCinsi, 0, sthDovOdemeTipi, sthDovOdemeVadesi, sthTakipNo, partiKodu, lotNo, this.gelenDisTicaretTuru, seriNumarasi, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade, 16);
+                                string[] kayitSonucu = this.ws.StokHarKaydetIrsaliyeVeDAT(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, faturaNumarasi, sthTipNo, this.dtEvrakTarihi.Value, cariKodu, basKonKodu, stokKodu, sthBrutFiyat * dovizKur, miktar, 1, sthTutari * dovizKur, sthKdvTutar * dovizKur, sthOtvtutar * dovizKur, sthOivTutari * dovizKur, sthIskontoTutar * dovizKur, sthMasrafTutar * dovizKur, sthTevkifatTutar * dovizKur, sthOivOran, sthOtvBrutFiyat * dovizKur, sthProjeKod, sthFormulKodu, this.islemYapilacakHedefDepo, this.islemYapilanDepoNo, sthDovizCinsi, 0, sthDovOdemeTipi, sthDovOdemeVadesi, sthTakipNo, partiKodu, lotNo, this.gelenDisTicaretTuru, seriNumarasi, this.MiroliaTakipNoAna, MiroliaTakipNo, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade, 16);
                                 if (WS.frmTerminalGiris.adresYerlesimKaydet)
                                 {
                                     if (kayitSonucu[1] != "-1")
@@ -463,11 +603,11 @@ namespace WS
                                         {
                                             this.uniqueEtiketBarkodu = barkod;
                                         }
-                                        if (this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                        if (this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                         {
                                             if (this.sto_detay_takip != 3)
                                             {
-                                                if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilacakHedefDepo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilacakHedefDepo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                                 {
                                                     System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                 }
@@ -481,16 +621,16 @@ namespace WS
                                                 for (int i = 0; i < WS.Terminal_SeriListesi.okutulanSeriler.Count; i++)
                                                 {
                                                     string okutulanSeri = WS.Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
-                                                    MiroliaTakipNoAna = Guid.NewGuid().ToString().ToUpper();
+                                                    MiroliaTakipNo = Guid.NewGuid().ToString().ToUpper();
                                                     if (!this.ws.SeriHareketAktarKaydet(stokKodu, okutulanSeri, kayitSonucu[0].ToString(), "0"))
                                                     {
                                                         System.Windows.Forms.MessageBox.Show(okutulanSeri + " Seri Numarası Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                     }
-                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                     }
-                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNoAna, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                     }

@@ -139,6 +139,21 @@ namespace WS.WSOtomasyon
                 normalIade, ozelKod, "", "");
         }
 
+        /// <summary>
+        /// The same line without the amount before VAT.
+        /// </summary>
+        public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
+            string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
+            double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
+            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string odemeTipi, int odemeVadesi, string takipKodu,
+            string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade, int ozelKod)
+        {
+            return StokHarKaydetIrsaliyeVeDATWithProject(kullaniciAdi, sifre, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu,
+                fiyat, miktar, birimPntr, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, aciklama2, girisDepoNo, cikisDepoNo,
+                dovizCinsi, dovizKuru, odemeTipi, odemeVadesi, takipKodu, "", partiKodu, lotNo, disTicaretTuru, seriNo, takipNoAna, takipNo, tip, cins, evrakTip,
+                normalIade, ozelKod, "", "");
+        }
+
         public string[] StokHarKaydetIrsaliyeVeDATWithProject(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
             string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
             double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,

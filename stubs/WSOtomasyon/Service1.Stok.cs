@@ -158,6 +158,30 @@ namespace WS.WSOtomasyon
             return Sayi(Oku("SELECT sfiyat_fiyati FROM STOK_SATIS_FIYAT_LISTELERI WHERE sfiyat_stokkod=@p0 AND sfiyat_listesirano=@p1 AND sfiyat_deposirano=@p2", stokKodu, fiyatListesiNo, depoNo));
         }
 
+        /// <summary>
+        /// The last purchase of the stock into the warehouse under an export/import code: its
+        /// currency (0 TL, 1 USD, 2 EUR) and unit price in that currency; 0 and 0 for none.
+        /// </summary>
+        public double[] fn_SonAlisFiyatiMillilestirme(string stokKodu, string depoNo, string eximKodu)
+        {
+            DataTable alis = Tablo("ALIS", "SELECT sth_doviz_cinsi, sth_fiyat FROM STOK_HAREKETLERI WHERE sth_stok_kod=@p0 AND sth_tip=0 AND sth_giris_depo_no=@p1 AND sth_exim_kodu=@p2 " +
+                "ORDER BY sth_tarih DESC, sth_id DESC LIMIT 1", stokKodu, depoNo, eximKodu).Tables[0];
+            if (alis.Rows.Count == 0)
+                return new double[] { 0, 0 };
+            double doviz = Array.IndexOf(new[] { "TL", "USD", "EUR" }, alis.Rows[0]["sth_doviz_cinsi"].ToString());
+            return new double[] { Math.Max(doviz, 0), Sayi(alis.Rows[0]["sth_fiyat"]) };
+        }
+
+        /// <summary>
+        /// The rate of a currency (1 USD, 2 EUR) on the date: the last one known by then; 1 for
+        /// none.
+        /// </summary>
+        public double dovizKurBulDouble(DateTime tarih, string dovizNo, string kurTipi)
+        {
+            object kur = Oku("SELECT dov_fiyat1 FROM DOVIZ_KURLARI WHERE dov_no=@p0 AND dov_tarih < @p1 ORDER BY dov_tarih DESC LIMIT 1", dovizNo, Tarih(tarih.Date.AddDays(1)));
+            return kur == null ? 1 : Sayi(kur);
+        }
+
         public DataSet DepoListesi()
         {
             return Tablo("DEPOLAR", "SELECT dep_no, dep_adi FROM DEPOLAR ORDER BY dep_no");
