@@ -14,10 +14,10 @@ namespace WS
         /// Lists the document's lines: id, stock, name, quantity, lot code, lot number, line
         /// number and guid, in the columns that the screens' line selection reads.
         /// </summary>
-        public static void SatirlariListele(WSOtomasyon.Service1 ws, ListView liste, string evrakSeri, string evrakSira, int tip, int cins, int evrakTip, int normalIade)
+        public static void SatirlariListele(WSOtomasyon.Service1 ws, ListView liste, string evrakSeri, string evrakSira, int cins, int evrakTip, int normalIade)
         {
             liste.Items.Clear();
-            DataTable dt = ws.EvrakSatirlari(evrakSeri, evrakSira, tip, cins, evrakTip, normalIade).Tables["STOK_HAREKETLERI"];
+            DataTable dt = ws.EvrakSatirlari(evrakSeri, evrakSira, cins, evrakTip, normalIade).Tables["STOK_HAREKETLERI"];
             foreach (DataRow dr in dt.Rows)
             {
                 ListViewItem lvi = new ListViewItem(dr["sth_id"].ToString());

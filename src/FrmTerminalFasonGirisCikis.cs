@@ -106,7 +106,7 @@ namespace WS
 
 		void EvrakDetayYukle(int tip, int cins)
 		{
-			EvrakEkrani.SatirlariListele(ws, lvListeUstBilgi, txtEvrakSeri.Text, txtEvrakSira.Text, tip, cins, gelenEvrakTip, gelenNormalIade);
+			EvrakEkrani.SatirlariListele(ws, lvListeUstBilgi, txtEvrakSeri.Text, txtEvrakSira.Text, cins, gelenEvrakTip, gelenNormalIade);
 		}
 
 		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)

@@ -47,7 +47,8 @@ namespace WS
                 if (detayTakip == 2)
                     txtLotNo.Text = dr["bar_lotno"].ToString();
             }
-            if (detayTakip == 3)
+            // A scanned barcode of a serial-tracked stock is the unit's serial.
+            if (detayTakip == 3 && tipi == "BARKOD")
             {
                 Terminal_SeriListesi.stokKodu = txtStokKodu.Text;
                 Terminal_SeriListesi seri = new Terminal_SeriListesi();

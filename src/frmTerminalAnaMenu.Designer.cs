@@ -14,6 +14,7 @@ namespace WS
         private System.Windows.Forms.Button btnKontrolluDepolarArasiSevk;
         private System.Windows.Forms.Button btnUretimeSevk;
         private System.Windows.Forms.Button btnMillilestirme;
+        private System.Windows.Forms.Button btnStokVirman;
 
         private void InitializeComponent()
         {
@@ -29,6 +30,7 @@ namespace WS
             this.btnKontrolluDepolarArasiSevk = new System.Windows.Forms.Button();
             this.btnUretimeSevk = new System.Windows.Forms.Button();
             this.btnMillilestirme = new System.Windows.Forms.Button();
+            this.btnStokVirman = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblSiparis
@@ -110,6 +112,13 @@ namespace WS
             this.btnMillilestirme.Text = "Millileştirme (Exim Kodu)";
             this.btnMillilestirme.Click += new System.EventHandler(this.btnMillilestirme_Click);
             // 
+            // btnStokVirman
+            // 
+            this.btnStokVirman.Location = new System.Drawing.Point(8, 324);
+            this.btnStokVirman.Size = new System.Drawing.Size(224, 28);
+            this.btnStokVirman.Text = "Stok Virman";
+            this.btnStokVirman.Click += new System.EventHandler(this.btnStokVirman_Click);
+            // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
@@ -126,6 +135,7 @@ namespace WS
             this.Controls.Add(this.btnKontrolluDepolarArasiSevk);
             this.Controls.Add(this.btnUretimeSevk);
             this.Controls.Add(this.btnMillilestirme);
+            this.Controls.Add(this.btnStokVirman);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);

@@ -157,6 +157,24 @@ namespace WS
         }
 
         /// <summary>
+        /// Stock virement: one stock goes out (movement type 1) and another comes in, on a
+        /// virement slip (kind 3, document type 6).
+        /// </summary>
+        private void btnStokVirman_Click(object sender, EventArgs e)
+        {
+            frmTerminalStokVirman.baslikYazisi = "Stok Virman";
+            frmTerminalStokVirman.gelenTip = 1;
+            frmTerminalStokVirman.gelenCins = 3;
+            frmTerminalStokVirman.gelenEvrakTip = 6;
+            frmTerminalStokVirman.gelenNormalIade = 0;
+            frmTerminalStokVirman.gelenDisTicaretTuru = 0;
+            frmTerminalStokVirman.evrakTipi = "VIRMAN";
+            frmTerminalStokVirman.normalIade = "N";
+            frmTerminalStokVirman.girisCikisTipi = "C";
+            new frmTerminalStokVirman().Show();
+        }
+
+        /// <summary>
         /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
         /// </summary>
         private void btnSatisFaturasi_Click(object sender, EventArgs e)

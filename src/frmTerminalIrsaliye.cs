@@ -120,7 +120,7 @@ namespace WS
 
         private void EvrakDetayYukle(int tip, int cins)
         {
-            EvrakEkrani.SatirlariListele(ws, lvListeUstBilgi, txtEvrakSeri.Text, txtEvrakSira.Text, tip, cins, gelenEvrakTip, gelenNormalIade);
+            EvrakEkrani.SatirlariListele(ws, lvListeUstBilgi, txtEvrakSeri.Text, txtEvrakSira.Text, cins, gelenEvrakTip, gelenNormalIade);
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)

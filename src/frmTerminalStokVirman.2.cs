@@ -119,7 +119,7 @@ namespace WS
             if (secilenSatirID != "0")
             {
                 this.txtYeniMiktar.Text = secilenMiktar;
-                this.btnMiktarDegistir.Enabled = false;
+                this.btnMiktarDegistir.Enabled = true;
                 pictureSatirSil.Visible = true;
                 lblSatirSil.Visible = true;
 

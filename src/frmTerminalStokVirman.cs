@@ -6,6 +6,156 @@ namespace WS
 {
     public partial class frmTerminalStokVirman : Form
     {
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        int tip;
+        int cins;
+        int islemYapilanDepoNo = 0;
+        string MiroliaTakipNoAna = Guid.NewGuid().ToString();
+        bool stokBulundumu = false;
+        bool stokBulundumu2 = false;
+        int sto_detay_takip = 0;
+        int sto_detay_takip2 = 0;
+        bool uniqueEtiketMi = false;
+        bool uniqueEtiketMi2 = false;
+        string uniqueEtiketBarkodu = "";
+        string uniqueEtiketBarkodu2 = "";
+
+        string secilenStokKodu = "";
+        string secilenDetayTakip = "";
+        string secilenPartiKodu = "";
+        string secilenLotNo = "";
+        string secilenSatirID = "0";
+        string secilenMiktar = "0";
+        string secilenSatirNo = "0";
+        string secilenGuid = "";
+
+        public frmTerminalStokVirman()
+        {
+            InitializeComponent();
+            tip = gelenTip;
+            cins = gelenCins;
+            Text = baslikYazisi;
+            foreach (System.Data.DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+            }
+        }
+
+        /// <summary>
+        /// A new slip: the header opens again, its number is one past the series' last, and the
+        /// lines start afresh under a new tracking number.
+        /// </summary>
+        private void btnYeniFis_Click(object sender, EventArgs e)
+        {
+            MiroliaTakipNoAna = Guid.NewGuid().ToString();
+            cmbDepo.Enabled = true;
+            dtEvrakTarihi.Enabled = true;
+            txtEvrakSeri.Enabled = true;
+            txtEvrakSira.Enabled = true;
+            if (txtEvrakSeri.Text != "")
+                txtEvrakSira.Text = (ws.SonIrsaliyeEvrakNo(txtEvrakSeri.Text, gelenTip, gelenCins, gelenNormalIade, gelenEvrakTip) + 1).ToString();
+            lvListeUstBilgi.Items.Clear();
+            Text = baslikYazisi;
+            EvrakBaslangicDegerleri();
+        }
+
+        /// <summary>
+        /// Clears both stocks of the virement after each save; the slip's header stays.
+        /// </summary>
+        void EvrakBaslangicDegerleri()
+        {
+            stokBulundumu = false;
+            stokBulundumu2 = false;
+            sto_detay_takip = 0;
+            sto_detay_takip2 = 0;
+            uniqueEtiketMi = false;
+            uniqueEtiketMi2 = false;
+            uniqueEtiketBarkodu = "";
+            uniqueEtiketBarkodu2 = "";
+            foreach (TextBox kutu in new TextBox[] { txtBarkod, txtStokKodu, txtPartiKodu, txtBarkod2, txtStokKodu2, txtPartiKodu2 })
+                kutu.Text = "";
+            txtLotNo.Text = "0";
+            txtLotNo2.Text = "0";
+            txtMiktar.Text = "0";
+            txtMiktar2.Text = "0";
+            txtKoliNo.Text = "1";
+            txtKoliNo2.Text = "1";
+            txtAdresKodu.Text = frmTerminalGiris.varsayilanAdresDepoNoOlsun ? islemYapilanDepoNo.ToString() : "";
+            txtBarkod.BackColor = Color.Red;
+            txtBarkod.Focus();
+        }
+
+        /// <summary>
+        /// Once a virement is saved the slip's warehouse, date, series and number can no longer
+        /// change, and the title shows how many virements it holds.
+        /// </summary>
+        void EvrakUstBilgiKilitle(string depoNo, DateTime evrakTarihi, int tip, int cins)
+        {
+            cmbDepo.Enabled = false;
+            dtEvrakTarihi.Enabled = false;
+            txtEvrakSeri.Enabled = false;
+            txtEvrakSira.Enabled = false;
+            Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C").ToString();
+        }
+
+        void EvrakDetayYukle(int tip, int cins)
+        {
+            EvrakEkrani.SatirlariListele(ws, lvListeUstBilgi, txtEvrakSeri.Text, txtEvrakSira.Text, cins, gelenEvrakTip, gelenNormalIade);
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedIndex == 3)
+                EvrakDetayYukle(tip, cins);
+        }
+
+        /// <summary>
+        /// The stock that goes out, found by its barcode or code.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
+            stokBulundumu = dr != null;
+            if (dr == null)
+            {
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
+                return;
+            }
+            uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+            sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+        }
+
+        /// <summary>
+        /// The stock that comes in, found by its barcode or code.
+        /// </summary>
+        private void StokBilgileriniYukle2(string Tipi, string StokKoduYadaBarkodu)
+        {
+            System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod2, txtStokKodu2, txtPartiKodu2, txtLotNo2, txtMiktar2, txtKoliNo2, txtAdresKodu);
+            stokBulundumu2 = dr != null;
+            if (dr == null)
+            {
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod2, txtStokKodu2);
+                return;
+            }
+            uniqueEtiketMi2 = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu2 = dr["ETIKETBARKODU"].ToString();
+            sto_detay_takip2 = int.Parse(dr["sto_detay_takip"].ToString());
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+                StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+        }
+
+        private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+                StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+        }
+
         private void Ekle()
         {
             bool durum = false;

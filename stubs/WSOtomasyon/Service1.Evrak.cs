@@ -38,13 +38,17 @@ namespace WS.WSOtomasyon
                 evrakSeri, cins, tip, evrakTip, normalIade));
         }
 
+        // A document: its series and number, kind, type and normal/return code. Its lines go in
+        // and out alike (a virement's do both), so the movement type does not part them.
+        const string BelgeKosulu = "sth_evrakno_seri=@p0 AND sth_evrakno_sira=@p1 AND sth_cins=@p2 AND sth_evraktip=@p3 AND sth_normal_iade=@p4";
+
         /// <summary>
-        /// The line number for the document's next line: one past its last, 0 for its first.
+        /// The line number for the document's next line, in or out: one past its last, 0 for its
+        /// first.
         /// </summary>
         public int StokHarEvrakSatirNo(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, int tip, int cins, int evrakTip, int normalIade)
         {
-            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_satirno) + 1, 0) FROM STOK_HAREKETLERI WHERE " + EvrakKosulu + " AND sth_evrakno_sira=@p4 AND sth_normal_iade=@p5",
-                evrakSeri, cins, tip, evrakTip, evrakSira, normalIade));
+            return (int)Sayi(Oku("SELECT IFNULL(MAX(sth_satirno) + 1, 0) FROM STOK_HAREKETLERI WHERE " + BelgeKosulu, evrakSeri, evrakSira, cins, evrakTip, normalIade));
         }
 
         /// <summary>
@@ -257,11 +261,10 @@ namespace WS.WSOtomasyon
         /// The document's lines with their stock names, in line order, in a table named
         /// STOK_HAREKETLERI.
         /// </summary>
-        public DataSet EvrakSatirlari(string evrakSeri, string evrakSira, int tip, int cins, int evrakTip, int normalIade)
+        public DataSet EvrakSatirlari(string evrakSeri, string evrakSira, int cins, int evrakTip, int normalIade)
         {
             return Tablo("STOK_HAREKETLERI", "SELECT sth_id, sth_stok_kod, IFNULL(sto_isim, '') AS sto_isim, sth_miktar, sth_parti_kodu, sth_lot_no, sth_satirno, sth_Guid " +
-                "FROM STOK_HAREKETLERI LEFT JOIN STOKLAR ON sto_kod=sth_stok_kod WHERE " + EvrakKosulu + " AND sth_evrakno_sira=@p4 AND sth_normal_iade=@p5 ORDER BY sth_satirno",
-                evrakSeri, cins, tip, evrakTip, evrakSira, normalIade);
+                "FROM STOK_HAREKETLERI LEFT JOIN STOKLAR ON sto_kod=sth_stok_kod WHERE " + BelgeKosulu + " ORDER BY sth_satirno", evrakSeri, evrakSira, cins, evrakTip, normalIade);
         }
 
         /// <summary>

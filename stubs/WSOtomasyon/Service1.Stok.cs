@@ -12,6 +12,10 @@ namespace WS.WSOtomasyon
         // warehouse, address, quantity there and pallet, or the defaults of a plain barcode.
         const string EtiketsizKolonlar = "0 AS UNIQUEETIKET, '' AS ETIKETBARKODU, 1 AS KUTUMIKTARI, 0 AS DEPONO, '' AS ADRESKODU, 0 AS ADRESTEKIMIKTAR, 1 AS PALETNO";
 
+        // What a movement adds to the stock of warehouse @p1: in for goods in (0), out for goods
+        // out (1), and a transfer (2) out of its source into its target.
+        const string DepoyaEtkisi = "CASE WHEN sth_tip IN (0, 2) AND sth_giris_depo_no=@p1 THEN sth_miktar WHEN sth_tip IN (1, 2) AND sth_cikis_depo_no=@p1 THEN -sth_miktar ELSE 0 END";
+
         // What a placement row adds to its address: its quantity in for "G", out for "C".
         const string YerlesimMiktari = "IFNULL(SUM(CASE GIRISCIKISTIPI WHEN 'G' THEN MIKTAR ELSE -MIKTAR END), 0)";
 
@@ -150,6 +154,11 @@ namespace WS.WSOtomasyon
             return Sayi(Oku("SELECT SUM(sth_tutar) / SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE sth_stok_kod=@p0 AND sth_tip=0 AND sth_giris_depo_no=@p1 AND sth_miktar > 0", stokKodu, depoNo));
         }
 
+        public double StokSatisFiyati(string stokKodu, string depoNo, int fiyatListesiNo)
+        {
+            return fn_StokSatisFiyati(stokKodu, fiyatListesiNo, int.Parse(depoNo));
+        }
+
         /// <summary>
         /// The stock's price on a sales price list for a warehouse; 0 for none.
         /// </summary>
@@ -223,9 +232,30 @@ namespace WS.WSOtomasyon
         /// </summary>
         public double fn_DepodakiPartiliMiktar(string stokKodu, int depoNo, DateTime tarih, string partiKodu, int lotNo)
         {
-            return Sayi(Oku("SELECT SUM(CASE WHEN sth_tip IN (0, 2) AND sth_giris_depo_no=@p1 THEN sth_miktar WHEN sth_tip IN (1, 2) AND sth_cikis_depo_no=@p1 THEN -sth_miktar ELSE 0 END) " +
-                "FROM STOK_HAREKETLERI WHERE sth_stok_kod=@p0 AND sth_tarih < @p2 AND (@p3 IS NULL OR (sth_parti_kodu=@p3 AND sth_lot_no=@p4))",
+            return Sayi(Oku("SELECT SUM(" + DepoyaEtkisi + ") FROM STOK_HAREKETLERI WHERE sth_stok_kod=@p0 AND sth_tarih < @p2 AND (@p3 IS NULL OR (sth_parti_kodu=@p3 AND sth_lot_no=@p4))",
                 stokKodu, depoNo, Tarih(tarih.Date.AddDays(1)), partiKodu, lotNo));
+        }
+
+        /// <summary>
+        /// Whether the serial is in the warehouse on the date: 1 when it came in and did not go
+        /// out, else 0.
+        /// </summary>
+        public double fn_DepodakiSeriliMiktar(string stokKodu, int depoNo, DateTime tarih, string seriNo)
+        {
+            return Sayi(Oku("SELECT SUM(CASE WHEN sth_tip IN (0, 2) AND sth_giris_depo_no=@p1 THEN 1 WHEN sth_tip IN (1, 2) AND sth_cikis_depo_no=@p1 THEN -1 ELSE 0 END) " +
+                "FROM CIHAZ_HAREKETLERI JOIN STOK_HAREKETLERI ON sth_Guid=ChHar_master_uid WHERE sth_stok_kod=@p0 AND sth_tarih < @p2 AND ChHar_SeriNo=@p3",
+                stokKodu, depoNo, Tarih(tarih.Date.AddDays(1)), seriNo));
+        }
+
+        /// <summary>
+        /// The lot cards of the stock with each lot's quantity in the warehouse (PartiLotMiktar),
+        /// in a table named PARTILOTMIKTARLI.
+        /// </summary>
+        public DataSet PartiLotListesiMiktarli(string stokKodu, int depoNo)
+        {
+            return Tablo("PARTILOTMIKTARLI", "SELECT pl_partikodu, pl_lotno, pl_son_kullanim_tar, (SELECT IFNULL(SUM(" + DepoyaEtkisi + "), 0) FROM STOK_HAREKETLERI " +
+                "WHERE sth_stok_kod=pl_stokkodu AND sth_parti_kodu=pl_partikodu AND sth_lot_no=pl_lotno) AS PartiLotMiktar FROM PARTILOT WHERE pl_stokkodu=@p0 ORDER BY pl_partikodu, pl_lotno",
+                stokKodu, depoNo);
         }
 
         /// <summary>
