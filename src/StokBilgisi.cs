@@ -22,7 +22,7 @@ namespace WS
 
         /// <summary>
         /// Finds the stock and fills the line's boxes from it: the stock code, a unique label's
-        /// box quantity and pallet, the lot boxes that its tracking asks for (a barcode's own lot
+        /// box quantity and pallet (where the screen has a box for it), the lot boxes that its tracking asks for (a barcode's own lot
         /// filled in), and, for a serial-tracked stock, the scanned barcode as its serial at the
         /// address in the box. Focus goes to the next box to fill. Null, with nothing filled, when
         /// the stock is unknown.
@@ -35,7 +35,8 @@ namespace WS
                 return null;
             (tipi == "BARKOD" ? txtBarkod : txtStokKodu).BackColor = Color.LightGreen;
             txtStokKodu.Text = dr["sto_kod"].ToString();
-            txtKoliNo.Text = dr["PALETNO"].ToString();
+            if (txtKoliNo != null)
+                txtKoliNo.Text = dr["PALETNO"].ToString();
             if (dr["UNIQUEETIKET"].ToString() == "1")
                 txtMiktar.Text = dr["KUTUMIKTARI"].ToString();
             int detayTakip = int.Parse(dr["sto_detay_takip"].ToString());
@@ -47,8 +48,8 @@ namespace WS
                 if (detayTakip == 2)
                     txtLotNo.Text = dr["bar_lotno"].ToString();
             }
-            // A scanned barcode of a serial-tracked stock is the unit's serial.
-            if (detayTakip == 3 && tipi == "BARKOD")
+            // A scanned barcode of a serial-tracked stock is the unit's serial, listed once.
+            if (detayTakip == 3 && tipi == "BARKOD" && !Terminal_SeriListesi.okutulanSeriler.Exists(s => s.seriNumarasi == txtBarkod.Text))
             {
                 Terminal_SeriListesi.stokKodu = txtStokKodu.Text;
                 Terminal_SeriListesi seri = new Terminal_SeriListesi();

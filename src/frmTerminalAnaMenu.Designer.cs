@@ -15,6 +15,7 @@ namespace WS
         private System.Windows.Forms.Button btnUretimeSevk;
         private System.Windows.Forms.Button btnMillilestirme;
         private System.Windows.Forms.Button btnStokVirman;
+        private System.Windows.Forms.Button btnStokVirmanReceteli;
 
         private void InitializeComponent()
         {
@@ -31,6 +32,7 @@ namespace WS
             this.btnUretimeSevk = new System.Windows.Forms.Button();
             this.btnMillilestirme = new System.Windows.Forms.Button();
             this.btnStokVirman = new System.Windows.Forms.Button();
+            this.btnStokVirmanReceteli = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblSiparis
@@ -119,6 +121,13 @@ namespace WS
             this.btnStokVirman.Text = "Stok Virman";
             this.btnStokVirman.Click += new System.EventHandler(this.btnStokVirman_Click);
             // 
+            // btnStokVirmanReceteli
+            // 
+            this.btnStokVirmanReceteli.Location = new System.Drawing.Point(8, 356);
+            this.btnStokVirmanReceteli.Size = new System.Drawing.Size(224, 28);
+            this.btnStokVirmanReceteli.Text = "Reçeteli Virman";
+            this.btnStokVirmanReceteli.Click += new System.EventHandler(this.btnStokVirmanReceteli_Click);
+            // 
             // frmTerminalAnaMenu
             // 
             this.AutoScroll = true;
@@ -136,6 +145,7 @@ namespace WS
             this.Controls.Add(this.btnUretimeSevk);
             this.Controls.Add(this.btnMillilestirme);
             this.Controls.Add(this.btnStokVirman);
+            this.Controls.Add(this.btnStokVirmanReceteli);
             this.Name = "frmTerminalAnaMenu";
             this.Text = "Ana Menü";
             this.ResumeLayout(false);

@@ -175,6 +175,23 @@ namespace WS
         }
 
         /// <summary>
+        /// Virement by recipe, on a virement slip as the plain virement.
+        /// </summary>
+        private void btnStokVirmanReceteli_Click(object sender, EventArgs e)
+        {
+            frmTerminalStokVirmanReceteli.baslikYazisi = "Reçeteli Virman";
+            frmTerminalStokVirmanReceteli.gelenTip = 1;
+            frmTerminalStokVirmanReceteli.gelenCins = 3;
+            frmTerminalStokVirmanReceteli.gelenEvrakTip = 6;
+            frmTerminalStokVirmanReceteli.gelenNormalIade = 0;
+            frmTerminalStokVirmanReceteli.gelenDisTicaretTuru = 0;
+            frmTerminalStokVirmanReceteli.evrakTipi = "VIRMAN";
+            frmTerminalStokVirmanReceteli.normalIade = "N";
+            frmTerminalStokVirmanReceteli.girisCikisTipi = "C";
+            new frmTerminalStokVirmanReceteli().Show();
+        }
+
+        /// <summary>
         /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
         /// </summary>
         private void btnSatisFaturasi_Click(object sender, EventArgs e)

@@ -33,6 +33,192 @@ namespace WS
             return deger.Replace("'", "''");
         }
 
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        int tip;
+        int cins;
+        int islemYapilanDepoNo = 0;
+        string MiroliaTakipNoAna = Guid.NewGuid().ToString();
+        int sto_detay_takip = 0;
+        string secilenReceteKodu = "";
+        string secilenStokKodu = "";
+        string secilenDetayTakip = "";
+        string secilenPartiKodu = "";
+        string secilenLotNo = "";
+        string secilenSatirID = "0";
+        string secilenMiktar = "0";
+        string secilenSatirNo = "0";
+        string secilenGuid = "";
+
+        public frmTerminalStokVirmanReceteli()
+        {
+            InitializeComponent();
+            tip = gelenTip;
+            cins = gelenCins;
+            Text = baslikYazisi;
+            foreach (DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+            }
+            foreach (DataRow recete in ws.ReceteListesi().Tables["URUN_RECETELERI"].Rows)
+            {
+                ListViewItem item = new ListViewItem(recete["rec_anakod"].ToString());
+                item.SubItems.Add(recete["sto_isim"].ToString());
+                lvListeRecete.Items.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// A new slip: the header opens again, its number is one past the series' last, and the
+        /// lines start afresh under a new tracking number.
+        /// </summary>
+        private void btnYeniFis_Click(object sender, EventArgs e)
+        {
+            MiroliaTakipNoAna = Guid.NewGuid().ToString();
+            cmbDepo.Enabled = true;
+            txtEvrakSeri.Enabled = true;
+            txtEvrakSira.Enabled = true;
+            if (txtEvrakSeri.Text != "")
+                txtEvrakSira.Text = (ws.SonIrsaliyeEvrakNo(txtEvrakSeri.Text, gelenTip, gelenCins, gelenNormalIade, gelenEvrakTip) + 1).ToString();
+            lvListeUstBilgi.Items.Clear();
+            lvListeOkutulanSeriler.Items.Clear();
+            Text = baslikYazisi;
+        }
+
+        void EvrakDetayYukle(int tip, int cins)
+        {
+            EvrakEkrani.SatirlariListele(ws, lvListeUstBilgi, txtEvrakSeri.Text, txtEvrakSira.Text, cins, gelenEvrakTip, gelenNormalIade);
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedIndex == 3)
+                EvrakDetayYukle(tip, cins);
+        }
+
+        /// <summary>
+        /// The stock that goes out, found by its barcode or code.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, null, txtAdresKodu);
+            if (dr == null)
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
+            else
+                sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+        }
+
+        /// <summary>
+        /// The stock that comes in, found by its barcode or code.
+        /// </summary>
+        private void StokBilgileriniYukle2(string Tipi, string StokKoduYadaBarkodu)
+        {
+            if (StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod2, txtStokKodu2, txtPartiKodu2, txtLotNo2, txtMiktar2, null, txtAdresKodu) == null)
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod2, txtStokKodu2);
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+                StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+        }
+
+        private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+                StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+        }
+
+        static bool MiktarGecerli(TextBox kutu)
+        {
+            double miktar;
+            bool gecerli = double.TryParse(kutu.Text, out miktar) && miktar > 0 && miktar <= 99999999;
+            kutu.BackColor = gecerli ? Color.LightGreen : Color.Red;
+            return gecerli;
+        }
+
+        /// <summary>
+        /// Saves a virement of the chosen recipe: the stock that goes out with its serials, and
+        /// the one that comes in, on the slip, with their placements. The recipe must be chosen
+        /// first; the recipe's serials on the slip are listed again afterwards.
+        /// </summary>
+        private void Ekle()
+        {
+            if (!Terminal_Islemler.WebServisBaglantiTesti())
+            {
+                MessageBox.Show("Sistem ile bağlantı kurulamıyor.\nİşlem yapamazsınız!");
+                return;
+            }
+            TextBox eksik = txtEvrakSeri.Text == "" ? txtEvrakSeri : txtEvrakSira.Text == "" ? txtEvrakSira : null;
+            if (eksik != null)
+            {
+                tabControl1.SelectedIndex = 0;
+                eksik.BackColor = Color.Red;
+                eksik.Focus();
+                return;
+            }
+            if (secilenReceteKodu == "")
+            {
+                MessageBox.Show("Reçete seçiniz.");
+                tabControl1.SelectedIndex = 5;
+                return;
+            }
+            if (txtStokKodu.Text == "" || txtStokKodu2.Text == "")
+            {
+                TextBox barkod = txtStokKodu.Text == "" ? txtBarkod : txtBarkod2;
+                barkod.BackColor = Color.Red;
+                barkod.Focus();
+                return;
+            }
+            if (!MiktarGecerli(txtMiktar) || !MiktarGecerli(txtMiktar2))
+                return;
+
+            int sira = int.Parse(txtEvrakSira.Text);
+            string belgeNo = txtEvrakSeri.Text + txtEvrakSira.Text;
+            int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, tip, cins, gelenEvrakTip, gelenNormalIade);
+            string takipNo = Guid.NewGuid().ToString();
+            string[] cikan = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, DateTime.Today, belgeNo, satirNo, DateTime.Today, "", "",
+                txtStokKodu.Text, 0, double.Parse(txtMiktar.Text), 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, "", "", islemYapilanDepoNo, "TL", "", 1, "0", txtPartiKodu.Text, int.Parse(txtLotNo.Text),
+                gelenDisTicaretTuru, "", MiroliaTakipNoAna, takipNo, 1, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, "");
+            string[] giren = { "", "-1", "" };
+            if (cikan[1] != "-1")
+                giren = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, DateTime.Today, belgeNo, satirNo + 1, DateTime.Today, "", "",
+                    txtStokKodu2.Text, 0, double.Parse(txtMiktar2.Text), 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, "", "", islemYapilanDepoNo, "TL", "", 1, "0", txtPartiKodu2.Text, int.Parse(txtLotNo2.Text),
+                    gelenDisTicaretTuru, "", MiroliaTakipNoAna, takipNo, 0, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, "");
+            if (giren[1] == "-1")
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            if (sto_detay_takip == 3)
+            {
+                foreach (Terminal_SeriListesi seri in Terminal_SeriListesi.okutulanSeriler)
+                    ws.SeriHareketAktarKaydet(txtStokKodu.Text, seri.seriNumarasi, cikan[0], "0");
+                Terminal_SeriListesi.okutulanSeriler.Clear();
+                Terminal_SeriListesi.okutulanMiktar = 0;
+            }
+            if (frmTerminalGiris.adresYerlesimKaydet)
+            {
+                ws.AdresYerlesimKaydet(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, txtEvrakSeri.Text, sira, DateTime.Today, DateTime.Now, DateTime.Now, islemYapilanDepoNo,
+                    txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", double.Parse(txtMiktar.Text), cikan[1], cikan[0], txtAdresKodu.Text, txtBarkod.Text, MiroliaTakipNoAna, takipNo,
+                    evrakTipi, "C", normalIade, 1, 1, "");
+                ws.AdresYerlesimKaydet(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, txtEvrakSeri.Text, sira, DateTime.Today, DateTime.Now, DateTime.Now, islemYapilanDepoNo,
+                    txtStokKodu2.Text, txtPartiKodu2.Text, int.Parse(txtLotNo2.Text), "", double.Parse(txtMiktar2.Text), giren[1], giren[0], txtAdresKodu.Text, txtBarkod2.Text, MiroliaTakipNoAna, takipNo,
+                    evrakTipi, "G", normalIade, 1, 1, "");
+            }
+            cmbDepo.Enabled = false;
+            txtEvrakSeri.Enabled = false;
+            txtEvrakSira.Enabled = false;
+            foreach (TextBox kutu in new TextBox[] { txtBarkod, txtStokKodu, txtPartiKodu, txtBarkod2, txtStokKodu2, txtPartiKodu2 })
+                kutu.Text = "";
+            foreach (TextBox kutu in new TextBox[] { txtLotNo, txtLotNo2, txtMiktar, txtMiktar2 })
+                kutu.Text = "0";
+            sto_detay_takip = 0;
+            Text = ws.EvraktaOkutulanSatirSayisi(txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C").ToString();
+            Okutulanlar(secilenReceteKodu);
+            txtBarkod.Focus();
+        }
+
         private void btnEkle_Click(object sender, EventArgs e)
         {
             Ekle();
@@ -132,9 +318,7 @@ namespace WS
             if (secilenSatirID != "0")
             {
                 txtYeniMiktar.Text = secilenMiktar;
-                // The quantity button stays disabled here even though a row is selected. It is not
-                // enabled anywhere in this file.
-                btnMiktarDegistir.Enabled = false;
+                btnMiktarDegistir.Enabled = true;
                 pictureSatirSil.Visible = true;
                 lblSatirSil.Visible = true;
             }

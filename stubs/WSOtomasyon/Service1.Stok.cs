@@ -191,6 +191,14 @@ namespace WS.WSOtomasyon
             return kur == null ? 1 : Sayi(kur);
         }
 
+        /// <summary>
+        /// The products that have a recipe, with their names, in a table named URUN_RECETELERI.
+        /// </summary>
+        public DataSet ReceteListesi()
+        {
+            return Tablo("URUN_RECETELERI", "SELECT DISTINCT rec_anakod, IFNULL(sto_isim, '') AS sto_isim FROM URUN_RECETELERI LEFT JOIN STOKLAR ON sto_kod=rec_anakod ORDER BY rec_anakod");
+        }
+
         public DataSet DepoListesi()
         {
             return Tablo("DEPOLAR", "SELECT dep_no, dep_adi FROM DEPOLAR ORDER BY dep_no");

@@ -88,6 +88,13 @@ CREATE TABLE IF NOT EXISTS DOVIZ_KURLARI (
     dov_fiyat1 REAL
 );
 
+-- Recipes: the components (rec_tuketim_kod) that make a product (rec_anakod).
+CREATE TABLE IF NOT EXISTS URUN_RECETELERI (
+    rec_anakod TEXT,
+    rec_tuketim_kod TEXT,
+    rec_miktar REAL DEFAULT 1
+);
+
 CREATE TABLE IF NOT EXISTS MBTKDVORANLARI (
     KOD TEXT PRIMARY KEY,
     ORAN REAL
