@@ -12,6 +12,7 @@ namespace WS
         private System.Windows.Forms.Button btnFasonCikis;
         private System.Windows.Forms.Button btnDepolarArasiSevk;
         private System.Windows.Forms.Button btnKontrolluDepolarArasiSevk;
+        private System.Windows.Forms.Button btnSiparisToplama;
         private System.Windows.Forms.Button btnUretimeSevk;
         private System.Windows.Forms.Button btnMillilestirme;
         private System.Windows.Forms.Button btnStokVirman;
@@ -29,6 +30,7 @@ namespace WS
             this.btnFasonCikis = new System.Windows.Forms.Button();
             this.btnDepolarArasiSevk = new System.Windows.Forms.Button();
             this.btnKontrolluDepolarArasiSevk = new System.Windows.Forms.Button();
+            this.btnSiparisToplama = new System.Windows.Forms.Button();
             this.btnUretimeSevk = new System.Windows.Forms.Button();
             this.btnMillilestirme = new System.Windows.Forms.Button();
             this.btnStokVirman = new System.Windows.Forms.Button();
@@ -100,30 +102,37 @@ namespace WS
             this.btnKontrolluDepolarArasiSevk.Text = "Kontrollü Depo Sevk (Sipariş)";
             this.btnKontrolluDepolarArasiSevk.Click += new System.EventHandler(this.btnKontrolluDepolarArasiSevk_Click);
             // 
+            // btnSiparisToplama
+            // 
+            this.btnSiparisToplama.Location = new System.Drawing.Point(8, 260);
+            this.btnSiparisToplama.Size = new System.Drawing.Size(224, 28);
+            this.btnSiparisToplama.Text = "Sipariş Toplama (Sipariş)";
+            this.btnSiparisToplama.Click += new System.EventHandler(this.btnSiparisToplama_Click);
+            // 
             // btnUretimeSevk
             // 
-            this.btnUretimeSevk.Location = new System.Drawing.Point(8, 260);
+            this.btnUretimeSevk.Location = new System.Drawing.Point(8, 292);
             this.btnUretimeSevk.Size = new System.Drawing.Size(224, 28);
             this.btnUretimeSevk.Text = "Üretime Sevk (İş Emri)";
             this.btnUretimeSevk.Click += new System.EventHandler(this.btnUretimeSevk_Click);
             // 
             // btnMillilestirme
             // 
-            this.btnMillilestirme.Location = new System.Drawing.Point(8, 292);
+            this.btnMillilestirme.Location = new System.Drawing.Point(8, 324);
             this.btnMillilestirme.Size = new System.Drawing.Size(224, 28);
             this.btnMillilestirme.Text = "Millileştirme (Exim Kodu)";
             this.btnMillilestirme.Click += new System.EventHandler(this.btnMillilestirme_Click);
             // 
             // btnStokVirman
             // 
-            this.btnStokVirman.Location = new System.Drawing.Point(8, 324);
+            this.btnStokVirman.Location = new System.Drawing.Point(8, 356);
             this.btnStokVirman.Size = new System.Drawing.Size(224, 28);
             this.btnStokVirman.Text = "Stok Virman";
             this.btnStokVirman.Click += new System.EventHandler(this.btnStokVirman_Click);
             // 
             // btnStokVirmanReceteli
             // 
-            this.btnStokVirmanReceteli.Location = new System.Drawing.Point(8, 356);
+            this.btnStokVirmanReceteli.Location = new System.Drawing.Point(8, 388);
             this.btnStokVirmanReceteli.Size = new System.Drawing.Size(224, 28);
             this.btnStokVirmanReceteli.Text = "Reçeteli Virman";
             this.btnStokVirmanReceteli.Click += new System.EventHandler(this.btnStokVirmanReceteli_Click);
@@ -142,6 +151,7 @@ namespace WS
             this.Controls.Add(this.btnFasonCikis);
             this.Controls.Add(this.btnDepolarArasiSevk);
             this.Controls.Add(this.btnKontrolluDepolarArasiSevk);
+            this.Controls.Add(this.btnSiparisToplama);
             this.Controls.Add(this.btnUretimeSevk);
             this.Controls.Add(this.btnMillilestirme);
             this.Controls.Add(this.btnStokVirman);

@@ -192,6 +192,35 @@ namespace WS
         }
 
         /// <summary>
+        /// Order picking for the order whose series and number are typed on the menu; the order
+        /// gives its customer, sales rep, project and responsibility centre.
+        /// </summary>
+        private void btnSiparisToplama_Click(object sender, EventArgs e)
+        {
+            System.Data.DataTable siparis = ws.SiparisBilgileri(txtSiparisSeri.Text, txtSiparisSira.Text).Tables[0];
+            if (siparis.Rows.Count == 0)
+            {
+                MessageBox.Show("Sipariş bulunamadı.");
+                return;
+            }
+            frmTerminalSiparisToplama.gelenEvrakSeri = txtSiparisSeri.Text;
+            frmTerminalSiparisToplama.gelenEvrakSira = txtSiparisSira.Text;
+            frmTerminalSiparisToplama.gelenMusteriKodu = siparis.Rows[0]["sip_musteri_kod"].ToString();
+            frmTerminalSiparisToplama.gelenPlasiyerKodu = siparis.Rows[0]["sip_satici_kod"].ToString();
+            frmTerminalSiparisToplama.gelenProjeKodu = siparis.Rows[0]["sip_projekodu"].ToString();
+            frmTerminalSiparisToplama.siparisSorumlulukMerkezi = siparis.Rows[0]["sip_stok_sormerk"].ToString();
+            frmTerminalSiparisToplama.gelen_sip_tip = Convert.ToInt32(siparis.Rows[0]["sip_tip"]);
+            frmTerminalSiparisToplama.gelen_sip_cins = Convert.ToInt32(siparis.Rows[0]["sip_cins"]);
+            frmTerminalSiparisToplama.ParcaliSevkiyatKodu = "";
+            frmTerminalSiparisToplama.gelenTip = 1;
+            frmTerminalSiparisToplama.gelenCins = 0;
+            frmTerminalSiparisToplama.evrakTipi = "SIPARISTOPLAMA";
+            frmTerminalSiparisToplama.normalIade = "N";
+            frmTerminalSiparisToplama.girisCikisTipi = "C";
+            new frmTerminalSiparisToplama().Show();
+        }
+
+        /// <summary>
         /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
         /// </summary>
         private void btnSatisFaturasi_Click(object sender, EventArgs e)

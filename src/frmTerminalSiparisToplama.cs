@@ -6,6 +6,183 @@ namespace WS
 {
     public partial class frmTerminalSiparisToplama : Form
     {
+        WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
+
+        /// <summary>
+        /// Set by the menu before the screen opens: the order (series and number; several
+        /// separated by ';'), its customer, sales rep, project, responsibility centre, type and
+        /// kind, the movement's codes and the partial shipment code.
+        /// </summary>
+        public static string gelenEvrakSeri = "";
+        public static string gelenEvrakSira = "";
+        public static string gelenMusteriKodu = "";
+        public static string gelenPlasiyerKodu = "";
+        public static string gelenProjeKodu = "";
+        public static string siparisSorumlulukMerkezi = "";
+        public static string ParcaliSevkiyatKodu = "";
+        public static int gelen_sip_tip = 0;
+        public static int gelen_sip_cins = 0;
+        public static int gelenTip = -1;
+        public static int gelenCins = -1;
+        public static string evrakTipi = "";
+        public static string normalIade = "";
+        public static string girisCikisTipi = "";
+
+        int tip;
+        int cins;
+        int islemYapilanDepoNo = 0;
+        string MbtTakipNoAna = Guid.NewGuid().ToString();
+        string fifoTipi = "";
+        bool SIPARISTOPLAMAUNIQUEETIKETOKUTMAZORUNLU = false;
+        bool stokBulundumu = false;
+        int sto_detay_takip = 0;
+        bool uniqueEtiketMi = false;
+        string uniqueEtiketBarkodu = "";
+        string etiketDepoNo = "0";
+        string etiketAdresKodu = "";
+        string etiketAdrestekiMiktar = "0";
+        string kontrolEvrakSeri;
+        string kontrolEvrakSira;
+        string kontrolMusteriKodu;
+
+        string secilenStokKodu = "";
+        string secilenDetayTakip = "";
+        string secilenPartiKodu = "";
+        string secilenLotNo = "";
+        string secilenSatirID = "";
+        string secilenSatirNo = "0";
+
+        public frmTerminalSiparisToplama()
+        {
+            InitializeComponent();
+            tip = gelenTip;
+            cins = gelenCins;
+            kontrolEvrakSeri = gelenEvrakSeri;
+            kontrolEvrakSira = gelenEvrakSira;
+            kontrolMusteriKodu = gelenMusteriKodu;
+            Text = gelenEvrakSeri + "-" + gelenEvrakSira + " " + gelenMusteriKodu;
+            foreach (System.Data.DataRow depo in ws.DepoListesi().Tables["DEPOLAR"].Rows)
+            {
+                cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
+            }
+            // The warehouse's placement type decides the suggestions: "SKT" offers lots by expiry
+            // date, any other shows where the order's goods stand.
+            cmbDepo.SelectedIndexChanged += delegate { fifoTipi = ws.depodaUgulanacakDepoTipiIrsaliye(islemYapilanDepoNo.ToString()); };
+            EvrakDetayYukle();
+        }
+
+        /// <summary>
+        /// Clears the line after each pick so the next scan starts afresh; the order, warehouse,
+        /// ramp and target address stay.
+        /// </summary>
+        void EvrakBaslangicDegerleri()
+        {
+            stokBulundumu = false;
+            sto_detay_takip = 0;
+            uniqueEtiketMi = false;
+            uniqueEtiketBarkodu = "";
+            etiketDepoNo = "0";
+            etiketAdresKodu = "";
+            etiketAdrestekiMiktar = "0";
+            txtBarkod.Text = "";
+            txtStokKodu.Text = "";
+            txtPartiKodu.Text = "";
+            txtLotNo.Text = "0";
+            txtMiktar.Text = "0";
+            txtKoliNo.Text = "1";
+            txtAdresKodu.Text = "";
+            txtBarkod.BackColor = Color.Red;
+            txtBarkod.Focus();
+        }
+
+        /// <summary>
+        /// Once a line is picked the warehouse and date can no longer change, and the title shows
+        /// how many picks the order holds.
+        /// </summary>
+        void EvrakUstBilgiKilitle(string depoNo, DateTime evrakTarihi, int tip, int cins)
+        {
+            cmbDepo.Enabled = false;
+            dtEvrakTarihi.Enabled = false;
+            Text = ws.EvraktaOkutulanSatirSayisi(kontrolEvrakSeri, kontrolEvrakSira, evrakTipi, "G").ToString();
+        }
+
+        /// <summary>
+        /// Lists what was picked for the order (the columns that the line selection reads: the
+        /// placement number at 6, its tracking number at 11) and the order's lines with what is
+        /// left of each (the control list).
+        /// </summary>
+        void EvrakDetayYukle()
+        {
+            lvListeUstBilgi.Items.Clear();
+            foreach (System.Data.DataRow dr in ws.SiparisToplamaSatirlari(kontrolEvrakSeri, kontrolEvrakSira).Tables[0].Rows)
+            {
+                ListViewItem lvi = new ListViewItem(dr["STOKKODU"].ToString());
+                foreach (string kolon in new string[] { "sto_isim", "MIKTAR", "PARTIKODU", "LOTNO", "ADRESKODU", "SIRANO", "RAMPAKODU", "KOLINO", "KOLIADI", "UNIQUEETIKETBARKODU", "TAKIPNO" })
+                    lvi.SubItems.Add(dr[kolon].ToString());
+                lvListeUstBilgi.Items.Add(lvi);
+            }
+            lvListeUstBilgiKontrol.Items.Clear();
+            foreach (System.Data.DataRow dr in ws.SiparisKontrolSatirlari(kontrolEvrakSeri, kontrolEvrakSira).Tables[0].Rows)
+            {
+                ListViewItem lvi = new ListViewItem(dr["sip_satirno"].ToString());
+                foreach (string kolon in new string[] { "sip_stok_kod", "sip_miktar", "toplanan", "kalan" })
+                    lvi.SubItems.Add(dr[kolon].ToString());
+                lvListeUstBilgiKontrol.Items.Add(lvi);
+            }
+        }
+
+        /// <summary>
+        /// The addresses of the warehouse that hold the stock asked for, with their quantities,
+        /// the largest first; the picking starts from the first of them.
+        /// </summary>
+        void AdrestekiMiktarlariListeleStoklar()
+        {
+            System.Data.DataTable adresler = ws.StokAdresMiktarlari(txtDinamikDepoStokKodu.Text, islemYapilanDepoNo).Tables[0];
+            string liste = "";
+            foreach (System.Data.DataRow dr in adresler.Rows)
+                liste += (liste == "" ? "" : "; ") + dr["ADRESKODU"] + ":" + dr["MIKTAR"];
+            txtDinamikDepoAdresKodu.Text = liste;
+            if (adresler.Rows.Count > 0)
+                txtAdresKodu.Text = adresler.Rows[0]["ADRESKODU"].ToString();
+        }
+
+        /// <summary>
+        /// Fills the line from the stock that a barcode or stock code finds: its tracking and a
+        /// unique label's box, warehouse and address. In a warehouse with a placement type the
+        /// line is picked at once.
+        /// </summary>
+        private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
+        {
+            System.Data.DataRow dr = StokBilgisi.Yukle(ws, Tipi, StokKoduYadaBarkodu, islemYapilanDepoNo, txtBarkod, txtStokKodu, txtPartiKodu, txtLotNo, txtMiktar, txtKoliNo, txtAdresKodu);
+            if (dr == null)
+            {
+                EvrakBaslangicDegerleri();
+                StokBilgisi.Bulunamadi(Tipi, txtBarkod, txtStokKodu);
+                return;
+            }
+            stokBulundumu = true;
+            uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
+            uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
+            etiketDepoNo = dr["DEPONO"].ToString();
+            etiketAdresKodu = dr["ADRESKODU"].ToString();
+            etiketAdrestekiMiktar = dr["ADRESTEKIMIKTAR"].ToString();
+            sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+            if (fifoTipi != "")
+                EkleFifoHizli();
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtBarkod.Text != "")
+                StokBilgileriniYukle("BARKOD", txtBarkod.Text);
+        }
+
+        private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && txtStokKodu.Text != "")
+                StokBilgileriniYukle("STOKKODU", txtStokKodu.Text);
+        }
+
         /// <summary>
         /// Validates one picking line and, if every check passes, records it as two placement rows:
         /// a "C" row out of the source address and a "G" row into the target address. Any failed

@@ -313,11 +313,31 @@ namespace WS.WSOtomasyon
             int depoNo, string stokKodu, string partiKodu, int lotNo, string seriNo, double miktar, string satirNo, string stokHarGuid, string adresKodu, string barkod,
             string takipNoAna, string takipNo, string evrakTipi, string girisCikisTipi, string normalIade, int birimPntr, int koliNo, string uniqueEtiketBarkodu, string projeKodu)
         {
+            return AdresYerlesimKaydetSiparisToplama(terminalNo, kullaniciAdi, evrakSeri, evrakSira, evrakTarihi, baslangicTarihi, bitisTarihi, depoNo, stokKodu, partiKodu, lotNo,
+                seriNo, miktar, satirNo, stokHarGuid, adresKodu, barkod, takipNoAna, takipNo, evrakTipi, girisCikisTipi, normalIade, birimPntr, koliNo, uniqueEtiketBarkodu, "", projeKodu, "");
+        }
+
+        /// <summary>
+        /// Places a line at an address, with the ramp and the named box it was picked to.
+        /// </summary>
+        public bool AdresYerlesimKaydetSiparisToplama(string terminalNo, string kullaniciAdi, string evrakSeri, int evrakSira, DateTime evrakTarihi, DateTime baslangicTarihi, DateTime bitisTarihi,
+            int depoNo, string stokKodu, string partiKodu, int lotNo, string seriNo, double miktar, string satirNo, string stokHarGuid, string adresKodu, string barkod,
+            string takipNoAna, string takipNo, string evrakTipi, string girisCikisTipi, string normalIade, int birimPntr, int koliNo, string uniqueEtiketBarkodu, string rampaKodu,
+            string projeKodu, string koliAdi)
+        {
             return Yaz("INSERT INTO MBTADRESYERLESIM (TERMINALNO, KULLANICIADI, EVRAKSERI, EVRAKSIRA, EVRAKTARIHI, EVRAKTIPI, GIRISCIKISTIPI, NORMALIADE, DEPONO, SIRANO, STOKHARGUID, " +
-                "STOKKODU, PARTIKODU, LOTNO, SERINO, ADRESKODU, BARKOD, MIKTAR, KOLINO, TAKIPNOANA, TAKIPNO, UNIQUEETIKETBARKODU, PROJEKODU) " +
-                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22)",
+                "STOKKODU, PARTIKODU, LOTNO, SERINO, ADRESKODU, BARKOD, MIKTAR, KOLINO, TAKIPNOANA, TAKIPNO, UNIQUEETIKETBARKODU, PROJEKODU, RAMPAKODU, KOLIADI) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24)",
                 terminalNo, kullaniciAdi, evrakSeri, evrakSira, Tarih(evrakTarihi), evrakTipi, girisCikisTipi, normalIade, depoNo, satirNo, stokHarGuid,
-                stokKodu, partiKodu, lotNo, seriNo, adresKodu, barkod, miktar, koliNo, takipNoAna, takipNo, uniqueEtiketBarkodu, projeKodu);
+                stokKodu, partiKodu, lotNo, seriNo, adresKodu, barkod, miktar, koliNo, takipNoAna, takipNo, uniqueEtiketBarkodu, projeKodu, rampaKodu, koliAdi);
+        }
+
+        /// <summary>
+        /// The number for the document's next placement: one past its last, 0 for its first.
+        /// </summary>
+        public int AdresYerlesimSatirNo(string evrakSeri, int evrakSira)
+        {
+            return (int)Sayi(Oku("SELECT IFNULL(MAX(SIRANO) + 1, 0) FROM MBTADRESYERLESIM WHERE EVRAKSERI=@p0 AND EVRAKSIRA=@p1", evrakSeri, evrakSira));
         }
 
         /// <summary>

@@ -270,10 +270,20 @@ namespace WS.WSOtomasyon
         /// The stock's quantity at an address of the warehouse, from the placements; an empty lot
         /// code, lot number 0 and an empty serial take every lot and serial.
         /// </summary>
-        public double AdrestekiMiktar(string stokKodu, string partiKodu, int lotNo, string seriNo, string depoNo, string adresKodu)
+        public float AdrestekiMiktar(string stokKodu, string partiKodu, int lotNo, string seriNo, string depoNo, string adresKodu)
         {
-            return Sayi(Oku("SELECT " + YerlesimMiktari + " FROM MBTADRESYERLESIM WHERE STOKKODU=@p0 AND (@p1 = '' OR PARTIKODU=@p1) AND (@p2 = 0 OR LOTNO=@p2) " +
+            return (float)Sayi(Oku("SELECT " + YerlesimMiktari + " FROM MBTADRESYERLESIM WHERE STOKKODU=@p0 AND (@p1 = '' OR PARTIKODU=@p1) AND (@p2 = 0 OR LOTNO=@p2) " +
                 "AND (@p3 = '' OR SERINO=@p3) AND DEPONO=@p4 AND ADRESKODU=@p5", stokKodu, partiKodu, lotNo, seriNo, depoNo, adresKodu));
+        }
+
+        /// <summary>
+        /// The addresses that hold the stock, in the warehouse (in every one for depoNo 0), with
+        /// their quantities, the largest first, in a table named ADRESLER.
+        /// </summary>
+        public DataSet StokAdresMiktarlari(string stokKodu, int depoNo)
+        {
+            return Tablo("ADRESLER", "SELECT DEPONO, ADRESKODU, " + YerlesimMiktari + " AS MIKTAR FROM MBTADRESYERLESIM WHERE STOKKODU=@p0 AND (@p1 = 0 OR DEPONO=@p1) " +
+                "GROUP BY DEPONO, ADRESKODU HAVING " + YerlesimMiktari + " > 0 ORDER BY MIKTAR DESC", stokKodu, depoNo);
         }
 
         /// <summary>

@@ -146,7 +146,9 @@ CREATE TABLE IF NOT EXISTS MBTADRESYERLESIM (
     TAKIPNOANA TEXT,
     TAKIPNO TEXT,
     UNIQUEETIKETBARKODU TEXT DEFAULT '',
-    PROJEKODU TEXT DEFAULT ''
+    PROJEKODU TEXT DEFAULT '',
+    RAMPAKODU TEXT DEFAULT '',
+    KOLIADI TEXT DEFAULT ''
 );
 
 -- Lots that may not be shipped from an address.
@@ -181,11 +183,34 @@ CREATE TABLE IF NOT EXISTS DEPOLAR_ARASI_SIPARISLER (
     ssip_cikdepo INTEGER
 );
 
+-- Customer and supplier orders: one row per order line. sip_doviz_cinsi is 0 TL, 1 USD, 2 EUR.
 CREATE TABLE IF NOT EXISTS SIPARISLER (
     sip_Guid TEXT PRIMARY KEY,
+    sip_evrakno_seri TEXT,
+    sip_evrakno_sira INTEGER,
+    sip_satirno INTEGER DEFAULT 0,
+    sip_tip INTEGER DEFAULT 0,
+    sip_cins INTEGER DEFAULT 0,
+    sip_musteri_kod TEXT DEFAULT '',
+    sip_satici_kod TEXT DEFAULT '',
+    sip_projekodu TEXT DEFAULT '',
+    sip_stok_sormerk TEXT DEFAULT '',
+    sip_stok_kod TEXT,
+    sip_miktar REAL DEFAULT 0,
     sip_teslim_miktar REAL DEFAULT 0,
+    sip_b_fiyat REAL DEFAULT 0,
+    sip_vergi REAL DEFAULT 0,
+    sip_doviz_cinsi INTEGER DEFAULT 0,
+    sip_birim_pntr INTEGER DEFAULT 1,
     sip_kapat_fl INTEGER DEFAULT 0,
-    sip_birim_pntr INTEGER DEFAULT 1
+    sip_parcalisevk_kodu TEXT DEFAULT ''
+);
+
+-- The ramps (loading bays) of each warehouse.
+CREATE TABLE IF NOT EXISTS MBTRAMPALAR (
+    DEPONO INTEGER,
+    RAMPAKODU TEXT,
+    PRIMARY KEY (DEPONO, RAMPAKODU)
 );
 
 -- The work orders, with their projects, the warehouse their materials come from and the one

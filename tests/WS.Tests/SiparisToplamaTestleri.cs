@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using WS.DinamikDepo;
+using Xunit;
+
+namespace WS.Tests
+{
+    /// <summary>
+    /// Order picking, opened from the menu with the order.
+    /// </summary>
+    public class SiparisToplamaTestleri : EkranTesti
+    {
+        public SiparisToplamaTestleri()
+        {
+            vt.Calistir("INSERT INTO SIPARISLER (sip_Guid, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_tip, sip_cins, sip_musteri_kod, sip_stok_kod, sip_miktar) " +
+                "VALUES ('SP1', 'S', 9, 0, 0, 0, '120.01', 'STK1', 5), ('SP2', 'S', 9, 1, 0, 0, '120.01', 'LOT1', 2)");
+            vt.Calistir("INSERT INTO MBTRAMPALAR (DEPONO, RAMPAKODU) VALUES (1, 'R1')");
+            vt.Calistir("INSERT INTO MBTADRESLER (DEPONO, ADRESKODU) VALUES (1, 'SHA')");
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('G0', '2026-01-01 00:00:00', 0, 'STK1', 20, 1, 1)");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (EVRAKSERI, EVRAKSIRA, EVRAKTIPI, GIRISCIKISTIPI, DEPONO, SIRANO, STOKKODU, PARTIKODU, LOTNO, ADRESKODU, MIKTAR) " +
+                "VALUES ('GIR', 1, 'IRS', 'G', 1, 0, 'STK1', '', 0, 'A-01', 20), ('GIR', 1, 'IRS', 'G', 1, 1, 'LOT1', 'P1', 1, 'A-01', 6)");
+        }
+
+        void ToplamaBaslat()
+        {
+            ekran = Ekran.Menuden<frmTerminalSiparisToplama>("btnSiparisToplama", "S", "9");
+            K<ComboBox>("cmbDepo").SelectedIndex = 0;
+            Yaz("txtRampaNo", "R1");
+        }
+
+        void Topla(string miktar, params Action<Form>[] cevaplar)
+        {
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            Yaz("txtBarkod", "8690001", true);
+            Yaz("txtMiktar", miktar);
+            Yaz("txtAdresKodu", "A-01");
+            Ekran.Modal(() => Yaz("txtHedefAdresKodu", "SHA", true), cevaplar);
+        }
+
+        string[] Satirlar(string liste)
+        {
+            return K<ListView>(liste).Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
+        }
+
+        [Fact]
+        public void SiparisMusterisiVeSatirlariylaAcilir()
+        {
+            ToplamaBaslat();
+
+            Assert.Equal("S-9 120.01", ekran.Text);
+            Assert.Equal(new[] { "0 STK1 5 0 5", "1 LOT1 2 0 2" }, Satirlar("lvListeUstBilgiKontrol"));
+        }
+
+        [Fact]
+        public void ToplananSatirKaynaktanCikipRampayaGirer()
+        {
+            ToplamaBaslat();
+
+            Topla("3");
+
+            Assert.Equal("C A-01 3.0 R1 SP1,G SHA 3.0 R1 SP1", vt.Oku("SELECT group_concat(GIRISCIKISTIPI || ' ' || ADRESKODU || ' ' || MIKTAR || ' ' || RAMPAKODU || ' ' || STOKHARGUID) FROM (SELECT * FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA' ORDER BY GIRISCIKISTIPI)"));
+            Assert.Equal("1", ekran.Text);
+        }
+
+        [Fact]
+        public void ToplananlarVeSiparisListelenirSilinenToplamaGeriAlinir()
+        {
+            ToplamaBaslat();
+            Topla("3");
+
+            Assert.Equal(new[] { "0 STK1 5 3 2", "1 LOT1 2 0 2" }, Satirlar("lvListeUstBilgiKontrol"));
+            K<TabControl>("tabControl1").SelectedIndex = 2;
+            ListViewItem toplanan = K<ListView>("lvListeUstBilgi").Items[0];
+            Assert.Equal("STK1 3 SHA R1", string.Join(" ", new[] { 0, 2, 5, 7 }.Select(i => toplanan.SubItems[i].Text)));
+            Ekran.Sec(K<ListView>("lvListeUstBilgi"), 0);
+            Ekran.Modal(() => Ekran.Tikla(K<PictureBox>("pictureSatirSil")), Ekran.Cevapla("Yes"), Ekran.Cevapla("OK"));
+
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA'"));
+            Assert.Equal(new[] { "0 STK1 5 0 5", "1 LOT1 2 0 2" }, Satirlar("lvListeUstBilgiKontrol"));
+        }
+
+        [Fact]
+        public void DinamikDepodaNeredenToplanacagiGosterilir()
+        {
+            frmTerminalGiris.dinamikDepoAktif = true;
+            vt.Calistir("INSERT INTO PARTILOT (pl_stokkodu, pl_partikodu, pl_lotno, pl_son_kullanim_tar) VALUES ('LOT1', 'P1', 1, '2030-05-01 00:00:00')");
+            ToplamaBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 3;
+            Yaz("txtDinamikDepoStokKodu", "STK1", true);
+            Assert.Equal("A-01:20", K<TextBox>("txtDinamikDepoAdresKodu").Text);
+            Assert.Equal("A-01", K<TextBox>("txtAdresKodu").Text);
+
+            Ekran.Sec(K<ListView>("lvListeUstBilgiKontrol"), 1);
+            K<Button>("btnDinamikDepodaGosterKontrol").PerformClick();
+            Assert.Equal(new[] { "LOT1 2 1 A-01 6", "STK1 5 1 A-01 20" }, Ekran.AcikForm<frmTerminalSiparisNerede>().Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).OrderBy(x => x));
+            Ekran.AcikForm<frmTerminalSiparisNerede>().Close();
+
+            vt.Calistir("UPDATE DEPOLAR SET dep_irsaliye_depo_tipi='SKT' WHERE dep_no=1");
+            K<ComboBox>("cmbDepo").SelectedIndex = 1;
+            K<ComboBox>("cmbDepo").SelectedIndex = 0;
+            K<Button>("btnDinamikDepodaGosterKontrol").PerformClick();
+            Assert.Equal(new[] { "LOT1 P1/1 01-05-2030 A-01 6" }, Ekran.AcikForm<frmTerminalFifoSKT>().Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))));
+        }
+
+        [Fact]
+        public void SiparisKalaniniAsanVeBilinmeyenRampaReddedilir()
+        {
+            ToplamaBaslat();
+            Topla("6", Ekran.Cevapla("OK"));
+            Assert.StartsWith("Bu ürünü fazla sevk edemezsiniz", Ekran.Mesajlar.Last());
+
+            Yaz("txtRampaNo", "R9");
+            Topla("2");
+            Assert.Equal(System.Drawing.Color.Red, K<TextBox>("txtRampaNo").BackColor);
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA'"));
+        }
+    }
+}
