@@ -13,6 +13,8 @@ namespace WS
         private System.Windows.Forms.Button btnDepolarArasiSevk;
         private System.Windows.Forms.Button btnKontrolluDepolarArasiSevk;
         private System.Windows.Forms.Button btnSiparisToplama;
+        private System.Windows.Forms.Button btnKontrolluSevkGiris;
+        private System.Windows.Forms.Button btnKontrolluSevkCikis;
         private System.Windows.Forms.Button btnUretimeSevk;
         private System.Windows.Forms.Button btnMillilestirme;
         private System.Windows.Forms.Button btnStokVirman;
@@ -31,6 +33,8 @@ namespace WS
             this.btnDepolarArasiSevk = new System.Windows.Forms.Button();
             this.btnKontrolluDepolarArasiSevk = new System.Windows.Forms.Button();
             this.btnSiparisToplama = new System.Windows.Forms.Button();
+            this.btnKontrolluSevkGiris = new System.Windows.Forms.Button();
+            this.btnKontrolluSevkCikis = new System.Windows.Forms.Button();
             this.btnUretimeSevk = new System.Windows.Forms.Button();
             this.btnMillilestirme = new System.Windows.Forms.Button();
             this.btnStokVirman = new System.Windows.Forms.Button();
@@ -109,30 +113,44 @@ namespace WS
             this.btnSiparisToplama.Text = "Sipariş Toplama (Sipariş)";
             this.btnSiparisToplama.Click += new System.EventHandler(this.btnSiparisToplama_Click);
             // 
+            // btnKontrolluSevkGiris
+            // 
+            this.btnKontrolluSevkGiris.Location = new System.Drawing.Point(8, 292);
+            this.btnKontrolluSevkGiris.Size = new System.Drawing.Size(224, 28);
+            this.btnKontrolluSevkGiris.Text = "Kontrollü Mal Kabul (Sipariş)";
+            this.btnKontrolluSevkGiris.Click += new System.EventHandler(this.btnKontrolluSevkGiris_Click);
+            // 
+            // btnKontrolluSevkCikis
+            // 
+            this.btnKontrolluSevkCikis.Location = new System.Drawing.Point(8, 324);
+            this.btnKontrolluSevkCikis.Size = new System.Drawing.Size(224, 28);
+            this.btnKontrolluSevkCikis.Text = "Kontrollü Sevk (Sipariş)";
+            this.btnKontrolluSevkCikis.Click += new System.EventHandler(this.btnKontrolluSevkCikis_Click);
+            // 
             // btnUretimeSevk
             // 
-            this.btnUretimeSevk.Location = new System.Drawing.Point(8, 292);
+            this.btnUretimeSevk.Location = new System.Drawing.Point(8, 356);
             this.btnUretimeSevk.Size = new System.Drawing.Size(224, 28);
             this.btnUretimeSevk.Text = "Üretime Sevk (İş Emri)";
             this.btnUretimeSevk.Click += new System.EventHandler(this.btnUretimeSevk_Click);
             // 
             // btnMillilestirme
             // 
-            this.btnMillilestirme.Location = new System.Drawing.Point(8, 324);
+            this.btnMillilestirme.Location = new System.Drawing.Point(8, 388);
             this.btnMillilestirme.Size = new System.Drawing.Size(224, 28);
             this.btnMillilestirme.Text = "Millileştirme (Exim Kodu)";
             this.btnMillilestirme.Click += new System.EventHandler(this.btnMillilestirme_Click);
             // 
             // btnStokVirman
             // 
-            this.btnStokVirman.Location = new System.Drawing.Point(8, 356);
+            this.btnStokVirman.Location = new System.Drawing.Point(8, 420);
             this.btnStokVirman.Size = new System.Drawing.Size(224, 28);
             this.btnStokVirman.Text = "Stok Virman";
             this.btnStokVirman.Click += new System.EventHandler(this.btnStokVirman_Click);
             // 
             // btnStokVirmanReceteli
             // 
-            this.btnStokVirmanReceteli.Location = new System.Drawing.Point(8, 388);
+            this.btnStokVirmanReceteli.Location = new System.Drawing.Point(8, 452);
             this.btnStokVirmanReceteli.Size = new System.Drawing.Size(224, 28);
             this.btnStokVirmanReceteli.Text = "Reçeteli Virman";
             this.btnStokVirmanReceteli.Click += new System.EventHandler(this.btnStokVirmanReceteli_Click);
@@ -152,6 +170,8 @@ namespace WS
             this.Controls.Add(this.btnDepolarArasiSevk);
             this.Controls.Add(this.btnKontrolluDepolarArasiSevk);
             this.Controls.Add(this.btnSiparisToplama);
+            this.Controls.Add(this.btnKontrolluSevkGiris);
+            this.Controls.Add(this.btnKontrolluSevkCikis);
             this.Controls.Add(this.btnUretimeSevk);
             this.Controls.Add(this.btnMillilestirme);
             this.Controls.Add(this.btnStokVirman);

@@ -221,6 +221,54 @@ namespace WS
         }
 
         /// <summary>
+        /// The order-checked receipt ("G", movement type 0, document type 13) or dispatch ("C",
+        /// movement type 1, document type 1) against the order whose series and number are typed
+        /// on the menu: the order gives its customer, sales rep, project, currency, responsibility
+        /// centre and warehouse; a new waybill of the order's series.
+        /// </summary>
+        void KontrolluSevkAc(string girisCikisTipi, int tip, int evrakTip)
+        {
+            System.Data.DataTable siparis = ws.SiparisBilgileri(txtSiparisSeri.Text, txtSiparisSira.Text).Tables[0];
+            if (siparis.Rows.Count == 0)
+            {
+                MessageBox.Show("Sipariş bulunamadı.");
+                return;
+            }
+            frmTerminalKontrolluSevk.gelenEvrakSeri = txtSiparisSeri.Text;
+            frmTerminalKontrolluSevk.gelenEvrakSira = txtSiparisSira.Text;
+            frmTerminalKontrolluSevk.gelenMusteriKodu = siparis.Rows[0]["sip_musteri_kod"].ToString();
+            frmTerminalKontrolluSevk.gelenPlasiyerKodu = siparis.Rows[0]["sip_satici_kod"].ToString();
+            frmTerminalKontrolluSevk.gelenProjeKodu = siparis.Rows[0]["sip_projekodu"].ToString();
+            frmTerminalKontrolluSevk.gelenSipDovizCinsi = Convert.ToInt32(siparis.Rows[0]["sip_doviz_cinsi"]);
+            frmTerminalKontrolluSevk.siparisSorumlulukMerkezi = siparis.Rows[0]["sip_stok_sormerk"].ToString();
+            frmTerminalKontrolluSevk.islemYapilanDepoNo = Convert.ToInt32(siparis.Rows[0]["sip_depono"]);
+            frmTerminalKontrolluSevk.gelen_sip_tip = Convert.ToInt32(siparis.Rows[0]["sip_tip"]);
+            frmTerminalKontrolluSevk.gelen_sip_cins = Convert.ToInt32(siparis.Rows[0]["sip_cins"]);
+            frmTerminalKontrolluSevk.ParcaliSevkiyatKodu = "";
+            frmTerminalKontrolluSevk.gelen_sth_tip = tip;
+            frmTerminalKontrolluSevk.gelen_sth_cins = 0;
+            frmTerminalKontrolluSevk.gelenEvrakTip = evrakTip;
+            frmTerminalKontrolluSevk.gelenNormalIade = 0;
+            frmTerminalKontrolluSevk.gelenDisTicaretTuru = 0;
+            frmTerminalKontrolluSevk.evrakTipi = "IRS";
+            frmTerminalKontrolluSevk.normalIade = "N";
+            frmTerminalKontrolluSevk.girisCikisTipi = girisCikisTipi;
+            frmTerminalKontrolluSevk.sth_evrakno_seri = txtSiparisSeri.Text;
+            frmTerminalKontrolluSevk.sth_evrakno_sira = (ws.SonIrsaliyeEvrakNo(txtSiparisSeri.Text, tip, 0, 0, evrakTip) + 1).ToString();
+            new frmTerminalKontrolluSevk().Show();
+        }
+
+        private void btnKontrolluSevkGiris_Click(object sender, EventArgs e)
+        {
+            KontrolluSevkAc("G", 0, 13);
+        }
+
+        private void btnKontrolluSevkCikis_Click(object sender, EventArgs e)
+        {
+            KontrolluSevkAc("C", 1, 1);
+        }
+
+        /// <summary>
         /// The sales invoice: goods sent (movement type 1, document type 4), a new document.
         /// </summary>
         private void btnSatisFaturasi_Click(object sender, EventArgs e)

@@ -127,19 +127,21 @@ namespace WS.WSOtomasyon
 
         /// <summary>
         /// Saves a waybill or transfer line: out of cikisDepoNo into girisDepoNo (one warehouse for
-        /// a waybill), with the project and the work order it serves where given. The result is the line's guid, its line number ("-1" when it was not
-        /// saved) and its id.
+        /// a waybill), with the project and the work order it serves where given. Where siparisGuid
+        /// names an order line, the line delivers it: it is tied to it and the order's delivered
+        /// quantity grows by miktar. The result is the line's guid, its line number ("-1" when it
+        /// was not saved) and its id.
         /// </summary>
         public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
             string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
             double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
-            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string dipKdvDurumu,
+            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string siparisGuid,
             string kdvsizTutar, string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
             int ozelKod = 0)
         {
             return StokHarKaydetIrsaliyeVeDATWithProject(kullaniciAdi, sifre, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu,
                 fiyat, miktar, birimPntr, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, aciklama2, girisDepoNo, cikisDepoNo,
-                dovizCinsi, dovizKuru, aciklama3, aktarimEvrakNo, dipKdvDurumu, kdvsizTutar, partiKodu, lotNo, disTicaretTuru, seriNo, takipNoAna, takipNo, tip, cins, evrakTip,
+                dovizCinsi, dovizKuru, aciklama3, aktarimEvrakNo, siparisGuid, kdvsizTutar, partiKodu, lotNo, disTicaretTuru, seriNo, takipNoAna, takipNo, tip, cins, evrakTip,
                 normalIade, ozelKod, "", "");
         }
 
@@ -161,16 +163,18 @@ namespace WS.WSOtomasyon
         public string[] StokHarKaydetIrsaliyeVeDATWithProject(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
             string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
             double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
-            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string dipKdvDurumu,
+            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string siparisGuid,
             string kdvsizTutar, string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
             int ozelKod, string isEmriKodu, string projeKodu)
         {
             string guid = Guid.NewGuid().ToString();
+            string siparisSatiri = Metin(Oku("SELECT sip_Guid FROM SIPARISLER WHERE sip_Guid=@p0", siparisGuid));
             try
             {
                 string id = HareketYaz(guid, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, birimPntr, tutar,
                     new[] { iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6 }, kdvOrani, kdvTutari, aciklama, girisDepoNo, cikisDepoNo, dovizCinsi, "", 1,
-                    partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, tip, cins, evrakTip, normalIade, projeKodu, "", isEmriKodu);
+                    partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, tip, cins, evrakTip, normalIade, projeKodu, siparisSatiri, isEmriKodu);
+                Yaz("UPDATE SIPARISLER SET sip_teslim_miktar = sip_teslim_miktar + @p1 WHERE sip_Guid=@p0", siparisSatiri, miktar);
                 return new string[] { guid, satirNo.ToString(), id };
             }
             catch (SqliteException)
@@ -263,7 +267,7 @@ namespace WS.WSOtomasyon
         /// </summary>
         public DataSet EvrakSatirlari(string evrakSeri, string evrakSira, int cins, int evrakTip, int normalIade)
         {
-            return Tablo("STOK_HAREKETLERI", "SELECT sth_id, sth_stok_kod, IFNULL(sto_isim, '') AS sto_isim, sth_miktar, sth_parti_kodu, sth_lot_no, sth_satirno, sth_Guid " +
+            return Tablo("STOK_HAREKETLERI", "SELECT sth_id, sth_stok_kod, IFNULL(sto_isim, '') AS sto_isim, sth_miktar, sth_parti_kodu, sth_lot_no, sth_satirno, sth_Guid, IFNULL(sth_sip_uid, '') AS sth_sip_uid " +
                 "FROM STOK_HAREKETLERI LEFT JOIN STOKLAR ON sto_kod=sth_stok_kod WHERE " + BelgeKosulu + " ORDER BY sth_satirno", evrakSeri, evrakSira, cins, evrakTip, normalIade);
         }
 
@@ -318,6 +322,25 @@ namespace WS.WSOtomasyon
         }
 
         /// <summary>
+        /// Places a line at an address in the named box it was packed into.
+        /// </summary>
+        public bool AdresYerlesimKaydetKolili(string terminalNo, string kullaniciAdi, string evrakSeri, int evrakSira, DateTime evrakTarihi, DateTime baslangicTarihi, DateTime bitisTarihi,
+            int depoNo, string stokKodu, string partiKodu, int lotNo, string seriNo, double miktar, string satirNo, string stokHarGuid, string adresKodu, string barkod,
+            string takipNoAna, string takipNo, string evrakTipi, string girisCikisTipi, string normalIade, int birimPntr, int koliNo, string uniqueEtiketBarkodu, string koliAdi)
+        {
+            return AdresYerlesimKaydetWithProjectKolili(terminalNo, kullaniciAdi, evrakSeri, evrakSira, evrakTarihi, baslangicTarihi, bitisTarihi, depoNo, stokKodu, partiKodu, lotNo,
+                seriNo, miktar, satirNo, stokHarGuid, adresKodu, barkod, takipNoAna, takipNo, evrakTipi, girisCikisTipi, normalIade, birimPntr, koliNo, uniqueEtiketBarkodu, "", koliAdi);
+        }
+
+        public bool AdresYerlesimKaydetWithProjectKolili(string terminalNo, string kullaniciAdi, string evrakSeri, int evrakSira, DateTime evrakTarihi, DateTime baslangicTarihi, DateTime bitisTarihi,
+            int depoNo, string stokKodu, string partiKodu, int lotNo, string seriNo, double miktar, string satirNo, string stokHarGuid, string adresKodu, string barkod,
+            string takipNoAna, string takipNo, string evrakTipi, string girisCikisTipi, string normalIade, int birimPntr, int koliNo, string uniqueEtiketBarkodu, string projeKodu, string koliAdi)
+        {
+            return AdresYerlesimKaydetSiparisToplama(terminalNo, kullaniciAdi, evrakSeri, evrakSira, evrakTarihi, baslangicTarihi, bitisTarihi, depoNo, stokKodu, partiKodu, lotNo,
+                seriNo, miktar, satirNo, stokHarGuid, adresKodu, barkod, takipNoAna, takipNo, evrakTipi, girisCikisTipi, normalIade, birimPntr, koliNo, uniqueEtiketBarkodu, "", projeKodu, koliAdi);
+        }
+
+        /// <summary>
         /// Places a line at an address, with the ramp and the named box it was picked to.
         /// </summary>
         public bool AdresYerlesimKaydetSiparisToplama(string terminalNo, string kullaniciAdi, string evrakSeri, int evrakSira, DateTime evrakTarihi, DateTime baslangicTarihi, DateTime bitisTarihi,
@@ -330,6 +353,36 @@ namespace WS.WSOtomasyon
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24)",
                 terminalNo, kullaniciAdi, evrakSeri, evrakSira, Tarih(evrakTarihi), evrakTipi, girisCikisTipi, normalIade, depoNo, satirNo, stokHarGuid,
                 stokKodu, partiKodu, lotNo, seriNo, adresKodu, barkod, miktar, koliNo, takipNoAna, takipNo, uniqueEtiketBarkodu, projeKodu, rampaKodu, koliAdi);
+        }
+
+        /// <summary>
+        /// Saves one line of an order delivery in one call: the stock movement, which delivers the
+        /// order line siparisGuid (as StokHarKaydetIrsaliyeVeDATWithProject does), its serial and
+        /// its placement at the address. The first group of values is the placement's, the second
+        /// the movement's; false when either was not saved.
+        /// </summary>
+        public bool AdresYerlesimKaydetEticaretOffline(string terminalNo, string kullaniciAdi, string evrakSeri, int evrakSira, DateTime evrakTarihi, DateTime baslangicTarihi,
+            DateTime bitisTarihi, int depoNo, string stokKodu, string partiKodu, int lotNo, string seriNo, double miktar, string satirNo, string stokHarGuid, string adresKodu,
+            string barkod, string takipNoAna, string takipNo, string evrakTipi, string girisCikisTipi, string normalIade, int birimPntr, int koliNo, string uniqueEtiketBarkodu,
+            string rampaKodu, string koliAdi,
+            string belgeNo, string sthEvrakSeri, int sthEvrakSira, DateTime sthEvrakTarihi, int sthSatirNo, DateTime belgeTarihi, string plasiyerKodu, string cariKodu,
+            string sthStokKodu, double fiyat, double sthMiktar, int sthBirimPntr, double tutar, double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5,
+            double iskonto6, int kdvOrani, double kdvTutari, string aciklama, string teslimSuresi, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int siparisDovizCinsi,
+            string sorumlulukMerkezi, int projeNo, string siparisGuid, string sthPartiKodu, int sthLotNo, int disTicaretTuru, string sthSeriNo, string sthTakipNoAna,
+            string sthTakipNo, int tip, int cins, int evrakTip, int sthNormalIade, int dosyaNo, string eximKodu)
+        {
+            string[] satir = StokHarKaydetIrsaliyeVeDATWithProject(kullaniciAdi, "", sthEvrakSeri, sthEvrakSira, sthEvrakTarihi, belgeNo, sthSatirNo, belgeTarihi, plasiyerKodu,
+                cariKodu, sthStokKodu, fiyat, sthMiktar, sthBirimPntr, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, teslimSuresi,
+                girisDepoNo, cikisDepoNo, dovizCinsi, siparisDovizCinsi, sorumlulukMerkezi, 0, siparisGuid, "", sthPartiKodu, sthLotNo, disTicaretTuru, sthSeriNo, sthTakipNoAna,
+                sthTakipNo, tip, cins, evrakTip, sthNormalIade, 0, "", "");
+            if (satir[1] == "-1")
+                return false;
+            Yaz("UPDATE STOK_HAREKETLERI SET sth_exim_kodu=@p1 WHERE sth_Guid=@p0", satir[0], eximKodu);
+            if (sthSeriNo != "")
+                SeriHareketAktarKaydet(sthStokKodu, sthSeriNo, satir[0], "0");
+            return AdresYerlesimKaydetSiparisToplama(terminalNo, kullaniciAdi, evrakSeri, evrakSira, evrakTarihi, baslangicTarihi, bitisTarihi, depoNo, stokKodu, partiKodu, lotNo,
+                seriNo, miktar, satirNo, satir[0], adresKodu, barkod, takipNoAna, takipNo, evrakTipi, girisCikisTipi, normalIade, birimPntr, koliNo, uniqueEtiketBarkodu, rampaKodu,
+                "", koliAdi);
         }
 
         /// <summary>

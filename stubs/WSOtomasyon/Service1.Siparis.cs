@@ -43,12 +43,12 @@ namespace WS.WSOtomasyon
         const string Toplanan = "(SELECT IFNULL(SUM(MIKTAR), 0) FROM MBTADRESYERLESIM WHERE STOKHARGUID=sip_Guid AND EVRAKTIPI='SIPARISTOPLAMA' AND GIRISCIKISTIPI='G')";
 
         /// <summary>
-        /// The order's header: customer, sales rep, project, currency, responsibility centre and
-        /// its type and kind, in a table named SIPARISLER (no row for an unknown order).
+        /// The order's header: customer, sales rep, project, currency, responsibility centre, its
+        /// type and kind and its warehouse, in a table named SIPARISLER (no row for an unknown order).
         /// </summary>
         public DataSet SiparisBilgileri(string evrakSeri, string evrakSira)
         {
-            return Tablo("SIPARISLER", "SELECT sip_musteri_kod, sip_satici_kod, sip_projekodu, sip_doviz_cinsi, sip_stok_sormerk, sip_tip, sip_cins FROM SIPARISLER " +
+            return Tablo("SIPARISLER", "SELECT sip_musteri_kod, sip_satici_kod, sip_projekodu, sip_doviz_cinsi, sip_stok_sormerk, sip_tip, sip_cins, sip_depono FROM SIPARISLER " +
                 "WHERE sip_evrakno_seri=@p0 AND sip_evrakno_sira=@p1 ORDER BY sip_satirno LIMIT 1", evrakSeri, evrakSira);
         }
 
@@ -93,18 +93,20 @@ namespace WS.WSOtomasyon
         }
 
         /// <summary>
-        /// An order line's figures by position: 1 quantity, 3 unit price, 4 VAT, 13 and 14 the
-        /// currency (0 TL, 1 USD, 2 EUR); the discounts (5 to 12, 15 to 18) are 0.
+        /// An order line's figures by position: 1 quantity, 3 unit price, 4 and 12 VAT, 13 and 14
+        /// the currency (0 TL, 1 USD, 2 EUR), 21 its line number; the discounts (5 to 11, 15 to
+        /// 18) are 0.
         /// </summary>
         public double[] siparisSatirBilgileri(string siparisGuid)
         {
-            DataTable satir = Tablo("SIPARISLER", "SELECT sip_miktar, sip_b_fiyat, sip_vergi, sip_doviz_cinsi FROM SIPARISLER WHERE sip_Guid=@p0", siparisGuid).Tables[0];
-            double[] bilgiler = new double[19];
+            DataTable satir = Tablo("SIPARISLER", "SELECT sip_miktar, sip_b_fiyat, sip_vergi, sip_doviz_cinsi, sip_satirno FROM SIPARISLER WHERE sip_Guid=@p0", siparisGuid).Tables[0];
+            double[] bilgiler = new double[22];
             if (satir.Rows.Count > 0)
             {
                 bilgiler[1] = Sayi(satir.Rows[0]["sip_miktar"]);
                 bilgiler[3] = Sayi(satir.Rows[0]["sip_b_fiyat"]);
-                bilgiler[4] = Sayi(satir.Rows[0]["sip_vergi"]);
+                bilgiler[4] = bilgiler[12] = Sayi(satir.Rows[0]["sip_vergi"]);
+                bilgiler[21] = Sayi(satir.Rows[0]["sip_satirno"]);
                 bilgiler[13] = bilgiler[14] = Sayi(satir.Rows[0]["sip_doviz_cinsi"]);
             }
             return bilgiler;
@@ -153,6 +155,55 @@ namespace WS.WSOtomasyon
                 "LEFT JOIN PARTILOT ON pl_stokkodu=y.STOKKODU AND pl_partikodu=y.PARTIKODU AND pl_lotno=y.LOTNO WHERE y.DEPONO=@p2 AND y.PARTIKODU <> '' " +
                 "AND (y.STOKKODU=@p3 OR (@p3 = '' AND y.STOKKODU IN (SELECT sip_stok_kod FROM SIPARISLER WHERE sip_evrakno_seri=@p0 AND sip_evrakno_sira=@p1))) " +
                 "GROUP BY y.STOKKODU, y.PARTIKODU, y.LOTNO, y.ADRESKODU HAVING MIKTAR > 0 ORDER BY SKT IS NULL, SKT", evrakSeri, evrakSira, depoNo, stokKodu);
+        }
+
+        public string[] SiparisStokKalanMiktar(string evrakSeri, string evrakSira, string stokKodu, string sipTip, string sipCins)
+        {
+            return SiparisStokKalanMiktarParcali(evrakSeri, evrakSira, stokKodu, sipTip, sipCins, "");
+        }
+
+        /// <summary>
+        /// What is left to deliver of the stock on the order (element 0) and the first of its
+        /// lines with something left (1), else the first that the tolerance parameter of the
+        /// order's kind (malKabulTolerans for purchase orders, malSevkTolerans for sales orders,
+        /// in percent) still leaves open: "-1" when every line is delivered, "" when the order
+        /// does not hold the stock.
+        /// </summary>
+        public string[] SiparisStokKalanMiktarParcali(string evrakSeri, string evrakSira, string stokKodu, string sipTip, string sipCins, string parcaliSevkiyatKodu)
+        {
+            double tolerans;
+            double.TryParse(parametreDegerOku(sipTip == "1" ? "malKabulTolerans" : "malSevkTolerans", "-1"), NumberStyles.Any, CultureInfo.InvariantCulture, out tolerans);
+            DataTable satirlar = Tablo("SIPARISLER", "SELECT sip_Guid, sip_miktar - sip_teslim_miktar AS kalan, sip_miktar * @p6 - sip_teslim_miktar AS toleransli" + SiparisSatirlari +
+                " ORDER BY sip_satirno", evrakSeri, evrakSira, stokKodu, sipTip, sipCins, parcaliSevkiyatKodu, 1 + tolerans / 100).Tables[0];
+            double kalan = 0;
+            string acik = "", toleransla = "";
+            for (int i = satirlar.Rows.Count - 1; i >= 0; i--)
+            {
+                kalan += Sayi(satirlar.Rows[i]["kalan"]);
+                if (Sayi(satirlar.Rows[i]["kalan"]) > 0)
+                    acik = satirlar.Rows[i]["sip_Guid"].ToString();
+                if (Sayi(satirlar.Rows[i]["toleransli"]) > 0)
+                    toleransla = satirlar.Rows[i]["sip_Guid"].ToString();
+            }
+            string satir = acik != "" ? acik : toleransla != "" ? toleransla : satirlar.Rows.Count == 0 ? "" : "-1";
+            return new string[] { kalan.ToString(CultureInfo.InvariantCulture), satir };
+        }
+
+        /// <summary>
+        /// How much of the stock has been delivered against the order.
+        /// </summary>
+        public double SiparistekiToplamTeslimMiktar(string evrakSeri, string evrakSira, string stokKodu, string sipTip, string sipCins)
+        {
+            return Sayi(Oku("SELECT SUM(sip_teslim_miktar)" + SiparisSatirlari, evrakSeri, evrakSira, stokKodu, sipTip, sipCins, ""));
+        }
+
+        /// <summary>
+        /// How the customer's foreign currency amounts are converted: the rate type that fn_KurBul
+        /// takes.
+        /// </summary>
+        public string cariDovizCalismaSekli(string cariKodu)
+        {
+            return Metin(Oku("SELECT cari_doviz_calisma_sekli FROM CARI_HESAPLAR WHERE cari_kod=@p0", cariKodu));
         }
     }
 }

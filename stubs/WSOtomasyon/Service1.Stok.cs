@@ -2,6 +2,7 @@
 // lots, warehouses and their addresses, customers, and the quantities on hand.
 using System;
 using System.Data;
+using System.Globalization;
 using Mono.Data.Sqlite;
 
 namespace WS.WSOtomasyon
@@ -42,6 +43,68 @@ namespace WS.WSOtomasyon
                 return etiket;
             return Tablo("BARKOD_TANIMLARI", "SELECT STOKLAR.*, bar_partikodu, bar_lotno, bar_birimpntr, " + EtiketsizKolonlar +
                 " FROM BARKOD_TANIMLARI JOIN STOKLAR ON sto_kod=bar_stokkodu WHERE bar_kodu=@p0", barkod);
+        }
+
+        /// <summary>
+        /// The stock of a serial that came into the warehouse, in a table named
+        /// CIHAZ_HAREKETLERI.
+        /// </summary>
+        public DataSet BarkodSeridenStokGetir(string seriNo, int depoNo)
+        {
+            return Tablo("CIHAZ_HAREKETLERI", "SELECT STOKLAR.*, 1 AS bar_birimpntr FROM CIHAZ_HAREKETLERI JOIN STOK_HAREKETLERI ON sth_Guid=ChHar_master_uid " +
+                "JOIN STOKLAR ON sto_kod=sth_stok_kod WHERE ChHar_SeriNo=@p0 AND sth_giris_depo_no=@p1 ORDER BY sth_id DESC LIMIT 1", seriNo, depoNo);
+        }
+
+        /// <summary>
+        /// A barcode that stands for one unit of a serial-tracked stock: the barcode and the
+        /// stock's code, or "" for the code when it stands for none.
+        /// </summary>
+        public string[] BarkodGetirOtomatikSeri(string barkod)
+        {
+            return new string[] { barkod, Metin(Oku("SELECT bar_stokkodu FROM BARKOD_TANIMLARI JOIN STOKLAR ON sto_kod=bar_stokkodu WHERE bar_kodu=@p0 AND sto_detay_takip=3", barkod)) };
+        }
+
+        public string stokAdiNe(string stokKodu)
+        {
+            return Metin(Oku("SELECT sto_isim FROM STOKLAR WHERE sto_kod=@p0", stokKodu));
+        }
+
+        public int StokDetayTakip(string kullaniciAdi, string sifre, string stokKodu)
+        {
+            return (int)Sayi(Oku("SELECT sto_detay_takip FROM STOKLAR WHERE sto_kod=@p0", stokKodu));
+        }
+
+        /// <summary>
+        /// False for a stock kept off export-registered waybills.
+        /// </summary>
+        public bool StokCikabilirmiIhracatKayitli(string stokKodu)
+        {
+            return Sayi(Oku("SELECT sto_ihracat_kisiti FROM STOKLAR WHERE sto_kod=@p0", stokKodu)) == 0;
+        }
+
+        public bool UrunSetmi(string kullaniciAdi, string sifre, string stokKodu)
+        {
+            return UrunSetMiktari(kullaniciAdi, sifre, stokKodu) > 0;
+        }
+
+        public double UrunSetMiktari(string kullaniciAdi, string sifre, string stokKodu)
+        {
+            return Sayi(Oku("SELECT sto_set_miktari FROM STOKLAR WHERE sto_kod=@p0", stokKodu));
+        }
+
+        public bool UrunRecetesiVarmi(string kullaniciAdi, string sifre, string stokKodu)
+        {
+            return Sayi(Oku("SELECT COUNT(*) FROM URUN_RECETELERI WHERE rec_anakod=@p0", stokKodu)) > 0;
+        }
+
+        /// <summary>
+        /// The unique label's quantity at the address of the warehouse (element 1); element 0 is
+        /// "-1" when the label is not there.
+        /// </summary>
+        public string[] UniqueEtiketAdrestekiMiktar(string etiketBarkodu, string depoNo, string adresKodu)
+        {
+            double miktar = adrestekiMiktarTekBarkod(adresKodu, etiketBarkodu, depoNo);
+            return new string[] { miktar > 0 ? "1" : "-1", miktar.ToString(CultureInfo.InvariantCulture) };
         }
 
         /// <summary>
@@ -284,6 +347,18 @@ namespace WS.WSOtomasyon
         {
             return Tablo("ADRESLER", "SELECT DEPONO, ADRESKODU, " + YerlesimMiktari + " AS MIKTAR FROM MBTADRESYERLESIM WHERE STOKKODU=@p0 AND (@p1 = 0 OR DEPONO=@p1) " +
                 "GROUP BY DEPONO, ADRESKODU HAVING " + YerlesimMiktari + " > 0 ORDER BY MIKTAR DESC", stokKodu, depoNo);
+        }
+
+        /// <summary>
+        /// The stock's placements at the warehouse that still hold stock, the earliest placed
+        /// first (first in, first out); by unique label as well when etiketBazinda.
+        /// </summary>
+        public DataSet FifoYerlesimleri(string stokKodu, string depoNo, bool etiketBazinda)
+        {
+            string grup = "ADRESKODU, PARTIKODU, LOTNO" + (etiketBazinda ? ", UNIQUEETIKETBARKODU" : "");
+            return Tablo("FIFO", "SELECT " + grup + (etiketBazinda ? "" : ", '' AS UNIQUEETIKETBARKODU") + ", " + YerlesimMiktari + " AS MIKTAR, " +
+                "MIN(EVRAKTARIHI) AS ILKTARIH FROM MBTADRESYERLESIM WHERE STOKKODU=@p0 AND DEPONO=@p1 GROUP BY " + grup +
+                " HAVING MIKTAR > 0 ORDER BY ILKTARIH, ADRESKODU", stokKodu, depoNo);
         }
 
         /// <summary>

@@ -38,7 +38,8 @@ CREATE TABLE IF NOT EXISTS CARI_HESAPLAR (
     cari_unvan1 TEXT DEFAULT '',
     cari_unvan2 TEXT DEFAULT '',
     cari_vdaire_adi TEXT DEFAULT '',
-    cari_temsilci_kodu TEXT DEFAULT ''
+    cari_temsilci_kodu TEXT DEFAULT '',
+    cari_doviz_calisma_sekli TEXT DEFAULT '1'
 );
 
 CREATE TABLE IF NOT EXISTS CARI_HESAP_ADRESLERI (
@@ -54,7 +55,8 @@ CREATE TABLE IF NOT EXISTS CARI_HESAP_ADRESLERI (
 );
 
 -- sto_detay_takip: 0 none, 1 lot code, 2 lot code and number, 3 serial.
--- sto_toptan_vergi: the VAT code that MBTKDVORANLARI turns into a rate.
+-- sto_toptan_vergi: the VAT code that MBTKDVORANLARI turns into a rate. sto_set_miktari: how
+-- many units a set holds (0: not a set). sto_ihracat_kisiti: 1 keeps it off export waybills.
 CREATE TABLE IF NOT EXISTS STOKLAR (
     sto_kod TEXT PRIMARY KEY,
     sto_isim TEXT DEFAULT '',
@@ -71,7 +73,9 @@ CREATE TABLE IF NOT EXISTS STOKLAR (
     sto_toptan_vergi TEXT DEFAULT '0',
     sto_malkabul_dursun INTEGER DEFAULT 0,
     sto_satis_dursun INTEGER DEFAULT 0,
-    sto_skt_uyari_gun INTEGER DEFAULT 0
+    sto_skt_uyari_gun INTEGER DEFAULT 0,
+    sto_set_miktari REAL DEFAULT 0,
+    sto_ihracat_kisiti INTEGER DEFAULT 0
 );
 
 CREATE TABLE IF NOT EXISTS STOK_SATIS_FIYAT_LISTELERI (
@@ -203,7 +207,8 @@ CREATE TABLE IF NOT EXISTS SIPARISLER (
     sip_doviz_cinsi INTEGER DEFAULT 0,
     sip_birim_pntr INTEGER DEFAULT 1,
     sip_kapat_fl INTEGER DEFAULT 0,
-    sip_parcalisevk_kodu TEXT DEFAULT ''
+    sip_parcalisevk_kodu TEXT DEFAULT '',
+    sip_depono INTEGER DEFAULT 1
 );
 
 -- The ramps (loading bays) of each warehouse.

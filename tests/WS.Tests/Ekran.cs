@@ -31,6 +31,8 @@ namespace WS.Tests
             frmTerminalGiris.varsayilanAdresDepoNoOlsun = false;
             frmTerminalGiris.sanalKlavye = false;
             frmTerminalGiris.TEDARIKCIPARTILOTGIRILSIN = false;
+            frmTerminalGiris.malSevkTolerans = frmTerminalGiris.malKabulTolerans = 0;
+            frmTerminalGiris.TERMINALOFFLINE = false;
             Terminal_KullaniciYetkileri.SUPERVISOR = 0;
             Terminal_KullaniciYetkileri.PARTI_LOT_KARTI = 0;
             Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA = 0;
