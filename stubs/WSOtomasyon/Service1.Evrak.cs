@@ -174,7 +174,8 @@ namespace WS.WSOtomasyon
                 string id = HareketYaz(guid, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, birimPntr, tutar,
                     new[] { iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6 }, kdvOrani, kdvTutari, aciklama, girisDepoNo, cikisDepoNo, dovizCinsi, "", 1,
                     partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, tip, cins, evrakTip, normalIade, projeKodu, siparisSatiri, isEmriKodu);
-                Yaz("UPDATE SIPARISLER SET sip_teslim_miktar = sip_teslim_miktar + @p1 WHERE sip_Guid=@p0", siparisSatiri, miktar);
+                if (siparisSatiri != "")
+                    Yaz("UPDATE SIPARISLER SET sip_teslim_miktar = sip_teslim_miktar + @p1 WHERE sip_Guid=@p0", siparisSatiri, miktar);
                 return new string[] { guid, satirNo.ToString(), id };
             }
             catch (SqliteException)
