@@ -69,6 +69,14 @@ namespace WS.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kontrol, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Each row of the list as its cells' texts joined by spaces.
+        /// </summary>
+        public static string[] Satirlar(ListView liste)
+        {
+            return liste.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
+        }
+
         public static void Sec(ListView liste, int sira)
         {
             liste.Items[sira].Selected = true;

@@ -167,7 +167,7 @@ namespace WS.Tests
             Assert.Equal("SN1,SN2", vt.Oku("SELECT group_concat(ChHar_SeriNo) FROM CIHAZ_HAREKETLERI"));
             Assert.Equal("SN1,SN2", vt.Oku("SELECT group_concat(BARKOD) FROM MBTADRESYERLESIM"));
             ListView liste = K<ListView>("lvListeSeriHizliGiris");
-            Assert.Equal(new[] { "SN1 STK1 1 EVET", "SN2 STK1 1 EVET" }, liste.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))));
+            Assert.Equal(new[] { "SN1 STK1 1 EVET", "SN2 STK1 1 EVET" }, Ekran.Satirlar(liste));
 
             Ekran.Sec(liste, 0);
             Ekran.Tikla(K<PictureBox>("pictureSatirSilSeriNumarasi"));

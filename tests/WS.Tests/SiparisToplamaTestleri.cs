@@ -40,7 +40,7 @@ namespace WS.Tests
 
         string[] Satirlar(string liste)
         {
-            return K<ListView>(liste).Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
+            return Ekran.Satirlar(K<ListView>(liste));
         }
 
         [Fact]
@@ -93,16 +93,14 @@ namespace WS.Tests
 
             Ekran.Sec(K<ListView>("lvListeUstBilgiKontrol"), 1);
             K<Button>("btnDinamikDepodaGosterKontrol").PerformClick();
-            Assert.Equal(new[] { "LOT1 2 1 A-01 6", "STK1 5 1 A-01 20" }, Ekran.AcikForm<frmTerminalSiparisNerede>().Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
-                .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).OrderBy(x => x));
+            Assert.Equal(new[] { "LOT1 2 1 A-01 6", "STK1 5 1 A-01 20" }, Ekran.Satirlar(Ekran.AcikForm<frmTerminalSiparisNerede>().Controls.OfType<ListView>().Single()).OrderBy(x => x));
             Ekran.AcikForm<frmTerminalSiparisNerede>().Close();
 
             vt.Calistir("UPDATE DEPOLAR SET dep_irsaliye_depo_tipi='SKT' WHERE dep_no=1");
             K<ComboBox>("cmbDepo").SelectedIndex = 1;
             K<ComboBox>("cmbDepo").SelectedIndex = 0;
             K<Button>("btnDinamikDepodaGosterKontrol").PerformClick();
-            Assert.Equal(new[] { "LOT1 P1/1 01-05-2030 A-01 6" }, Ekran.AcikForm<frmTerminalFifoSKT>().Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
-                .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))));
+            Assert.Equal(new[] { "LOT1 P1/1 01-05-2030 A-01 6" }, Ekran.Satirlar(Ekran.AcikForm<frmTerminalFifoSKT>().Controls.OfType<ListView>().Single()));
         }
 
         [Fact]

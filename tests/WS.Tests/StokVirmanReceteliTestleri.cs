@@ -48,7 +48,7 @@ namespace WS.Tests
             FisBaslat();
 
             Assert.Equal("3", K<TextBox>("txtEvrakSira").Text);
-            Assert.Equal("SER1 Motor", string.Join(" ", K<ListView>("lvListeRecete").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text)));
+            Assert.Equal("SER1 Motor", Ekran.Satirlar(K<ListView>("lvListeRecete"))[0]);
         }
 
         [Fact]
