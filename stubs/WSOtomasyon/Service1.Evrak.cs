@@ -135,13 +135,13 @@ namespace WS.WSOtomasyon
         public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
             string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
             double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
-            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string siparisGuid,
+            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string sorumlulukMerkezi, int aktarimEvrakNo, string siparisGuid,
             string kdvsizTutar, string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
             int ozelKod = 0)
         {
             return StokHarKaydetIrsaliyeVeDATWithProject(kullaniciAdi, sifre, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu,
                 fiyat, miktar, birimPntr, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, aciklama2, girisDepoNo, cikisDepoNo,
-                dovizCinsi, dovizKuru, aciklama3, aktarimEvrakNo, siparisGuid, kdvsizTutar, partiKodu, lotNo, disTicaretTuru, seriNo, takipNoAna, takipNo, tip, cins, evrakTip,
+                dovizCinsi, dovizKuru, sorumlulukMerkezi, aktarimEvrakNo, siparisGuid, kdvsizTutar, partiKodu, lotNo, disTicaretTuru, seriNo, takipNoAna, takipNo, tip, cins, evrakTip,
                 normalIade, ozelKod, "", "");
         }
 
@@ -163,7 +163,7 @@ namespace WS.WSOtomasyon
         public string[] StokHarKaydetIrsaliyeVeDATWithProject(string kullaniciAdi, string sifre, string evrakSeri, int evrakSira, DateTime evrakTarihi, string belgeNo, int satirNo, DateTime belgeTarihi,
             string plasiyerKodu, string cariKodu, string stokKodu, double fiyat, double miktar, int birimPntr, double tutar,
             double iskonto1, double iskonto2, double iskonto3, double iskonto4, double iskonto5, double iskonto6, double kdvOrani, double kdvTutari,
-            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string aciklama3, int aktarimEvrakNo, string siparisGuid,
+            string aciklama, string aciklama2, int girisDepoNo, int cikisDepoNo, string dovizCinsi, int dovizKuru, string sorumlulukMerkezi, int aktarimEvrakNo, string siparisGuid,
             string kdvsizTutar, string partiKodu, int lotNo, int disTicaretTuru, string seriNo, string takipNoAna, string takipNo, int tip, int cins, int evrakTip, int normalIade,
             int ozelKod, string isEmriKodu, string projeKodu)
         {
@@ -172,7 +172,7 @@ namespace WS.WSOtomasyon
             try
             {
                 string id = HareketYaz(guid, evrakSeri, evrakSira, evrakTarihi, belgeNo, satirNo, belgeTarihi, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, birimPntr, tutar,
-                    new[] { iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6 }, kdvOrani, kdvTutari, aciklama, girisDepoNo, cikisDepoNo, dovizCinsi, "", 1,
+                    new[] { iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6 }, kdvOrani, kdvTutari, aciklama, girisDepoNo, cikisDepoNo, dovizCinsi, sorumlulukMerkezi, 1,
                     partiKodu, lotNo, disTicaretTuru, takipNoAna, takipNo, tip, cins, evrakTip, normalIade, projeKodu, siparisSatiri, isEmriKodu);
                 if (siparisSatiri != "")
                     Yaz("UPDATE SIPARISLER SET sip_teslim_miktar = sip_teslim_miktar + @p1 WHERE sip_Guid=@p0", siparisSatiri, miktar);
@@ -360,7 +360,9 @@ namespace WS.WSOtomasyon
         /// Saves one line of an order delivery in one call: the stock movement, which delivers the
         /// order line siparisGuid (as StokHarKaydetIrsaliyeVeDATWithProject does), its serial and
         /// its placement at the address. The first group of values is the placement's, the second
-        /// the movement's; false when either was not saved.
+        /// the movement's; the line is the document's next (the line numbers given are not used)
+        /// and carries the project of the order line (projeNo, a number, is not kept). False when
+        /// either was not saved.
         /// </summary>
         public bool AdresYerlesimKaydetEticaretOffline(string terminalNo, string kullaniciAdi, string evrakSeri, int evrakSira, DateTime evrakTarihi, DateTime baslangicTarihi,
             DateTime bitisTarihi, int depoNo, string stokKodu, string partiKodu, int lotNo, string seriNo, double miktar, string satirNo, string stokHarGuid, string adresKodu,
@@ -372,18 +374,20 @@ namespace WS.WSOtomasyon
             string sorumlulukMerkezi, int projeNo, string siparisGuid, string sthPartiKodu, int sthLotNo, int disTicaretTuru, string sthSeriNo, string sthTakipNoAna,
             string sthTakipNo, int tip, int cins, int evrakTip, int sthNormalIade, int dosyaNo, string eximKodu)
         {
-            string[] satir = StokHarKaydetIrsaliyeVeDATWithProject(kullaniciAdi, "", sthEvrakSeri, sthEvrakSira, sthEvrakTarihi, belgeNo, sthSatirNo, belgeTarihi, plasiyerKodu,
+            int yeniSatirNo = StokHarEvrakSatirNo(kullaniciAdi, "", sthEvrakSeri, sthEvrakSira, tip, cins, evrakTip, sthNormalIade);
+            string projeKodu = Metin(Oku("SELECT sip_projekodu FROM SIPARISLER WHERE sip_Guid=@p0", siparisGuid));
+            string[] satir = StokHarKaydetIrsaliyeVeDATWithProject(kullaniciAdi, "", sthEvrakSeri, sthEvrakSira, sthEvrakTarihi, belgeNo, yeniSatirNo, belgeTarihi, plasiyerKodu,
                 cariKodu, sthStokKodu, fiyat, sthMiktar, sthBirimPntr, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, teslimSuresi,
                 girisDepoNo, cikisDepoNo, dovizCinsi, siparisDovizCinsi, sorumlulukMerkezi, 0, siparisGuid, "", sthPartiKodu, sthLotNo, disTicaretTuru, sthSeriNo, sthTakipNoAna,
-                sthTakipNo, tip, cins, evrakTip, sthNormalIade, 0, "", "");
+                sthTakipNo, tip, cins, evrakTip, sthNormalIade, 0, "", projeKodu);
             if (satir[1] == "-1")
                 return false;
             Yaz("UPDATE STOK_HAREKETLERI SET sth_exim_kodu=@p1 WHERE sth_Guid=@p0", satir[0], eximKodu);
             if (sthSeriNo != "")
                 SeriHareketAktarKaydet(sthStokKodu, sthSeriNo, satir[0], "0");
             return AdresYerlesimKaydetSiparisToplama(terminalNo, kullaniciAdi, evrakSeri, evrakSira, evrakTarihi, baslangicTarihi, bitisTarihi, depoNo, stokKodu, partiKodu, lotNo,
-                seriNo, miktar, satirNo, satir[0], adresKodu, barkod, takipNoAna, takipNo, evrakTipi, girisCikisTipi, normalIade, birimPntr, koliNo, uniqueEtiketBarkodu, rampaKodu,
-                "", koliAdi);
+                seriNo, miktar, satir[1], satir[0], adresKodu, barkod, takipNoAna, takipNo, evrakTipi, girisCikisTipi, normalIade, birimPntr, koliNo, uniqueEtiketBarkodu, rampaKodu,
+                projeKodu, koliAdi);
         }
 
         /// <summary>

@@ -154,7 +154,7 @@ namespace WS.WSOtomasyon
                 "SUM(CASE y.GIRISCIKISTIPI WHEN 'G' THEN y.MIKTAR ELSE -y.MIKTAR END) AS MIKTAR FROM MBTADRESYERLESIM y " +
                 "LEFT JOIN PARTILOT ON pl_stokkodu=y.STOKKODU AND pl_partikodu=y.PARTIKODU AND pl_lotno=y.LOTNO WHERE y.DEPONO=@p2 AND y.PARTIKODU <> '' " +
                 "AND (y.STOKKODU=@p3 OR (@p3 = '' AND y.STOKKODU IN (SELECT sip_stok_kod FROM SIPARISLER WHERE sip_evrakno_seri=@p0 AND sip_evrakno_sira=@p1))) " +
-                "GROUP BY y.STOKKODU, y.PARTIKODU, y.LOTNO, y.ADRESKODU HAVING MIKTAR > 0 ORDER BY SKT IS NULL, SKT", evrakSeri, evrakSira, depoNo, stokKodu);
+                "GROUP BY y.STOKKODU, y.PARTIKODU, y.LOTNO, y.ADRESKODU HAVING SUM(CASE y.GIRISCIKISTIPI WHEN 'G' THEN y.MIKTAR ELSE -y.MIKTAR END) > 0 ORDER BY SKT IS NULL, SKT", evrakSeri, evrakSira, depoNo, stokKodu);
         }
 
         public string[] SiparisStokKalanMiktar(string evrakSeri, string evrakSira, string stokKodu, string sipTip, string sipCins)

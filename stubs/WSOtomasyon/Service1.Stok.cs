@@ -21,12 +21,13 @@ namespace WS.WSOtomasyon
         const string YerlesimMiktari = "IFNULL(SUM(CASE GIRISCIKISTIPI WHEN 'G' THEN MIKTAR ELSE -MIKTAR END), 0)";
 
         /// <summary>
-        /// The stock card, with its first barcode (bar_kodu), in a table named STOKLAR.
+        /// The stock card, with its first barcode (bar_kodu) and its first unit, in a table named
+        /// STOKLAR.
         /// </summary>
         public DataSet StokGetir(string stokKodu)
         {
             return Tablo("STOKLAR", "SELECT STOKLAR.*, (SELECT bar_kodu FROM BARKOD_TANIMLARI WHERE bar_stokkodu=sto_kod ORDER BY rowid LIMIT 1) AS bar_kodu, " +
-                EtiketsizKolonlar + " FROM STOKLAR WHERE sto_kod=@p0", stokKodu);
+                "1 AS bar_birimpntr, " + EtiketsizKolonlar + " FROM STOKLAR WHERE sto_kod=@p0", stokKodu);
         }
 
         /// <summary>
@@ -351,14 +352,17 @@ namespace WS.WSOtomasyon
 
         /// <summary>
         /// The stock's placements at the warehouse that still hold stock, the earliest placed
-        /// first (first in, first out); by unique label as well when etiketBazinda.
+        /// first (first in, first out); by unique label as well when etiketBazinda, where a label
+        /// shipped by its barcode (in BARKOD) counts against that label.
         /// </summary>
         public DataSet FifoYerlesimleri(string stokKodu, string depoNo, bool etiketBazinda)
         {
-            string grup = "ADRESKODU, PARTIKODU, LOTNO" + (etiketBazinda ? ", UNIQUEETIKETBARKODU" : "");
-            return Tablo("FIFO", "SELECT " + grup + (etiketBazinda ? "" : ", '' AS UNIQUEETIKETBARKODU") + ", " + YerlesimMiktari + " AS MIKTAR, " +
+            const string etiket = "CASE WHEN UNIQUEETIKETBARKODU <> '' THEN UNIQUEETIKETBARKODU WHEN BARKOD IN (SELECT UNIQUEETIKETBARKODU FROM MBTADRESYERLESIM " +
+                "WHERE UNIQUEETIKETBARKODU <> '') THEN BARKOD ELSE '' END";
+            string grup = "ADRESKODU, PARTIKODU, LOTNO" + (etiketBazinda ? ", " + etiket : "");
+            return Tablo("FIFO", "SELECT ADRESKODU, PARTIKODU, LOTNO, " + (etiketBazinda ? etiket : "''") + " AS UNIQUEETIKETBARKODU, " + YerlesimMiktari + " AS MIKTAR, " +
                 "MIN(EVRAKTARIHI) AS ILKTARIH FROM MBTADRESYERLESIM WHERE STOKKODU=@p0 AND DEPONO=@p1 GROUP BY " + grup +
-                " HAVING MIKTAR > 0 ORDER BY ILKTARIH, ADRESKODU", stokKodu, depoNo);
+                " HAVING " + YerlesimMiktari + " > 0 ORDER BY ILKTARIH, ADRESKODU", stokKodu, depoNo);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 -- Replacement for the ERP database behind the web service: the tables, with only the columns
 -- that the screens' SQL and the service's own methods use. Run on every open; each statement
--- may run again.
+-- may run again. Numbers are FLOAT, which Mono.Data.Sqlite reads back as double (REAL as float).
 
 -- The settings that parametreDegerOku reads: one row per name and warehouse ("-1": no warehouse).
 CREATE TABLE IF NOT EXISTS MBTPARAMETRELER (
@@ -61,20 +61,20 @@ CREATE TABLE IF NOT EXISTS STOKLAR (
     sto_kod TEXT PRIMARY KEY,
     sto_isim TEXT DEFAULT '',
     sto_birim1_ad TEXT DEFAULT '',
-    sto_birim1_katsayi REAL DEFAULT 1,
+    sto_birim1_katsayi FLOAT DEFAULT 1,
     sto_birim2_ad TEXT DEFAULT '',
-    sto_birim2_katsayi REAL DEFAULT 0,
+    sto_birim2_katsayi FLOAT DEFAULT 0,
     sto_birim3_ad TEXT DEFAULT '',
-    sto_birim3_katsayi REAL DEFAULT 0,
+    sto_birim3_katsayi FLOAT DEFAULT 0,
     sto_birim4_ad TEXT DEFAULT '',
-    sto_birim4_katsayi REAL DEFAULT 0,
+    sto_birim4_katsayi FLOAT DEFAULT 0,
     sto_detay_takip INTEGER DEFAULT 0,
     sto_uretici_kodu TEXT DEFAULT '',
     sto_toptan_vergi TEXT DEFAULT '0',
     sto_malkabul_dursun INTEGER DEFAULT 0,
     sto_satis_dursun INTEGER DEFAULT 0,
     sto_skt_uyari_gun INTEGER DEFAULT 0,
-    sto_set_miktari REAL DEFAULT 0,
+    sto_set_miktari FLOAT DEFAULT 0,
     sto_ihracat_kisiti INTEGER DEFAULT 0
 );
 
@@ -82,26 +82,26 @@ CREATE TABLE IF NOT EXISTS STOK_SATIS_FIYAT_LISTELERI (
     sfiyat_stokkod TEXT,
     sfiyat_listesirano INTEGER,
     sfiyat_deposirano INTEGER,
-    sfiyat_fiyati REAL
+    sfiyat_fiyati FLOAT
 );
 
 -- The exchange rates: dov_no 1 USD, 2 EUR.
 CREATE TABLE IF NOT EXISTS DOVIZ_KURLARI (
     dov_no INTEGER,
     dov_tarih TEXT,
-    dov_fiyat1 REAL
+    dov_fiyat1 FLOAT
 );
 
 -- Recipes: the components (rec_tuketim_kod) that make a product (rec_anakod).
 CREATE TABLE IF NOT EXISTS URUN_RECETELERI (
     rec_anakod TEXT,
     rec_tuketim_kod TEXT,
-    rec_miktar REAL DEFAULT 1
+    rec_miktar FLOAT DEFAULT 1
 );
 
 CREATE TABLE IF NOT EXISTS MBTKDVORANLARI (
     KOD TEXT PRIMARY KEY,
-    ORAN REAL
+    ORAN FLOAT
 );
 
 CREATE TABLE IF NOT EXISTS BARKOD_TANIMLARI (
@@ -119,7 +119,7 @@ CREATE TABLE IF NOT EXISTS ZZZ_MBTETIKETLERIMIZ (
     STOKKODU TEXT,
     PARTIKODU TEXT DEFAULT '',
     LOTNO INTEGER DEFAULT 0,
-    KUTUMIKTARI REAL DEFAULT 0,
+    KUTUMIKTARI FLOAT DEFAULT 0,
     DEPONO INTEGER DEFAULT 0,
     ADRESKODU TEXT DEFAULT '',
     PALETNO INTEGER DEFAULT 1,
@@ -145,7 +145,7 @@ CREATE TABLE IF NOT EXISTS MBTADRESYERLESIM (
     SERINO TEXT DEFAULT '',
     ADRESKODU TEXT,
     BARKOD TEXT,
-    MIKTAR REAL,
+    MIKTAR FLOAT,
     KOLINO INTEGER,
     TAKIPNOANA TEXT,
     TAKIPNO TEXT,
@@ -180,9 +180,9 @@ CREATE TABLE IF NOT EXISTS DEPOLAR_ARASI_SIPARISLER (
     ssip_evrakno_seri TEXT,
     ssip_evrakno_sira INTEGER,
     ssip_stok_kod TEXT,
-    ssip_miktar REAL DEFAULT 0,
-    ssip_teslim_miktar REAL DEFAULT 0,
-    ssip_tutar REAL DEFAULT 0,
+    ssip_miktar FLOAT DEFAULT 0,
+    ssip_teslim_miktar FLOAT DEFAULT 0,
+    ssip_tutar FLOAT DEFAULT 0,
     ssip_girdepo INTEGER,
     ssip_cikdepo INTEGER
 );
@@ -200,10 +200,10 @@ CREATE TABLE IF NOT EXISTS SIPARISLER (
     sip_projekodu TEXT DEFAULT '',
     sip_stok_sormerk TEXT DEFAULT '',
     sip_stok_kod TEXT,
-    sip_miktar REAL DEFAULT 0,
-    sip_teslim_miktar REAL DEFAULT 0,
-    sip_b_fiyat REAL DEFAULT 0,
-    sip_vergi REAL DEFAULT 0,
+    sip_miktar FLOAT DEFAULT 0,
+    sip_teslim_miktar FLOAT DEFAULT 0,
+    sip_b_fiyat FLOAT DEFAULT 0,
+    sip_vergi FLOAT DEFAULT 0,
     sip_doviz_cinsi INTEGER DEFAULT 0,
     sip_birim_pntr INTEGER DEFAULT 1,
     sip_kapat_fl INTEGER DEFAULT 0,
@@ -230,7 +230,7 @@ CREATE TABLE IF NOT EXISTS ISEMIRLERI (
 CREATE TABLE IF NOT EXISTS ISEMRI_MALZEME_PLANLAMA (
     upl_isemri TEXT,
     upl_kodu TEXT,
-    upl_miktar REAL DEFAULT 0
+    upl_miktar FLOAT DEFAULT 0
 );
 
 -- sth_tip: 0 in, 1 out, 2 transfer (out of sth_cikis_depo_no into sth_giris_depo_no).
@@ -250,18 +250,18 @@ CREATE TABLE IF NOT EXISTS STOK_HAREKETLERI (
     sth_plasiyer_kodu TEXT,
     sth_cari_kodu TEXT,
     sth_stok_kod TEXT,
-    sth_fiyat REAL DEFAULT 0,
-    sth_miktar REAL DEFAULT 0,
+    sth_fiyat FLOAT DEFAULT 0,
+    sth_miktar FLOAT DEFAULT 0,
     sth_birim_pntr INTEGER DEFAULT 1,
-    sth_tutar REAL DEFAULT 0,
-    sth_iskonto1 REAL DEFAULT 0,
-    sth_iskonto2 REAL DEFAULT 0,
-    sth_iskonto3 REAL DEFAULT 0,
-    sth_iskonto4 REAL DEFAULT 0,
-    sth_iskonto5 REAL DEFAULT 0,
-    sth_iskonto6 REAL DEFAULT 0,
-    sth_vergi_oran REAL DEFAULT 0,
-    sth_vergi REAL DEFAULT 0,
+    sth_tutar FLOAT DEFAULT 0,
+    sth_iskonto1 FLOAT DEFAULT 0,
+    sth_iskonto2 FLOAT DEFAULT 0,
+    sth_iskonto3 FLOAT DEFAULT 0,
+    sth_iskonto4 FLOAT DEFAULT 0,
+    sth_iskonto5 FLOAT DEFAULT 0,
+    sth_iskonto6 FLOAT DEFAULT 0,
+    sth_vergi_oran FLOAT DEFAULT 0,
+    sth_vergi FLOAT DEFAULT 0,
     sth_aciklama TEXT DEFAULT '',
     sth_giris_depo_no INTEGER,
     sth_cikis_depo_no INTEGER,

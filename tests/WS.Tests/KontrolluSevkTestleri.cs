@@ -147,6 +147,79 @@ namespace WS.Tests
             Assert.Equal("C A-01 3.0", vt.Oku("SELECT GIRISCIKISTIPI || ' ' || ADRESKODU || ' ' || MIKTAR FROM MBTADRESYERLESIM WHERE EVRAKSERI='SS'"));
         }
 
+        [Fact]
+        public void TutarKurusuylaSorumlulukMerkeziSiparistenKaydedilir()
+        {
+            vt.Calistir("UPDATE SIPARISLER SET sip_miktar=100, sip_b_fiyat=1234.57, sip_stok_sormerk='SM-1'");
+            vt.Calistir("UPDATE STOK_HAREKETLERI SET sth_miktar=100");
+            SevkBaslat();
+
+            SatirGir("100");
+
+            Assert.Equal("123457.00 SM-1", vt.Oku("SELECT printf('%.2f', sth_tutar) || ' ' || sth_stok_srm_merkezi FROM STOK_HAREKETLERI WHERE sth_Guid <> 'G0'"));
+        }
+
+        void FifoOkut()
+        {
+            Ekran.Modal(() => Yaz("txtBarkod", "8690001", true), f => f.Controls.OfType<Button>().First(b => b.Text == "Seç").PerformClick());
+        }
+
+        string Cikislar()
+        {
+            return vt.Oku("SELECT group_concat(ADRESKODU || ' ' || BARKOD || ' ' || MIKTAR) FROM MBTADRESYERLESIM WHERE GIRISCIKISTIPI='C' AND EVRAKSERI='SS'");
+        }
+
+        [Fact]
+        public void FifoDeposundaBosalanAdresBirDahaOnerilmez()
+        {
+            vt.Calistir("UPDATE DEPOLAR SET dep_irsaliye_depo_tipi='TEDARIK' WHERE dep_no=1");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (EVRAKSERI, EVRAKSIRA, EVRAKTARIHI, EVRAKTIPI, GIRISCIKISTIPI, DEPONO, SIRANO, STOKKODU, PARTIKODU, LOTNO, ADRESKODU, MIKTAR) " +
+                "VALUES ('GIR', 1, '2026-01-01 00:00:00', 'IRS', 'G', 1, 0, 'STK1', '', 0, 'A-09', 3), ('GIR', 1, '2026-01-02 00:00:00', 'IRS', 'G', 1, 1, 'STK1', '', 0, 'A-01', 5), " +
+                "('CIK', 1, '2025-12-01 00:00:00', 'IRS', 'C', 1, 0, 'STK1', '', 0, 'B-01', 2)");
+            SevkBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+
+            FifoOkut();
+            FifoOkut();
+
+            Assert.Equal("A-09 8690001 3.0,A-01 8690001 5.0", Cikislar());
+        }
+
+        [Fact]
+        public void SevkiyatDeposundaSevkEdilenEtiketBirDahaOnerilmez()
+        {
+            vt.Calistir("UPDATE DEPOLAR SET dep_irsaliye_depo_tipi='SEVKIYAT' WHERE dep_no=1");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (EVRAKSERI, EVRAKSIRA, EVRAKTARIHI, EVRAKTIPI, GIRISCIKISTIPI, DEPONO, SIRANO, STOKKODU, PARTIKODU, LOTNO, ADRESKODU, MIKTAR, " +
+                "UNIQUEETIKETBARKODU) VALUES ('GIR', 1, '2026-01-01 00:00:00', 'IRS', 'G', 1, 0, 'STK1', '', 0, 'A-01', 3, 'UE-1'), ('GIR', 1, '2026-01-02 00:00:00', 'IRS', 'G', 1, 1, " +
+                "'STK1', '', 0, 'A-01', 3, 'UE-2')");
+            SevkBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+
+            FifoOkut();
+            FifoOkut();
+
+            Assert.Equal("A-01 UE-1 3.0,A-01 UE-2 3.0", Cikislar());
+        }
+
+        [Fact]
+        public void YazilanStokKoduLotluSatiriKalanlaKaydeder()
+        {
+            vt.Calistir("UPDATE SIPARISLER SET sip_stok_kod='LOT1'");
+            vt.Calistir("UPDATE STOK_HAREKETLERI SET sth_stok_kod='LOT1', sth_parti_kodu='P1', sth_lot_no=1");
+            vt.Calistir("INSERT INTO PARTILOT (pl_stokkodu, pl_partikodu, pl_lotno) VALUES ('LOT1', 'P1', 1)");
+            SevkBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+
+            Yaz("txtStokKodu", "LOT1", true);
+            Assert.Equal("Kalan:10", K<Label>("lblKalan").Text);
+            Yaz("txtPartiKodu", "P1");
+            Yaz("txtLotNo", "1");
+            Yaz("txtMiktar", "4");
+            Ekran.Modal(() => K<Button>("btnEkle").PerformClick());
+
+            Assert.Equal("LOT1 P1 1 4.0", vt.Oku("SELECT sth_stok_kod || ' ' || sth_parti_kodu || ' ' || sth_lot_no || ' ' || sth_miktar FROM STOK_HAREKETLERI WHERE sth_Guid <> 'G0'"));
+        }
+
         void SeriOkut(params string[] seriler)
         {
             K<TabControl>("tabControl1").SelectedIndex = 1;
@@ -174,6 +247,19 @@ namespace WS.Tests
             Assert.Equal("SN2", liste.Items.Cast<ListViewItem>().Single().Text);
             Ekran.Modal(() => Ekran.Tikla(K<PictureBox>("pictureBoxClearSeriler")), Ekran.Cevapla("OK"));
             Assert.Empty(liste.Items);
+        }
+
+        [Fact]
+        public void HizliSeriSatirlariEvraginSonrakiSatiriVeProjesiyleKaydedilir()
+        {
+            vt.Calistir("UPDATE SIPARISLER SET sip_projekodu='PRJ-2'");
+            SevkBaslat();
+            SatirGir("4");
+
+            SeriOkut("SN1", "SN2");
+
+            Assert.Equal("0 PRJ-2,1 PRJ-2,2 PRJ-2", vt.Oku("SELECT group_concat(sth_satirno || ' ' || sth_proje_kodu) FROM (SELECT * FROM STOK_HAREKETLERI WHERE sth_Guid <> 'G0' ORDER BY sth_id)"));
+            Assert.Equal("0 ,1 SN1,2 SN2", vt.Oku("SELECT group_concat(SIRANO || ' ' || SERINO) FROM (SELECT * FROM MBTADRESYERLESIM ORDER BY rowid)"));
         }
 
         [Fact]
