@@ -66,21 +66,25 @@ namespace WS
         }
 
         /// <summary>
-        /// Lists the stock's units (the first, "ADET" when unnamed, then each with a factor) and
-        /// gives each unit's factor in the first unit, as the card holds it.
+        /// Lists the stock's units (the first, "ADET" when unnamed, then each up to the last with a
+        /// factor, so that a unit's position is its number on the card) and gives each unit's
+        /// factor in the first unit, as the card holds it.
         /// </summary>
         public static double[] BirimleriDoldur(DataRow dr, ComboBox cmbBirim)
         {
             double[] cevrimler = new double[4];
             cmbBirim.Items.Clear();
+            int sonBirim = 0;
             for (int i = 0; i < 4; i++)
             {
                 cevrimler[i] = System.Convert.ToDouble(dr["sto_birim" + (i + 1) + "_katsayi"]);
+                if (cevrimler[i] != 0)
+                    sonBirim = i;
+            }
+            for (int i = 0; i <= sonBirim; i++)
+            {
                 string ad = dr["sto_birim" + (i + 1) + "_ad"].ToString();
-                if (i == 0)
-                    cmbBirim.Items.Add(ad == "" ? "ADET" : ad);
-                else if (cevrimler[i] != 0)
-                    cmbBirim.Items.Add(ad);
+                cmbBirim.Items.Add(i == 0 && ad == "" ? "ADET" : ad);
             }
             cmbBirim.SelectedIndex = 0;
             return cevrimler;

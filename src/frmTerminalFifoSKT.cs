@@ -7,8 +7,8 @@ namespace WS.DinamikDepo
 {
     /// <summary>
     /// Expiry-first suggestions for picking: the lots of the orders' stocks (of one stock where
-    /// gelenStokKodu is set) at the warehouse's addresses, the nearest expiry first; lots within
-    /// gelenGunSayisi days of expiry are marked.
+    /// gelenStokKodu is set, for this opening alone) at the warehouse's addresses, the nearest
+    /// expiry first; lots within gelenGunSayisi days of expiry are marked.
     /// </summary>
     public partial class frmTerminalFifoSKT : Form
     {
@@ -41,6 +41,7 @@ namespace WS.DinamikDepo
                     lvListeSKT.Items.Add(lvi);
                 }
             }
+            gelenStokKodu = "";
         }
 
         private void btnKapat_Click(object sender, EventArgs e)

@@ -149,7 +149,7 @@ namespace WS
         /// <summary>
         /// Fills the line from the stock that a barcode or stock code finds: its tracking and a
         /// unique label's box, warehouse and address. In a warehouse with a placement type the
-        /// line is picked at once.
+        /// line is picked at once; an expiry (SKT) warehouse only shows its lots by expiry.
         /// </summary>
         private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
         {
@@ -167,7 +167,7 @@ namespace WS
             etiketAdresKodu = dr["ADRESKODU"].ToString();
             etiketAdrestekiMiktar = dr["ADRESTEKIMIKTAR"].ToString();
             sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
-            if (fifoTipi != "")
+            if (fifoTipi != "" && fifoTipi != "SKT")
                 EkleFifoHizli();
         }
 

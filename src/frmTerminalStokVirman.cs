@@ -125,6 +125,16 @@ namespace WS
             uniqueEtiketMi = dr["UNIQUEETIKET"].ToString() == "1";
             uniqueEtiketBarkodu = dr["ETIKETBARKODU"].ToString();
             sto_detay_takip = int.Parse(dr["sto_detay_takip"].ToString());
+            // The serial scanned for the stock that goes out is the main product's: Ekle posts it
+            // from Terminal_SeriListesiAnaUrun with the out line.
+            if (sto_detay_takip == 3 && Tipi == "BARKOD")
+            {
+                Terminal_SeriListesiAnaUrun.okutulanSeriler.AddRange(Terminal_SeriListesi.okutulanSeriler.FindAll(s => s.seriNumarasi == txtBarkod.Text));
+                Terminal_SeriListesi.okutulanSeriler.RemoveAll(s => s.seriNumarasi == txtBarkod.Text);
+                Terminal_SeriListesi.okutulanMiktar = Terminal_SeriListesi.okutulanSeriler.Count;
+                Terminal_SeriListesiAnaUrun.stokKodu = txtStokKodu.Text;
+                Terminal_SeriListesiAnaUrun.okutulanMiktar = Terminal_SeriListesiAnaUrun.okutulanSeriler.Count;
+            }
         }
 
         /// <summary>
@@ -426,14 +436,14 @@ namespace WS
             else if (sto_detay_takip == 3)
             {
 
-                durum = (Terminal_SeriListesi.okutulanSeriler.Count == 0) ? true : false;
+                durum = (Terminal_SeriListesiAnaUrun.okutulanSeriler.Count == 0) ? true : false;
                 if (durum == true)
                 {
                     return;
                 }
 
 
-                durum = (Terminal_SeriListesi.okutulanSeriler.Count == 0) ? true : false;
+                durum = (Terminal_SeriListesiAnaUrun.okutulanSeriler.Count == 0) ? true : false;
                 if (durum == true)
                 {
                     frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
@@ -441,7 +451,7 @@ namespace WS
                     fr.ShowDialog();
                 }
 
-                while ((Terminal_SeriListesi.okutulanMiktar == 0))
+                while ((Terminal_SeriListesiAnaUrun.okutulanMiktar == 0))
                 {
                     durum = (MessageBox.Show("Seçimiş olduğunuz üründe Seri Takibi var Seri Okuma yapmadınız\nVazgeçmek ister misiniz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) ? true : false;
                     if (durum == true)

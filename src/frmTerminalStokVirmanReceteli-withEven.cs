@@ -172,6 +172,21 @@ namespace WS
             }
             if (!MiktarGecerli(txtMiktar) || !MiktarGecerli(txtMiktar2))
                 return;
+            // What goes out may not take the warehouse below zero, unless the warehouse allows it:
+            // the stock, its lot or its serial, as the stock virement checks them.
+            if (ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "")
+            {
+                double depodaki = sto_detay_takip == 1 || sto_detay_takip == 2
+                    ? ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtPartiKodu.Text, int.Parse(txtLotNo.Text))
+                    : sto_detay_takip == 3 ? ws.fn_DepodakiSeriliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtBarkod.Text)
+                    : ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today);
+                if (double.Parse(txtMiktar.Text) > depodaki)
+                {
+                    string neyi = sto_detay_takip == 1 || sto_detay_takip == 2 ? "Parti Lotu Negatife" : sto_detay_takip == 3 ? "SeriNumarasini" : "Stoğu Negatife";
+                    MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\n" + neyi + " düşüremezsiniz!");
+                    return;
+                }
+            }
 
             int sira = int.Parse(txtEvrakSira.Text);
             string belgeNo = txtEvrakSeri.Text + txtEvrakSira.Text;

@@ -49,6 +49,18 @@ namespace WS.Tests
         }
 
         [Fact]
+        public void BirimSirasiKarttakiBirimNumarasidir()
+        {
+            vt.Calistir("UPDATE STOKLAR SET sto_birim1_ad='MT', sto_birim2_ad='', sto_birim2_katsayi=0, sto_birim3_ad='MAKARA', sto_birim3_katsayi=-100 WHERE sto_kod='KUT1'");
+            vt.Calistir("UPDATE STOK_HAREKETLERI SET sth_miktar=400");
+            SevkBaslat(0, 1);
+
+            SatirGir("MAKARA", "2");
+
+            Assert.Equal("200.0", vt.Oku("SELECT sth_miktar || '' FROM STOK_HAREKETLERI WHERE sth_tip=2"));
+        }
+
+        [Fact]
         public void AyniDepoBosSeriSiraVeKaynakStoguAsanMiktarReddedilir()
         {
             SevkBaslat(0, 0);

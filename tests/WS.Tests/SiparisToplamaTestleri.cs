@@ -32,10 +32,13 @@ namespace WS.Tests
         void Topla(string miktar, params Action<Form>[] cevaplar)
         {
             K<TabControl>("tabControl1").SelectedIndex = 1;
-            Yaz("txtBarkod", "8690001", true);
-            Yaz("txtMiktar", miktar);
-            Yaz("txtAdresKodu", "A-01");
-            Ekran.Modal(() => Yaz("txtHedefAdresKodu", "SHA", true), cevaplar);
+            Ekran.Modal(delegate
+            {
+                Yaz("txtBarkod", "8690001", true);
+                Yaz("txtMiktar", miktar);
+                Yaz("txtAdresKodu", "A-01");
+                Yaz("txtHedefAdresKodu", "SHA", true);
+            }, cevaplar);
         }
 
         string[] Satirlar(string liste)
@@ -101,6 +104,36 @@ namespace WS.Tests
             K<ComboBox>("cmbDepo").SelectedIndex = 0;
             K<Button>("btnDinamikDepodaGosterKontrol").PerformClick();
             Assert.Equal(new[] { "LOT1 P1/1 01-05-2030 A-01 6" }, Ekran.Satirlar(Ekran.AcikForm<frmTerminalFifoSKT>().Controls.OfType<ListView>().Single()));
+        }
+
+        [Fact]
+        public void SktDeposundaToplamaOkutmaMiktarVeAdreslerleYapilir()
+        {
+            vt.Calistir("UPDATE DEPOLAR SET dep_irsaliye_depo_tipi='SKT' WHERE dep_no=1");
+            ToplamaBaslat();
+
+            Topla("3");
+
+            Assert.Equal("C A-01 3.0,G SHA 3.0", vt.Oku("SELECT group_concat(GIRISCIKISTIPI || ' ' || ADRESKODU || ' ' || MIKTAR) FROM (SELECT * FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA' ORDER BY GIRISCIKISTIPI)"));
+        }
+
+        [Fact]
+        public void NeredenBirStokGosterildiktenSonraSiparisinTumStoklariniListeler()
+        {
+            frmTerminalGiris.dinamikDepoAktif = true;
+            vt.Calistir("UPDATE DEPOLAR SET dep_irsaliye_depo_tipi='SKT' WHERE dep_no=1");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (EVRAKSERI, EVRAKSIRA, EVRAKTIPI, GIRISCIKISTIPI, DEPONO, SIRANO, STOKKODU, PARTIKODU, LOTNO, ADRESKODU, MIKTAR) " +
+                "VALUES ('GIR', 1, 'IRS', 'G', 1, 2, 'STK1', 'P2', 1, 'A-02', 4)");
+            ToplamaBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 3;
+            Ekran.Sec(K<ListView>("lvListeUstBilgiKontrol"), 1);
+            K<Button>("btnDinamikDepodaGosterKontrol").PerformClick();
+            Ekran.AcikForm<frmTerminalFifoSKT>().Close();
+
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            K<Button>("btnDinamikDepo").PerformClick();
+
+            Assert.Equal(new[] { "LOT1", "STK1" }, Ekran.AcikForm<frmTerminalFifoSKT>().Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(x => x));
         }
 
         [Fact]

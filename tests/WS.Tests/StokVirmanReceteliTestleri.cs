@@ -16,6 +16,9 @@ namespace WS.Tests
             vt.Calistir("INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) VALUES ('SN-77', 'SER1'), ('8690002', 'STK2')");
             vt.Calistir("INSERT INTO URUN_RECETELERI (rec_anakod, rec_tuketim_kod, rec_miktar) VALUES ('SER1', 'STK2', 4)");
             vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tip, sth_cins, sth_evraktip, sth_normal_iade, sth_evrakno_seri, sth_evrakno_sira, sth_stok_kod, sth_miktar) VALUES ('V0', 1, 3, 6, 0, 'R', 2, 'STK2', 1)");
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('G0', '2026-01-01 00:00:00', 0, 'SER1', 1, 1, 1), " +
+                "('G1', '2026-01-01 00:00:00', 0, 'STK1', 6, 1, 1)");
+            vt.Calistir("INSERT INTO CIHAZ_HAREKETLERI (ChHar_master_uid, ChHar_stok_kodu, ChHar_SeriNo) VALUES ('G0', 'SER1', 'SN-77')");
         }
 
         void FisBaslat()
@@ -68,6 +71,23 @@ namespace WS.Tests
         }
 
         [Fact]
+        public void DepodakindenFazlasiCikamaz()
+        {
+            FisBaslat();
+            ReceteSec();
+            Yaz("txtBarkod", "8690001", true);
+            Yaz("txtMiktar", "500");
+            Yaz("txtBarkod2", "8690002", true);
+            Yaz("txtMiktar2", "4");
+            K<TabControl>("tabControl1").SelectedIndex = 2;
+
+            Ekran.Modal(() => K<Button>("btnEkle").PerformClick(), Ekran.Cevapla("OK"));
+
+            Assert.Equal("İşlem Yaptığınız 1 Depoda\nStoğu Negatife düşüremezsiniz!", Ekran.Mesajlar.Last());
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_evrakno_seri='R' AND sth_evrakno_sira=3"));
+        }
+
+        [Fact]
         public void SatirlarListelenirMiktariDegisirSilinenSatirYerlesimiyleGider()
         {
             FisBaslat();
@@ -84,7 +104,7 @@ namespace WS.Tests
 
             Ekran.Sec(satirlar, 0);
             Ekran.Modal(() => Ekran.Tikla(K<PictureBox>("pictureSatirSil")), Ekran.Cevapla("Yes"), Ekran.Cevapla("OK"));
-            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_stok_kod='SER1'"));
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_stok_kod='SER1' AND sth_evrakno_seri='R'"));
             Assert.Equal("G", vt.Oku("SELECT group_concat(GIRISCIKISTIPI) FROM MBTADRESYERLESIM"));
         }
 

@@ -109,6 +109,19 @@ namespace WS.Tests
         }
 
         [Fact]
+        public void SeriliCikanSeriyleKaydedilir()
+        {
+            FisBaslat();
+
+            VirmanGir("SN-77", "8690002", "1");
+
+            Assert.Equal("SER1 SN-77", vt.Oku("SELECT ChHar_stok_kodu || ' ' || ChHar_SeriNo FROM CIHAZ_HAREKETLERI JOIN STOK_HAREKETLERI ON sth_Guid=ChHar_master_uid WHERE sth_tip=1"));
+            Assert.Equal("SER1 SN-77 1.0", vt.Oku("SELECT STOKKODU || ' ' || SERINO || ' ' || MIKTAR FROM MBTADRESYERLESIM WHERE GIRISCIKISTIPI='C'"));
+            Assert.Equal("", K<TextBox>("txtStokKodu").Text);
+            Assert.Equal("1", ekran.Text);
+        }
+
+        [Fact]
         public void DepodakindenFazlasiCikamazSeriliGirenSeriyleKaydedilir()
         {
             FisBaslat();
