@@ -6,10 +6,28 @@ namespace WS
 {
     /// <summary>
     /// What the document screens do alike with a document's lines: list them, and change the
-    /// quantity of the one selected.
+    /// quantity of the one selected; and the lists of their header.
     /// </summary>
     static class EvrakEkrani
     {
+        /// <summary>
+        /// Lists the sales reps as "code;name", the form by which a customer's rep is picked.
+        /// </summary>
+        public static void PlasiyerleriDoldur(WSOtomasyon.Service1 ws, ComboBox cmbPlasiyer)
+        {
+            foreach (DataRow dr in ws.PlasiyerListesi().Tables["CARI_PERSONEL_TANIMLARI"].Rows)
+                cmbPlasiyer.Items.Add(dr["cari_per_kod"] + ";" + dr["cari_per_adi"]);
+        }
+
+        /// <summary>
+        /// Lists the codes of the responsibility centres.
+        /// </summary>
+        public static void SorumlulukMerkezleriniDoldur(WSOtomasyon.Service1 ws, ComboBox cmbSorumlukMerkezi)
+        {
+            foreach (DataRow dr in ws.SorumlulukMerkeziListesi().Tables["SORUMLULUK_MERKEZLERI"].Rows)
+                cmbSorumlukMerkezi.Items.Add(dr["som_kod"].ToString());
+        }
+
         /// <summary>
         /// Lists the document's lines: id, stock, name, quantity, lot code, lot number, line
         /// number and guid, in the columns that the screens' line selection reads.

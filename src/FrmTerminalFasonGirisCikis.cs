@@ -60,6 +60,10 @@ namespace WS
 			{
 				cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
 			}
+			EvrakEkrani.PlasiyerleriDoldur(ws, cmbPlasiyer);
+			EvrakEkrani.SorumlulukMerkezleriniDoldur(ws, cmbSorumlukMerkezi);
+			cmbPlasiyer.SelectedIndexChanged += delegate { secilenPlasiyerKodu = cmbPlasiyer.Text.Split(';')[0]; };
+			cmbSorumlukMerkezi.SelectedIndexChanged += delegate { secilenSorumlulukMerkezi = cmbSorumlukMerkezi.Text; };
 		}
 
 		/// <summary>

@@ -61,6 +61,8 @@ namespace WS
             {
                 cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
             }
+            EvrakEkrani.SorumlulukMerkezleriniDoldur(ws, cmbSorumlukMerkezi);
+            cmbSorumlukMerkezi.SelectedIndexChanged += delegate { secilenSorumlulukMerkezi = cmbSorumlukMerkezi.Text; };
             txtEvrakSeri.Text = sth_evrakno_seri;
             txtEvrakSira.Text = sth_evrakno_sira;
         }

@@ -252,6 +252,8 @@ namespace WS
             string[] depoParcalari = secilenDepo.Split(new char[] { ';' });
             string depoNo = depoParcalari[0];
             this.islemYapilanDepoNo = int.Parse(depoNo);
+            frmTerminalEtiketBasim.DepoYazicilari(islemYapilanDepoNo.ToString());
+            frmTerminalEtiketBasim.DepoStokYazicilari(islemYapilanDepoNo.ToString());
             if (ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.SIPARISTOPLAMAUNIQUEETIKETOKUTMAZORUNLU.ToString(), islemYapilanDepoNo.ToString()) == "E")
             {
                 SIPARISTOPLAMAUNIQUEETIKETOKUTMAZORUNLU = true;

@@ -41,6 +41,8 @@ namespace WS
 			bol=baslik.Split(';');
 			rakam=bol[0];
 			islemYapilanDepoNo = Int32.Parse(rakam);
+			frmTerminalEtiketBasim.DepoYazicilari(islemYapilanDepoNo.ToString());
+			frmTerminalEtiketBasim.DepoStokYazicilari(islemYapilanDepoNo.ToString());
 			if (frmTerminalGiris.varsayilanAdresDepoNoOlsun)
 			{
 				this.txtAdresKodu.Text  = islemYapilanDepoNo.ToString();

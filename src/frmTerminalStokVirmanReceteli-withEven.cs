@@ -247,6 +247,8 @@ namespace WS
             string[] ayir = gelen.Split(';');
             string depo = ayir[0];
             islemYapilanDepoNo = int.Parse(depo);
+            frmTerminalEtiketBasim.DepoYazicilari(islemYapilanDepoNo.ToString());
+            frmTerminalEtiketBasim.DepoStokYazicilari(islemYapilanDepoNo.ToString());
             // When the login setting asks for it, the address code defaults to the warehouse
             // number.
             if (frmTerminalGiris.varsayilanAdresDepoNoOlsun == true)

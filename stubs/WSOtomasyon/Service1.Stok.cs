@@ -383,6 +383,22 @@ namespace WS.WSOtomasyon
                 "WHERE cari_kod LIKE @p0 || '%' AND (cari_unvan1 || ' ' || cari_unvan2) LIKE '%' || @p1 || '%' ORDER BY cari_kod", cariKodu, unvan);
         }
 
+        /// <summary>
+        /// The sales reps, code and name, in a table named CARI_PERSONEL_TANIMLARI.
+        /// </summary>
+        public DataSet PlasiyerListesi()
+        {
+            return Tablo("CARI_PERSONEL_TANIMLARI", "SELECT cari_per_kod, cari_per_adi FROM CARI_PERSONEL_TANIMLARI ORDER BY cari_per_kod");
+        }
+
+        /// <summary>
+        /// The codes of the responsibility centres, in a table named SORUMLULUK_MERKEZLERI.
+        /// </summary>
+        public DataSet SorumlulukMerkeziListesi()
+        {
+            return Tablo("SORUMLULUK_MERKEZLERI", "SELECT som_kod FROM SORUMLULUK_MERKEZLERI ORDER BY som_kod");
+        }
+
         public DataSet CariHesapAdresleri(string cariKodu)
         {
             return Tablo("CARI_HESAP_ADRESLERI_ARAMA", "SELECT * FROM CARI_HESAP_ADRESLERI WHERE adr_cari_kod=@p0 ORDER BY adr_adres_no", cariKodu);

@@ -42,6 +42,17 @@ CREATE TABLE IF NOT EXISTS CARI_HESAPLAR (
     cari_doviz_calisma_sekli TEXT DEFAULT '1'
 );
 
+-- The sales reps; a customer's cari_temsilci_kodu names one.
+CREATE TABLE IF NOT EXISTS CARI_PERSONEL_TANIMLARI (
+    cari_per_kod TEXT PRIMARY KEY,
+    cari_per_adi TEXT DEFAULT ''
+);
+
+-- The responsibility centres that a line is booked to.
+CREATE TABLE IF NOT EXISTS SORUMLULUK_MERKEZLERI (
+    som_kod TEXT PRIMARY KEY
+);
+
 CREATE TABLE IF NOT EXISTS CARI_HESAP_ADRESLERI (
     adr_cari_kod TEXT,
     adr_adres_no INTEGER,

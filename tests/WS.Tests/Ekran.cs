@@ -37,6 +37,7 @@ namespace WS.Tests
             Terminal_KullaniciYetkileri.PARTI_LOT_KARTI = 0;
             Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA = 0;
             Terminal_SeriListesi.okutulanSeriler.Clear();
+            frmTerminalEtiketBasim.yazicilar.Clear();
             Ekran.Mesajlar.Clear();
         }
 

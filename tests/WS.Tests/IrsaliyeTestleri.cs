@@ -76,6 +76,21 @@ namespace WS.Tests
         }
 
         [Fact]
+        public void SatirCarininPlasiyeriVeSecilenSorumlulukMerkeziyleKaydedilir()
+        {
+            vt.Calistir("INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod, cari_per_adi) VALUES ('P1', 'Ali'), ('P2', 'Veli')");
+            vt.Calistir("INSERT INTO SORUMLULUK_MERKEZLERI (som_kod) VALUES ('SM-1'), ('SM-2')");
+            vt.Calistir("UPDATE CARI_HESAPLAR SET cari_temsilci_kodu='P2' WHERE cari_kod='120.01'");
+            YeniEvrak("G");
+            Assert.Equal("P2;Veli", K<ComboBox>("cmbPlasiyer").Text);
+            K<ComboBox>("cmbSorumlukMerkezi").SelectedIndex = 1;
+
+            SatirOkut("8690001", "4");
+
+            Assert.Equal("P2 SM-2", Say("SELECT sth_plasiyer_kodu || ' ' || sth_stok_srm_merkezi FROM STOK_HAREKETLERI"));
+        }
+
+        [Fact]
         public void SatirlarListelenirMiktariDegisirSilinenSatirYerlesimiyleGider()
         {
             YeniEvrak("G");

@@ -83,6 +83,9 @@ namespace WS.Tests
         [Fact]
         public void StokLotMiktariYeniStokVeEtiketBakilir()
         {
+            string dosya = System.IO.Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("WS_ETIKET_DOSYASI", dosya);
+            vt.Calistir("INSERT INTO MBTPARAMETRELER (PARAMETRE, DEPONO, DEGER) VALUES ('ETIKETYAZICILARI', '1', 'ZEBRA-1')");
             vt.Calistir("INSERT INTO PARTILOT (pl_stokkodu, pl_partikodu, pl_lotno) VALUES ('LOT1', 'P3', 1)");
             vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('L2', '2026-01-01 00:00:00', 0, 'LOT1', 'P3', 1, 7, 1, 1)");
             FisBaslat();
@@ -103,9 +106,17 @@ namespace WS.Tests
             Assert.NotNull(Ekran.AcikForm<frmTerminalYeniStok>());
 
             Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA = 1;
-            bool acildi = false;
-            Ekran.Modal(() => K<Button>("btnEtiketBasimEvragi").PerformClick(), d => { acildi = d is frmTerminalEtiketBasim; d.Close(); });
-            Assert.True(acildi);
+            Ekran.Modal(() => K<Button>("btnEtiketBasimEvragi").PerformClick(), d =>
+            {
+                TextBox stokKodu = Ekran.Kontrol<TextBox>(d, "txtStokKodu");
+                stokKodu.Text = "STK1";
+                Ekran.Enter(stokKodu);
+                Ekran.Kontrol<TextBox>(d, "txtAdet").Text = "1";
+                Ekran.Kontrol<Button>(d, "btnYazdir").PerformClick();
+            });
+            Environment.SetEnvironmentVariable("WS_ETIKET_DOSYASI", null);
+            Assert.Equal(new[] { "ZEBRA-1\tSTK1\tVida\t8690001" }, System.IO.File.ReadAllLines(dosya));
+            System.IO.File.Delete(dosya);
         }
 
         [Fact]
