@@ -551,6 +551,7 @@ namespace WS
                             {
                                 double[] sonAlisFiyati = this.ws.fn_SonAlisFiyatiMillilestirme(stokKodu, this.islemYapilanDepoNo.ToString(), this.eximKodu);
                                 sthBrutFiyat = sonAlisFiyati[1];
+                                sthTutari = miktar * sthBrutFiyat;
                                 if (sonAlisFiyati[0] == 0.0)
                                 {
                                     sthDovizCinsi = "TL";

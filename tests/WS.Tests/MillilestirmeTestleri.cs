@@ -15,7 +15,7 @@ namespace WS.Tests
             vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_birim1_ad, sto_birim2_ad, sto_birim2_katsayi) VALUES ('ITH1', 'Rulman', 'ADET', 'KOLI', -12)");
             vt.Calistir("INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) VALUES ('4000001', 'ITH1')");
             vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_fiyat, sth_tutar, sth_doviz_cinsi, sth_exim_kodu, sth_giris_depo_no, sth_cikis_depo_no) " +
-                "VALUES ('A1', '2026-01-01 00:00:00', 0, 'ITH1', 100, 2, 200, 'USD', 'EX-1', 1, 1)");
+                "VALUES ('A1', '2026-01-01 00:00:00', 0, 'ITH1', 100, 2, 200, 'USD', 'EX-1', 1, 1), ('A2', '2026-01-02 00:00:00', 0, 'ITH1', 50, 3, 150, 'USD', 'EX-1', 1, 1)");
             vt.Calistir("INSERT INTO DOVIZ_KURLARI (dov_no, dov_tarih, dov_fiyat1) VALUES (1, '2026-01-01 00:00:00', 30)");
         }
 
@@ -52,9 +52,9 @@ namespace WS.Tests
 
             SatirGir("KOLI", "2");
 
-            // 2 boxes of 12 at the last purchase price, 2 USD at 30, in TL; the amount is taken
-            // from the average cost (2) at the same rate.
-            Assert.Equal("24.0|60.0|1440.0|TL|EX-1|1|2", vt.Oku("SELECT sth_miktar || '|' || sth_fiyat || '|' || sth_tutar || '|' || sth_doviz_cinsi || '|' || sth_exim_kodu || '|' || sth_cikis_depo_no || '|' || sth_giris_depo_no FROM STOK_HAREKETLERI WHERE sth_tip=2"));
+            // 2 boxes of 12 at the last purchase price under the code, 3 USD at 30, in TL; the
+            // amount is the quantity times that price, not the average cost.
+            Assert.Equal("24.0|90.0|2160.0|TL|EX-1|1|2", vt.Oku("SELECT sth_miktar || '|' || sth_fiyat || '|' || sth_tutar || '|' || sth_doviz_cinsi || '|' || sth_exim_kodu || '|' || sth_cikis_depo_no || '|' || sth_giris_depo_no FROM STOK_HAREKETLERI WHERE sth_tip=2"));
             Assert.Equal("C 1 A-01,G 2 B-01", vt.Oku("SELECT group_concat(GIRISCIKISTIPI || ' ' || DEPONO || ' ' || ADRESKODU) FROM (SELECT * FROM MBTADRESYERLESIM ORDER BY GIRISCIKISTIPI)"));
             Assert.Equal("1", ekran.Text);
         }
