@@ -118,11 +118,18 @@ namespace WS
                     }
                     else
                     {
-                        // An empty parcel number defaults to 1. The same default is applied again
-                        // when koliNo is read further down.
+                        // An empty parcel number defaults to 1, and any other text must be a whole
+                        // number before anything is saved.
                         if (txtKoliNo.Text == "")
                         {
                             txtKoliNo.Text = "1";
+                        }
+                        if (!int.TryParse(txtKoliNo.Text, out _))
+                        {
+                            txtKoliNo.BackColor = System.Drawing.Color.Red;
+                            txtKoliNo.SelectAll();
+                            txtKoliNo.Focus();
+                            return;
                         }
                         if (txtMiktar.Text == "")
                         {
@@ -130,7 +137,7 @@ namespace WS
                             txtMiktar.SelectAll();
                             txtMiktar.Focus();
                         }
-                        else if (double.Parse(txtMiktar.Text) <= 0)
+                        else if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
                         {
                             txtMiktar.BackColor = System.Drawing.Color.Red;
                             txtMiktar.SelectAll();
@@ -181,18 +188,18 @@ namespace WS
                                     return;
                                 }
 
-                                // For lot-and-lot-number tracking, a user without the lot-card or
-                                // supervisor right is always rejected at this point. A user with
-                                // the right is offered a new lot card with an expiry date, and
+                                // For lot-and-lot-number tracking, a lot card that is not registered
+                                // rejects a user without the lot-card or supervisor right. A user
+                                // with the right is offered a new lot card with an expiry date, and
                                 // going on is allowed even if they decline.
                                 if (Terminal_KullaniciYetkileri.PARTI_LOT_KARTI == 1 || Terminal_KullaniciYetkileri.SUPERVISOR == 1)
                                 {
-                                    if (MessageBox.Show("Girmiş olduğunuz " + txtPartiKodu.Text + "-" + txtLotNo.Text + "\nParti Lot Kartı Mikro'ya kayıtlı değildir. Parti Lot Kartının Açılmasını ister misiniz?", "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).ToString().ToUpper() == "YES")
+                                    if (!ws.partiLotKartiVarmiStokKoduKontrol(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text)) && MessageBox.Show("Girmiş olduğunuz " + txtPartiKodu.Text + "-" + txtLotNo.Text + "\nParti Lot Kartı Mikro'ya kayıtlı değildir. Parti Lot Kartının Açılmasını ister misiniz?", "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).ToString().ToUpper() == "YES")
                                     {
-                                        // An expiry date equal to today is refused. The input
-                                        // panel is turned off so that the date picker can take
-                                        // focus.
-                                        if (dtpSKT.Value == DateTime.Today)
+                                        // An expiry date of today or earlier is refused. The
+                                        // input panel is turned off so that the date picker can
+                                        // take focus.
+                                        if (dtpSKT.Value.Date <= DateTime.Today)
                                         {
                                             MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                             dtpSKT.Focus();
@@ -206,7 +213,7 @@ namespace WS
                                         }
                                     }
                                 }
-                                else
+                                else if (!ws.partiLotKartiVarmiStokKoduKontrol(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text)))
                                 {
                                     txtPartiKodu.BackColor = System.Drawing.Color.Red;
                                     txtPartiKodu.SelectAll();
@@ -218,19 +225,13 @@ namespace WS
                             }
                             else if (sto_detay_takip == 3)
                             {
-                                // This loop only ever leaves through a return or a break. With an
-                                // empty serial list it returns at once, so the bulk-entry dialog
-                                // below never opens. With serials present it breaks only when
+                                // This loop only ever leaves through a return or a break. While no
+                                // serial is counted the bulk-entry dialog opens. It breaks once
                                 // okutulanMiktar is non-zero. Otherwise the user is asked whether
-                                // to cancel, and choosing "No" asks again.
+                                // to cancel, and choosing "No" opens the dialog again.
                                 while (true)
                                 {
-                                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                                    {
-                                        return;
-                                    }
-
-                                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                                     {
                                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                         ttopGiris = new frmTerminalSeriTopluGirisi();
@@ -367,10 +368,9 @@ namespace WS
                                     {
                                         double stokMuevcutDepoStokParti = 0;
                                         double adrestekistok2 = 0;
-                                        // int.Parse on the lot number throws if the lot field is
-                                        // empty. Type 1 reaches this point without a lot being
-                                        // required.
-                                        stokMuevcutDepoStokParti = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                        // lotNo is 0 when the lot field is empty, which type 1
+                                        // allows.
+                                        stokMuevcutDepoStokParti = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                                         if (txtAdresKodu.Text.ToUpper() != "X")
                                         {
                                             if (fark > stokMuevcutDepoStokParti)
@@ -378,7 +378,7 @@ namespace WS
                                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                                 return;
                                             }
-                                            adrestekistok2 = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                                            adrestekistok2 = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                                             if (fark > adrestekistok2)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -424,7 +424,7 @@ namespace WS
                                     }
                                     else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                                     {
-                                        stokMuevcutDepoStokParti = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                        stokMuevcutDepoStokParti = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                                         if (txtAdresKodu.Text.ToUpper() != "X")
                                         {
                                             if (fark > stokMuevcutDepoStokParti)
@@ -564,12 +564,12 @@ namespace WS
                                     koliNo = int.Parse(txtKoliNo.Text);
                                 }
 
-                                if (frmTerminalGiris.adresYerlesimKaydet == true)
+                                if (frmTerminalGiris.adresYerlesimKaydet == true || sonucKayitTarihi2[1] == "-1")
                                 {
                                     // Bin placement and serial records are written only when the
                                     // movement save returned something other than "-1" in [1].
-                                    // Otherwise the user sees the receipt error, and the form is
-                                    // still reset below.
+                                    // Otherwise the user sees the receipt error, whether or not
+                                    // placements are kept, and the form is still reset below.
                                     if (sonucKayitTarihi2[1] != "-1")
                                     {
                                         //terminal bilgilerini istemciden alıyoruz

@@ -172,16 +172,17 @@ namespace WS
             {
                 if (MessageBox.Show("Seçili olan satır silinecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
+                    // The order the line delivers is read while the line is still there: its
+                    // delivered quantity becomes what the order's other lines hold.
+                    string satirDegistir = "";
+                    satirDegistir = "--sipariş miktarını guncelle\r\ndeclare @sth_Guid nvarchar(50)\r\nDECLARE @sip_Guid nvarchar(50)\r\ndeclare @sth_miktar float ";
+                    satirDegistir = satirDegistir + " ";
+                    satirDegistir = satirDegistir + " set @sth_Guid='" + SqlMetin(secilenGuid) + "'";
+                    satirDegistir = satirDegistir + " set @sth_miktar=0  \r\nselect @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid\r\n\r\nif @sip_Guid<>'' and @sip_Guid IS NOT NULL\r\nBEGIN\r\n\tselect @sth_miktar=ISNULL(sum(sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid and sth_Guid<>@sth_Guid\r\n\tupdate SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid\r\nEND";
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, satirDegistir);
+
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetin(secilenGuid) + "'") == true)
                     {
-
-                        string satirDegistir = "";
-                        satirDegistir = "--sipariş miktarını guncelle\r\ndeclare @sth_Guid nvarchar(50)\r\nDECLARE @sip_Guid nvarchar(50)\r\ndeclare @sth_miktar float ";
-                        satirDegistir = satirDegistir + " ";
-                        satirDegistir = satirDegistir + " set @sth_Guid='" + SqlMetin(secilenGuid) + "'";
-                        satirDegistir = satirDegistir + " set @sth_miktar=0  \r\nselect @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid\r\n\r\nif @sip_Guid<>'''' and @sip_Guid IS NOT NULL\r\nBEGIN\r\n\tselect @sth_miktar=ISNULL(sum(@sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid\r\n\tupdate SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid\r\nEND";
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, satirDegistir);
-
                         ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetin(secilenGuid) + "'");
 
                         if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetin(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetin(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetin(Convert.ToString(evrakTipi)) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetin(secilenSatirNo) + "'") == true)
@@ -417,6 +418,7 @@ namespace WS
                 WS.frmTerminalKlayve.yazilanYazi = txtStokKoduArama.Text;
                 frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtStokKoduArama, btnArama);
                 frmTerminalKlayve.ShowDialog();
+                frmTerminalKlayve.Dispose();
             }
             else
             {
@@ -438,6 +440,7 @@ namespace WS
                 WS.frmTerminalKlayve.yazilanYazi = txtStokAdiArama.Text;
                 frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtStokAdiArama, btnArama);
                 frmTerminalKlayve.ShowDialog();
+                frmTerminalKlayve.Dispose();
             }
             else
             {
@@ -459,6 +462,7 @@ namespace WS
                 WS.frmTerminalKlayve.yazilanYazi = txtCariKodu.Text;
                 frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtCariKodu, btnCariAra);
                 frmTerminalKlayve.ShowDialog();
+                frmTerminalKlayve.Dispose();
             }
             else
             {
@@ -480,6 +484,7 @@ namespace WS
                 WS.frmTerminalKlayve.yazilanYazi = txtUnvan.Text;
                 frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtUnvan, btnCariAra);
                 frmTerminalKlayve.ShowDialog();
+                frmTerminalKlayve.Dispose();
             }
             else
             {
@@ -631,7 +636,7 @@ namespace WS
 
             for (int i = 0; i < cmbPlasiyer.Items.Count; i++)
             {
-                if (cmbPlasiyer.Items[i].ToString().Contains(cari_temsilci_kodu + ";"))
+                if (cmbPlasiyer.Items[i].ToString().StartsWith(cari_temsilci_kodu + ";"))
                 {
                     cmbPlasiyer.SelectedIndex = i;
                     break;

@@ -173,15 +173,15 @@ namespace WS
 		}
 
 		/// <summary>
-		/// Saves one scanned line: validates quantity, writes the stock movement, records
-		/// placement, shows line count, then resets the form for the next scan. A non-numeric
-		/// quantity, price or sequence text throws from Parse before anything is sent.
+		/// Saves one scanned line: validates quantity and box number, writes the stock movement,
+		/// records placement, shows line count, then resets the form for the next scan. A
+		/// non-numeric price or sequence text throws from Parse before anything is sent.
 		/// </summary>
 		private void EkleFifoHizli()
 		{
 			// Quantity must be above zero and at most 99999999; otherwise the field turns red and
 			// is reselected so nothing is recorded.
-			if (double.Parse(txtMiktar.Text) <= 0)
+			if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
 			{
 				txtMiktar.BackColor = Color.Red;
 				txtMiktar.SelectAll();
@@ -197,6 +197,15 @@ namespace WS
 			}
 			else
 				txtMiktar.BackColor = Color.LightGreen;
+
+			// A box number, when given, must be a whole number before anything is saved.
+			if (txtKoliNo.Text != "" && !int.TryParse(txtKoliNo.Text, out _))
+			{
+				txtKoliNo.BackColor = Color.Red;
+				txtKoliNo.SelectAll();
+				txtKoliNo.Focus();
+				return;
+			}
 
 			//OKUNAN EVRAK DEGERLERINI DEGISKENLERE AL
 			string stokKodu = "", partiKodu = "", lotNo = "", barkod = "", adresKodu = "";

@@ -127,11 +127,19 @@ namespace WS
                 return;
             }
 
-            // An empty box number defaults to 1 so that the later int.Parse of txtKoliNo does not
-            // fail.
+            // An empty box number defaults to 1, and any other text must be a whole number, so
+            // that the later int.Parse of txtKoliNo does not fail.
             if (txtKoliNo.Text == "")
             {
                 txtKoliNo.Text = "1";
+            }
+
+            if (!int.TryParse(txtKoliNo.Text, out _))
+            {
+                txtKoliNo.BackColor = Color.Red;
+                txtKoliNo.SelectAll();
+                txtKoliNo.Focus();
+                return;
             }
 
             if (txtMiktar.Text == "")
@@ -142,9 +150,9 @@ namespace WS
                 return;
             }
 
-            // double.Parse throws on text that is not a number, so the quantity box must hold a
-            // parseable value. Accepted quantities lie in (0, 99999999].
-            if (double.Parse(txtMiktar.Text) <= 0)
+            // Text that is not a number is refused like a quantity out of range. Accepted
+            // quantities lie in (0, 99999999].
+            if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
@@ -190,11 +198,11 @@ namespace WS
                     return;
                 }
 
-                // Only users with the lot-card right or supervisors may continue with a
-                // lot-and-number product. For anyone else the lot field is marked and the line is
-                // refused. When the lot card is missing, the user may create it with an expiry
-                // date. The date must not be today, but any other date, including a past one, is
-                // accepted. If the user answers No, the line still continues without a card.
+                // When the lot card is missing, only users with the lot-card right or supervisors
+                // may continue with a lot-and-number product. For anyone else the lot field is
+                // marked and the line is refused. The user with the right may create the card with
+                // an expiry date after today. If the user answers No, the line still continues
+                // without a card.
                 if (Terminal_KullaniciYetkileri.PARTI_LOT_KARTI == 1 || Terminal_KullaniciYetkileri.SUPERVISOR == 1)
                 {
                     if (!ws.partiLotKartiVarmiStokKoduKontrol(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text)))
@@ -204,7 +212,7 @@ namespace WS
 
                         if (MessageBox.Show(mesaj, "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
-                            if (dtpSKT.Value == DateTime.Today)
+                            if (dtpSKT.Value.Date <= DateTime.Today)
                             {
                                 MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                 dtpSKT.Focus();
@@ -215,7 +223,7 @@ namespace WS
                         }
                     }
                 }
-                else
+                else if (!ws.partiLotKartiVarmiStokKoduKontrol(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text)))
                 {
                     txtPartiKodu.BackColor = Color.Red;
                     txtPartiKodu.SelectAll();
@@ -339,7 +347,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    ag = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    ag = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (miktar > ag)
@@ -348,7 +356,7 @@ namespace WS
                             return;
                         }
 
-                        double ah = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        double ah = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (miktar > ah)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -390,7 +398,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    ag = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    ag = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (miktar > ag)
@@ -520,9 +528,9 @@ namespace WS
 
             String projeKodu = txtProjeKodu.Text;
 
-            // When address placement recording is off, nothing is recorded and no failure message
-            // is shown, even if the line did not post.
-            if (frmTerminalGiris.adresYerlesimKaydet)
+            // When address placement recording is off, nothing is recorded; a line that did not
+            // post shows its failure message either way.
+            if (frmTerminalGiris.adresYerlesimKaydet || kayit[1] == "-1")
             {
                 if (kayit[1] != "-1")
                 {

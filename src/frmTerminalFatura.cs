@@ -157,7 +157,7 @@ namespace WS
         {
             // Quantity must lie in (0, 99999999]; a rejected value turns the box red and keeps
             // focus on it without posting anything.
-            if (Convert.ToDouble(this.txtMiktar.Text) <= 0)
+            if (!double.TryParse(this.txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
@@ -174,6 +174,15 @@ namespace WS
             }
 
             txtMiktar.BackColor = Color.LightGreen;
+
+            // A box number, when given, must be a whole number before anything is posted.
+            if (txtKoliNo.Text != "" && !int.TryParse(txtKoliNo.Text, out _))
+            {
+                txtKoliNo.BackColor = Color.Red;
+                txtKoliNo.SelectAll();
+                txtKoliNo.Focus();
+                return;
+            }
 
             string stokKodu = "";
             string partiKodu = "";

@@ -75,10 +75,10 @@ namespace WS
 
         void EkleFifoHizli()
         {
-            // Quantity must be above zero and at most 99999999; anything outside keeps focus on
-            // the quantity field and saves nothing. A non-numeric entry makes double.Parse throw
-            // here.
-            if (double.Parse(txtMiktar.Text) <= 0)
+            // Quantity must be a number above zero and at most 99999999; anything else keeps
+            // focus on the quantity field and saves nothing, as does a box number that is not a
+            // whole number.
+            if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
@@ -89,6 +89,12 @@ namespace WS
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
                 txtMiktar.Focus();
+            }
+            else if (txtKoliNo.Text != "" && !int.TryParse(txtKoliNo.Text, out _))
+            {
+                txtKoliNo.BackColor = Color.Red;
+                txtKoliNo.SelectAll();
+                txtKoliNo.Focus();
             }
             else
             {

@@ -127,8 +127,8 @@ namespace WS
                         }
                         else
                         {
-                            // An empty box number becomes "1" before saving, so the box value is
-                            // always a valid integer.
+                            // An empty box number becomes "1" before saving, and any other box
+                            // value must be a whole number.
                             if (this.txtKoliNo.Text == "")
                             {
                                 this.txtKoliNo.Text = "1";
@@ -139,7 +139,7 @@ namespace WS
                                 this.txtMiktar.SelectAll();
                                 this.txtMiktar.Focus();
                             }
-                            else if (double.Parse(this.txtMiktar.Text) <= 0.0)
+                            else if (!double.TryParse(this.txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0.0)
                             {
                                 this.txtMiktar.BackColor = Color.Red;
                                 this.txtMiktar.SelectAll();
@@ -150,6 +150,12 @@ namespace WS
                                 this.txtMiktar.BackColor = Color.Red;
                                 this.txtMiktar.SelectAll();
                                 this.txtMiktar.Focus();
+                            }
+                            else if (!int.TryParse(this.txtKoliNo.Text, out _))
+                            {
+                                this.txtKoliNo.BackColor = Color.Red;
+                                this.txtKoliNo.SelectAll();
+                                this.txtKoliNo.Focus();
                             }
                             else
                             {
@@ -179,8 +185,8 @@ namespace WS
                                         return;
                                     }
                                     // Only users with the lot-card right or supervisor right may
-                                    // continue with a lot-tracked item. Other users are sent back
-                                    // to the lot field.
+                                    // continue with a lot-tracked item whose lot card is missing.
+                                    // Other users are sent back to the lot field.
                                     if ((Terminal_KullaniciYetkileri.PARTI_LOT_KARTI == 1) || (Terminal_KullaniciYetkileri.SUPERVISOR == 1))
                                     {
                                         if (!this.ws.partiLotKartiVarmiStokKoduKontrol(this.txtStokKodu.Text, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text)))
@@ -190,10 +196,10 @@ namespace WS
                                             // without a lot card.
                                             if (MessageBox.Show("Girmiş olduğunuz " + this.txtPartiKodu.Text + "-" + this.txtLotNo.Text + "\nParti Lot Kartı Mikro'ya kayıtlı değildir. Parti Lot Kartının Açılmasını ister misiniz?", "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).ToString().ToUpper() == "YES")
                                             {
-                                                // A shelf-life date equal to today is refused before
-                                                // the lot card is created. The input panel is closed
-                                                // so the date picker stays visible.
-                                                if (this.dtpSKT.Value == DateTime.Today)
+                                                // A shelf-life date of today or earlier is refused
+                                                // before the lot card is created. The input panel is
+                                                // closed so the date picker stays visible.
+                                                if (this.dtpSKT.Value.Date <= DateTime.Today)
                                                 {
                                                     MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                                     this.dtpSKT.Focus();
@@ -207,7 +213,7 @@ namespace WS
                                             }
                                         }
                                     }
-                                    else
+                                    else if (!this.ws.partiLotKartiVarmiStokKoduKontrol(this.txtStokKodu.Text, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text)))
                                     {
                                         this.txtPartiKodu.BackColor = Color.Red;
                                         this.txtPartiKodu.SelectAll();
@@ -233,11 +239,9 @@ namespace WS
                                 {
                                     while (true)
                                     {
-                                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                                        {
-                                            return;
-                                        }
-                                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                        // While no serial is counted the serial entry dialog
+                                        // opens, again after each No.
+                                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0.0)
                                         {
                                             frmTerminalSeriTopluGirisi.okutulacakStokKodu = this.txtStokKodu.Text;
                                             ftstg = new frmTerminalSeriTopluGirisi();
@@ -351,7 +355,7 @@ namespace WS
                                     {
                                         // Lot-tracked issues compare against the quantity of this
                                         // lot and lot number as of the document date.
-                                        fn_DepodakiPartiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text));
+                                        fn_DepodakiPartiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, plotno);
                                         if (this.txtAdresKodu.Text.ToUpper() != "X")
                                         {
                                             if (doubmiktar > fn_DepodakiPartiliMiktar)
@@ -359,7 +363,7 @@ namespace WS
                                                 MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                                 return;
                                             }
-                                            AdrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text), "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
+                                            AdrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, this.txtPartiKodu.Text, plotno, "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
                                             if (doubmiktar > AdrestekiMiktar)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + this.txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -397,7 +401,7 @@ namespace WS
                                     }
                                     else if ((sto_detay_takip == 2) || (sto_detay_takip == 1))
                                     {
-                                        fn_DepodakiPartiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text));
+                                        fn_DepodakiPartiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, plotno);
                                         if ((this.txtAdresKodu.Text.ToUpper() != "X") && (doubmiktar > fn_DepodakiPartiliMiktar))
                                         {
                                             MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
@@ -511,8 +515,9 @@ namespace WS
                                     string projekodu = "";
                                     projekodu = this.txtProjeKodu.Text;
                                     // Address placement is written only when the login settings
-                                    // ask for it. Without it, only the delivery line is saved.
-                                    if (frmTerminalGiris.adresYerlesimKaydet)
+                                    // ask for it. Without it, only the delivery line is saved, and
+                                    // a line that was not saved still shows its error.
+                                    if (frmTerminalGiris.adresYerlesimKaydet || parcalisonucmesajiformiicin[1] == "-1")
                                     {
                                         // A value of "-1" in element 1 means the delivery line was
                                         // not saved. No address placement or serial record is

@@ -212,34 +212,33 @@ namespace WS
             {
                 if (System.Windows.Forms.MessageBox.Show("Seçili olan satır silinecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
+                    #region Siparis Miktarini Guncellestir
+                    // The order the line delivers is read while the line is still there: its
+                    // delivered quantity becomes what the order's other lines hold.
+                    string siparisGuncelle="";
+
+                    siparisGuncelle="--sipariş miktarını guncelle\r\n";
+                    siparisGuncelle=siparisGuncelle+"declare @sth_Guid nvarchar(50)\r\n";
+                    siparisGuncelle=siparisGuncelle+"DECLARE @sip_Guid nvarchar(50)\r\n";
+                    siparisGuncelle=siparisGuncelle+"declare @sth_miktar float ";
+                    siparisGuncelle=siparisGuncelle+" ";
+                    siparisGuncelle=siparisGuncelle+" set @sth_Guid='" + SqlMetni(secilenGuid) + "'";
+                    siparisGuncelle=siparisGuncelle+" set @sth_miktar=0 ";
+                    siparisGuncelle=siparisGuncelle+" \r\n";
+                    siparisGuncelle=siparisGuncelle+"select @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid\r\n";
+                    siparisGuncelle=siparisGuncelle+"\r\n";
+                    siparisGuncelle=siparisGuncelle+"if @sip_Guid<>'' and @sip_Guid IS NOT NULL\r\n";
+                    siparisGuncelle=siparisGuncelle+"BEGIN\r\n";
+                    siparisGuncelle=siparisGuncelle+"\tselect @sth_miktar=ISNULL(sum(sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid and sth_Guid<>@sth_Guid\r\n";
+                    siparisGuncelle=siparisGuncelle+"\tupdate SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid\r\n";
+                    siparisGuncelle=siparisGuncelle+"END";
+
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, siparisGuncelle);
+
+                    #endregion
+
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetni(secilenGuid) + "'") == true)
                     {
-
-                        #region Siparis Miktarini Guncellestir
-                        string siparisGuncelle="";
-
-                        siparisGuncelle="--sipariş miktarını guncelle\r\n";
-                        siparisGuncelle=siparisGuncelle+"declare @sth_Guid nvarchar(50)\r\n";
-                        siparisGuncelle=siparisGuncelle+"DECLARE @sip_Guid nvarchar(50)\r\n";
-                        siparisGuncelle=siparisGuncelle+"declare @sth_miktar float ";
-                        siparisGuncelle=siparisGuncelle+" ";
-                        siparisGuncelle=siparisGuncelle+" set @sth_Guid='" + SqlMetni(secilenGuid) + "'";
-                        siparisGuncelle=siparisGuncelle+" set @sth_miktar=0 ";
-                        siparisGuncelle=siparisGuncelle+" \r\n";
-                        siparisGuncelle=siparisGuncelle+"select @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid\r\n";
-                        siparisGuncelle=siparisGuncelle+"\r\n";
-                        siparisGuncelle=siparisGuncelle+"if @sip_Guid<>'''' and @sip_Guid IS NOT NULL\r\n";
-                        siparisGuncelle=siparisGuncelle+"BEGIN\r\n";
-                        siparisGuncelle=siparisGuncelle+"\tselect @sth_miktar=ISNULL(sum(@sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid\r\n";
-                        siparisGuncelle=siparisGuncelle+"\tupdate SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid\r\n";
-                        siparisGuncelle=siparisGuncelle+"END";
-
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, siparisGuncelle);
-
-                        #endregion
-                        
-                       
-
                         #region Cihaz Kuyrugunu Sil
                         ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetni(secilenGuid) + "'");
                         #endregion
@@ -751,7 +750,7 @@ namespace WS
             for (int i = 0; i < cmbPlasiyer.Items.Count; i++)
             {
 
-                if (cmbPlasiyer.Items[i].ToString().Contains(cari_temsilci_kodu + ";"))
+                if (cmbPlasiyer.Items[i].ToString().StartsWith(cari_temsilci_kodu + ";"))
                 {
                     cmbPlasiyer.SelectedIndex = i;
                     break;

@@ -108,6 +108,24 @@ namespace WS.Tests
         }
 
         /// <summary>
+        /// Answers the serial entry dialog: each serial scanned at the address, then OK.
+        /// </summary>
+        public static Action<Form> SeriGir(string adres, params string[] seriler)
+        {
+            return delegate (Form dialog)
+            {
+                Kontrol<TextBox>(dialog, "txtAdresKodu").Text = adres;
+                TextBox txtSeriNo = Kontrol<TextBox>(dialog, "txtSeriNo");
+                foreach (string seri in seriler)
+                {
+                    txtSeriNo.Text = seri;
+                    Enter(txtSeriNo);
+                }
+                Kontrol<Button>(dialog, "btnTamam").PerformClick();
+            };
+        }
+
+        /// <summary>
         /// Runs ac, which opens modal forms, while a timer hands each form that it shows, in turn,
         /// to the next step. A form still open when the steps have run out is closed after a few
         /// seconds, and the test fails.

@@ -38,6 +38,28 @@ namespace WS.Tests
         }
 
         /// <summary>
+        /// Scans a lot-tracked barcode that carries no lot number (LOTBOS), then the lot-only
+        /// tracked stock PRT1 (barcode 8690009) with the lot code typed: its lot number box is
+        /// left empty, as lot-only tracking allows.
+        /// </summary>
+        protected void LotNumarasizPartiliOkut(string partiKodu, string barkodKutusu = "txtBarkod")
+        {
+            vt.Calistir("INSERT OR IGNORE INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip, sto_toptan_vergi) VALUES ('PRT1', 'Kablo', 1, '1')");
+            vt.Calistir("INSERT OR IGNORE INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu, bar_lotno) VALUES ('8690009', 'PRT1', 0), ('LOTBOS', 'LOT1', NULL)");
+            Yaz(barkodKutusu, "LOTBOS", true);
+            Yaz(barkodKutusu, "8690009", true);
+            Yaz("txtPartiKodu", partiKodu);
+        }
+
+        /// <summary>
+        /// The service refuses every stock movement from now on, as a server error does.
+        /// </summary>
+        protected void HareketKaydedilemez()
+        {
+            vt.Calistir("CREATE TRIGGER hareket_yok BEFORE INSERT ON STOK_HAREKETLERI BEGIN SELECT RAISE(ABORT, 'sunucu hatası'); END");
+        }
+
+        /// <summary>
         /// Picks the customer on the customer tab (index 4) by the start of its code, and goes on.
         /// </summary>
         protected void CariSec(string kodBasi)

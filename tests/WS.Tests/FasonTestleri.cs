@@ -115,5 +115,92 @@ namespace WS.Tests
             }
             Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI"));
         }
+
+        [Fact]
+        public void SeriTakipliStokSeriGirisiyleKaydedilir()
+        {
+            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('SER1', 'Motor', 3)");
+            EvrakBaslat("G");
+            Yaz("txtStokKodu", "SER1", true);
+            Yaz("txtFiyat", "2");
+            Yaz("txtMiktar", "1");
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+
+            Ekran.Modal(() => K<Button>("btnEkle").PerformClick(), Ekran.SeriGir("A-01", "SN-1"));
+
+            Assert.Equal("SER1 SN-1 A-01", vt.Oku("SELECT sth_stok_kod || ' ' || ChHar_SeriNo || ' ' || ADRESKODU FROM STOK_HAREKETLERI JOIN CIHAZ_HAREKETLERI ON ChHar_master_uid=sth_Guid JOIN MBTADRESYERLESIM ON SERINO=ChHar_SeriNo"));
+        }
+
+        [Fact]
+        public void KayitliLotYetkisizGecerBugunkuSktIleLotKartiAcilmaz()
+        {
+            vt.Calistir("INSERT INTO PARTILOT (pl_stokkodu, pl_partikodu, pl_lotno) VALUES ('LOT1', 'P2', 5)");
+            EvrakBaslat("G");
+            Yaz("txtStokKodu", "LOT1", true);
+            Yaz("txtPartiKodu", "P2");
+            Yaz("txtLotNo", "5");
+            Yaz("txtFiyat", "2");
+            Yaz("txtMiktar", "3");
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            K<Button>("btnEkle").PerformClick();
+            Assert.Equal("LOT1 P2 5", vt.Oku("SELECT sth_stok_kod || ' ' || sth_parti_kodu || ' ' || sth_lot_no FROM STOK_HAREKETLERI"));
+
+            Terminal_KullaniciYetkileri.PARTI_LOT_KARTI = 1;
+            Yaz("txtStokKodu", "LOT1", true);
+            Yaz("txtPartiKodu", "P9");
+            Yaz("txtLotNo", "1");
+            Yaz("txtMiktar", "3");
+            K<DateTimePicker>("dtpSKT").Value = DateTime.Now;
+            Ekran.Modal(() => K<Button>("btnEkle").PerformClick(), Ekran.Cevapla("Yes"), Ekran.Cevapla("OK"));
+            Assert.Equal("SKT Tarihi Bugün Olamaz!!!!!!", Ekran.Mesajlar.Last());
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM PARTILOT WHERE pl_partikodu='P9'"));
+        }
+
+        [Fact]
+        public void LotNumarasizPartiCikistaDepoStokuylaKarsilastirilir()
+        {
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('G0', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 10, 'G')");
+            EvrakBaslat("C");
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            foreach (bool dinamikDepo in new[] { false, true })
+            {
+                frmTerminalGiris.dinamikDepoAktif = dinamikDepo;
+                Yaz("txtAdresKodu", "A-01");
+                LotNumarasizPartiliOkut("P5");
+                Yaz("txtFiyat", "2");
+                Yaz("txtMiktar", "3");
+                K<Button>("btnEkle").PerformClick();
+            }
+
+            Assert.Equal("2", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_stok_kod='PRT1' AND sth_tip=1"));
+        }
+
+        [Fact]
+        public void KoliNumarasiSayiDegilseKaydedilmez()
+        {
+            EvrakBaslat("G");
+            Yaz("txtBarkod", "8690001", true);
+            Yaz("txtFiyat", "2");
+            Yaz("txtMiktar", "5");
+            Yaz("txtKoliNo", "K1");
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            K<Button>("btnEkle").PerformClick();
+            Assert.Equal(System.Drawing.Color.Red, K<TextBox>("txtKoliNo").BackColor);
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI"));
+        }
+
+        [Fact]
+        public void KaydedilemeyenSatirYerlesimKapaliykenDeHataVerir()
+        {
+            frmTerminalGiris.adresYerlesimKaydet = false;
+            HareketKaydedilemez();
+            EvrakBaslat("G");
+
+            SatirEkle("8690001", "5", Ekran.Cevapla("OK"));
+
+            Assert.Equal("Sisteme Fiş Kayıt edilemedi.", Ekran.Mesajlar.Last());
+        }
     }
 }

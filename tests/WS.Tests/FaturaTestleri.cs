@@ -73,5 +73,39 @@ namespace WS.Tests
             Assert.Equal("1", ekran.Text);
             Assert.Equal("", K<TextBox>("txtBarkod").Text);
         }
+
+        [Fact]
+        public void LotNumarasizPartiDepoStokuylaKarsilastirilir()
+        {
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('G0', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 10, 'G')");
+            FaturaBaslat();
+            foreach (bool dinamikDepo in new[] { false, true })
+            {
+                frmTerminalGiris.dinamikDepoAktif = dinamikDepo;
+                Yaz("txtAdresKodu", "A-01");
+                LotNumarasizPartiliOkut("P5");
+                Yaz("txtFiyat", "10");
+                Yaz("txtMiktar", "3", true);
+            }
+
+            Assert.Equal("2", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_evrakno_seri='F'"));
+        }
+
+        [Fact]
+        public void KaydedilemeyenSatirYerlesimKapaliykenDeHataVerir()
+        {
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('G0', '2026-01-01 00:00:00', 0, 'STK1', 10, 1, 1)");
+            frmTerminalGiris.adresYerlesimKaydet = false;
+            HareketKaydedilemez();
+            FaturaBaslat();
+            Yaz("txtBarkod", "8690001", true);
+            Yaz("txtFiyat", "1");
+
+            Ekran.Modal(() => Yaz("txtMiktar", "2", true), Ekran.Cevapla("OK"));
+
+            Assert.StartsWith("Sisteme Fiş Kayıt edilemedi.", Ekran.Mesajlar.Last());
+        }
     }
 }

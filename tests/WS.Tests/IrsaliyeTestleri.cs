@@ -225,5 +225,44 @@ namespace WS.Tests
             SatirOkut("8690001", "3");
             Assert.Equal("3", Say("SELECT sth_miktar FROM STOK_HAREKETLERI WHERE sth_tip=1 AND sth_cikis_depo_no=1"));
         }
+
+        [Fact]
+        public void SeriTakipliStokSeriGirisiyleKaydedilir()
+        {
+            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('SER1', 'Motor', 3)");
+            YeniEvrak("G");
+            Yaz("txtStokKodu", "SER1", true);
+            Yaz("txtFiyat", "2");
+
+            Ekran.Modal(() => Yaz("txtMiktar", "1", true), Ekran.SeriGir("A-01", "SN-1"));
+
+            Assert.Equal("SER1 SN-1 A-01", Say("SELECT sth_stok_kod || ' ' || ChHar_SeriNo || ' ' || ADRESKODU FROM STOK_HAREKETLERI JOIN CIHAZ_HAREKETLERI ON ChHar_master_uid=sth_Guid JOIN MBTADRESYERLESIM ON SERINO=ChHar_SeriNo"));
+        }
+
+        [Fact]
+        public void LotNumarasizPartiCikistaDepoStokuylaKarsilastirilir()
+        {
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('G0', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            YeniEvrak("C");
+            LotNumarasizPartiliOkut("P5");
+            Yaz("txtFiyat", "2");
+
+            Yaz("txtMiktar", "3", true);
+
+            Assert.Equal("PRT1 P5 3.0", Say("SELECT sth_stok_kod || ' ' || sth_parti_kodu || ' ' || sth_miktar FROM STOK_HAREKETLERI WHERE sth_tip=1"));
+        }
+
+        [Fact]
+        public void KaydedilemeyenSatirYerlesimKapaliykenDeHataVerir()
+        {
+            frmTerminalGiris.adresYerlesimKaydet = false;
+            HareketKaydedilemez();
+            YeniEvrak("G");
+
+            SatirOkut("8690001", "4", mesajlar: 1);
+
+            Assert.Equal("Sisteme Fiş Kayıt edilemedi.", Ekran.Mesajlar.Last());
+        }
     }
 }
