@@ -101,8 +101,8 @@ namespace WS
             }
             frmTerminalKontrolluDepolarArasiSevk.gelenEvrakSeri = txtSiparisSeri.Text;
             frmTerminalKontrolluDepolarArasiSevk.gelenEvrakSira = txtSiparisSira.Text;
-            frmTerminalKontrolluDepolarArasiSevk.gelenKaynakDepo = depolar[0];
-            frmTerminalKontrolluDepolarArasiSevk.gelenHedefDepo = depolar[1];
+            frmTerminalKontrolluDepolarArasiSevk.gelenKaynakDepo = depolar[1];
+            frmTerminalKontrolluDepolarArasiSevk.gelenHedefDepo = depolar[0];
             frmTerminalKontrolluDepolarArasiSevk.tip = 2;
             frmTerminalKontrolluDepolarArasiSevk.cins = 0;
             frmTerminalKontrolluDepolarArasiSevk.gelenEvrakTip = 2;

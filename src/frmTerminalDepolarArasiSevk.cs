@@ -246,7 +246,7 @@ namespace WS
                             return;
                         }
                     }
-                    txtAdresKodu.BackColor = Color.LightGreen;
+                    txtHedefAdresKodu.BackColor = Color.LightGreen;
                 }
                 #endregion
             }
@@ -265,9 +265,16 @@ namespace WS
             }
 
             // An empty carton number defaults to 1, because it is parsed as an int when the
-            // placements are saved.
+            // placements are saved; any other text must be a whole number.
             if (txtKoliNo.Text == "")
                 txtKoliNo.Text = "1";
+            if (!int.TryParse(txtKoliNo.Text, out _))
+            {
+                txtKoliNo.BackColor = Color.Red;
+                txtKoliNo.SelectAll();
+                txtKoliNo.Focus();
+                return;
+            }
 
             if (txtMiktar.Text == "")
             {
@@ -278,9 +285,9 @@ namespace WS
             }
             else
             {
-                // double.Parse throws on text that is not a number; only values in the range (0,
-                // 99999999] pass.
-                if (double.Parse(txtMiktar.Text) <= 0)
+                // Text that is not a number is refused; only values in the range (0, 99999999]
+                // pass.
+                if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
                 {
                     txtMiktar.BackColor = Color.Red;
                     txtMiktar.SelectAll();
@@ -483,7 +490,7 @@ namespace WS
 
                     // Batch items are checked against the amount of that batch and lot, not the
                     // item total.
-                    depodakiPartiilMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    depodakiPartiilMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, partilotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (miktar > depodakiPartiilMiktari)
@@ -491,7 +498,7 @@ namespace WS
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
                         }
-                        double adresilgiliMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        double adresilgiliMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, partilotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (miktar > adresilgiliMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -544,7 +551,7 @@ namespace WS
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
                     #region "PartiliveyaRevizyonlu"
-                    depodakiPartiilMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    depodakiPartiilMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, partilotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (miktar > depodakiPartiilMiktari)
@@ -698,10 +705,21 @@ namespace WS
                                                                        ortMaliyet * kur, miktar, 1, tutar * kur, iskontoTutari1 * kur, iskontoTutari2 * kur, iskontoTutari3 * kur, iskontoTutari4 * kur, iskontoTutari5 * kur, iskontoTutari6 * kur, vergiOrani, vergiTutari * kur, eticaretSiparisNo1, eticaretSiparisNo2, islemYapilacakHedefDepo, islemYapilanDepoNo,
                                                                         dovizCinsi, 0, aciklama, depoAktarimEvrakNo, dipKdvDurumu, iskDetayAlan10KdvsizTutar, partiKodu, partilotNo, gelenDisTicaretTuru, seriNumarasi, MbtTakipNoAna, mbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", projeKodu);
                 }
+                if (splitTransaction && sonuc[1] != "-1")
+                {
+                    // Reduces the carton to what is left, whether or not placements are kept.
+                    // Example: a 50-unit carton sending 20 keeps 30. The decimal comma is swapped
+                    // for a dot and quotes in the barcode are doubled for the SQL text.
+                    double kutuMiktar = paletMiktari - miktar;
+                    string sqlKutuMiktarUpdate = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kutuMiktar.ToString().Replace(",", ".") + "' WHERE BARKODTEK='" + txtBarkod.Text.Replace("'", "''") + "'";
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sqlKutuMiktarUpdate);
+                    splitTransaction = false;
+                }
+
                 // Placement records are written only when the setting is on. The returned array
                 // carries the saved movement keys: index 1 "-1" means the movement was not saved,
-                // and then no placements are written.
-                if (frmTerminalGiris.adresYerlesimKaydet)
+                // and then no placements are written and the error is shown either way.
+                if (frmTerminalGiris.adresYerlesimKaydet || sonuc[1] == "-1")
                 {
                     if (sonuc[1] != "-1")
                     {
@@ -711,24 +729,14 @@ namespace WS
                         terminalNo = frmTerminalGiris.terminalNo;
                         kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
-                        if (splitTransaction)
-                        {
-                            // Reduces the carton to what is left. Example: a 50-unit carton
-                            // sending 20 keeps 30. The decimal comma is swapped for a dot and
-                            // quotes in the barcode are doubled for the SQL text.
-                            double kutuMiktar = paletMiktari - miktar;
-                            string sqlKutuMiktarUpdate = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kutuMiktar.ToString().Replace(",", ".") + "' WHERE BARKODTEK='" + txtBarkod.Text.Replace("'", "''") + "'";
-                            ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sqlKutuMiktarUpdate);
-                            splitTransaction = false;
-                        }
-
                         // A label typed without a unique barcode falls back to the scanned
                         // barcode, so the placements still carry a label.
                         if (uniqueEtiketBarkodu == "" && uniqueEtiketMi)
                             uniqueEtiketBarkodu = barkod;
 
                         // Writes an outgoing ("C") record at the source address. The incoming
-                        // ("G") record at the target address is written only if this one succeeds.
+                        // ("G") record at the target address is written only if this one succeeds;
+                        // a failure is shown.
                         if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, partilotNo, seriNumarasi, miktar, sonuc[1], sonuc[0], adresKodu, barkod, MbtTakipNoAna, mbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu))
                         {
                             //Hedef Depo için set atıyoruz.
@@ -763,9 +771,10 @@ namespace WS
                                         }
 
                                         //Çıkış adreslerine YER takibi kaydediilecek
+                                        // The serial comes in at the target warehouse's address.
                                         if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now,
-                                                                              islemYapilanDepoNo, stokKodu, partiKodu, partilotNo, seriNo, 1, sonuc[1], sonuc[0],
-                                                                              Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, mbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu) == false)
+                                                                              islemYapilacakHedefDepo, stokKodu, partiKodu, partilotNo, seriNo, 1, sonuc[1], sonuc[0],
+                                                                              hedefAdresKodu, barkod, MbtTakipNoAna, mbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu) == false)
                                         {
                                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                         }
@@ -791,6 +800,10 @@ namespace WS
                                 }
                                 #endregion
                             }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
                     }
                     else

@@ -11,7 +11,7 @@ namespace WS
 
         /// <summary>
         /// Set by the menu before the screen opens: the transfer order (series and number), the
-        /// warehouse that ordered and receives the goods (gelenKaynakDepo) and the one that sends
+        /// warehouse that sends the goods (gelenKaynakDepo) and the one that ordered and receives
         /// them (gelenHedefDepo), and the movement's type, kind and codes.
         /// </summary>
         public static string gelenEvrakSeri = "";
@@ -46,9 +46,9 @@ namespace WS
             {
                 cmbDepoGonderecek.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
                 cmbDepo.Items.Add(depo["dep_no"] + ";" + depo["dep_adi"]);
-                if (depo["dep_no"].ToString() == gelenHedefDepo)
-                    cmbDepoGonderecek.SelectedIndex = cmbDepoGonderecek.Items.Count - 1;
                 if (depo["dep_no"].ToString() == gelenKaynakDepo)
+                    cmbDepoGonderecek.SelectedIndex = cmbDepoGonderecek.Items.Count - 1;
+                if (depo["dep_no"].ToString() == gelenHedefDepo)
                     cmbDepo.SelectedIndex = cmbDepo.Items.Count - 1;
             }
         }
@@ -253,10 +253,18 @@ namespace WS
             }
 
 
-            // An empty parcel number defaults to 1, because it is later parsed with int.Parse.
+            // An empty parcel number defaults to 1, because it is later parsed with int.Parse;
+            // any other text must be a whole number.
             if (txtKoliNo.Text == "")
             {
                 txtKoliNo.Text = "1";
+            }
+            if (!int.TryParse(txtKoliNo.Text, out _))
+            {
+                txtKoliNo.BackColor = Color.Red;
+                txtKoliNo.SelectAll();
+                txtKoliNo.Focus();
+                return;
             }
 
             if (txtMiktar.Text == "")
@@ -268,9 +276,8 @@ namespace WS
             }
             
 
-            // Quantity must lie in (0, 99999999]. double.Parse throws when the text is not a
-            // number.
-            if (double.Parse(txtMiktar.Text) <= 0)
+            // Quantity must be a number in (0, 99999999].
+            if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
@@ -337,14 +344,11 @@ namespace WS
             else if (sto_detay_takip == 3)
             {
                 // Repeats until the scanned serial quantity is nonzero or the user chooses to
-                // abandon the line. Abandoning resets the document entry.
+                // abandon the line, opening the serial entry while none is counted. Abandoning
+                // resets the document entry.
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-                        return;
-                    }
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi frmTerminalKontrolluOcakSeriGirisi = new frmTerminalSeriTopluGirisi();
@@ -460,7 +464,7 @@ namespace WS
                 {
                     // Batch/lot-tracked items are checked against that batch and lot's own depot
                     // quantity, not the item total.
-                    depodakipartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    depodakipartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, parti_lotno);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
@@ -470,7 +474,7 @@ namespace WS
                             return;
                         }
 
-                        double adresMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        double adresMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, parti_lotno, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
 
                         if (miktar > adresMiktar)
                         {
@@ -513,7 +517,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    depodakipartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    depodakipartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, parti_lotno);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
@@ -656,8 +660,8 @@ namespace WS
                 string yeniAdres = txtHedefAdresKodu.Text;
 
                 // Bin movements are recorded only when bin placement saving is on. Otherwise only
-                // the stock line is written.
-                if (frmTerminalGiris.adresYerlesimKaydet == true)  // Adres Yerlesim Aktarimi
+                // the stock line is written; a line that was not saved shows its error either way.
+                if (frmTerminalGiris.adresYerlesimKaydet == true || SatirNolar[1] == "-1")  // Adres Yerlesim Aktarimi
                 {
                     if (SatirNolar[1] != "-1")
                     {
@@ -667,11 +671,11 @@ namespace WS
                         kulAdi = frmTerminalGiris.kullaniciAdi;
 
                         //SATIŞ ADRES YERLEŞİM KAYDET
-                        if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), kod, parti_kodu, parti_lotno, sube_kodu, miktar, SatirNolar[1], SatirNolar[0], yeniAdres, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == true)   //Depodan Çıkış
+                        if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), kod, parti_kodu, parti_lotno, sube_kodu, miktar, SatirNolar[1], SatirNolar[0], depo, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == true)   //Depodan Çıkış
                         {
                             if (sto_detay_takip != 3)
                             {
-                                if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), kod, parti_kodu, parti_lotno, sube_kodu, miktar, SatirNolar[1], SatirNolar[0], depo, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)   //Depoya Giriş
+                                if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), kod, parti_kodu, parti_lotno, sube_kodu, miktar, SatirNolar[1], SatirNolar[0], yeniAdres, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)   //Depoya Giriş
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
@@ -699,14 +703,14 @@ namespace WS
 
 
                                     // Serial lines move one unit each. The serial is passed in the
-                                    // slot the non-serial calls fill with the branch code, and the
-                                    // serial's own scanned address is used.
+                                    // slot the non-serial calls fill with the branch code; it leaves
+                                    // its own scanned address and comes in at the target address.
                                     if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), kod, parti_kodu, parti_lotno, seri, 1, SatirNolar[1], SatirNolar[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                     }
 
-                                    if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), kod, parti_kodu, parti_lotno, seri, 1, SatirNolar[1], SatirNolar[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
+                                    if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), kod, parti_kodu, parti_lotno, seri, 1, SatirNolar[1], SatirNolar[0], yeniAdres, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                     }
@@ -722,6 +726,10 @@ namespace WS
                                 }
                                 Terminal_SeriListesi.okutulanSeriler.Clear();
                             }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
                     }
                     else

@@ -258,9 +258,12 @@ namespace WS
                             #region Koli No
 
                             // An empty box number defaults to "1", because it is later parsed as
-                            // an integer for each placement.
+                            // an integer for each placement; any other text must be a whole
+                            // number.
                             sonuc = !(txtKoliNo.Text == "");
                             if (sonuc == false) { txtKoliNo.Text = "1"; }
+                            sonuc = int.TryParse(txtKoliNo.Text, out _);
+                            if (sonuc == false) { txtKoliNo.BackColor = Color.Red; txtKoliNo.SelectAll(); txtKoliNo.Focus(); return; }
 
                             #endregion
 
@@ -276,10 +279,9 @@ namespace WS
                             else
                             {
 
-                                // The quantity must be greater than 0 and no more than 99999999.
-                                // Text that is not a number throws here, because the value is
-                                // parsed without a try.
-                                sonuc = !(double.Parse(txtMiktar.Text) <= 0);
+                                // The quantity must be a number greater than 0 and no more than
+                                // 99999999.
+                                sonuc = double.TryParse(txtMiktar.Text, out double girilenMiktar) && !(girilenMiktar <= 0);
                                 if (sonuc == false)
                                 {
                                     txtMiktar.BackColor = Color.Red;
@@ -360,9 +362,9 @@ namespace WS
 
                                                 sonuc = !(sto_detay_takip == 3);
                                                 if (sonuc == false) { while (true) { 
-                                                    sonuc = !(Terminal_SeriListesi.okutulanSeriler.Count == 0);
-                                                    if (sonuc == false) { return; }
-                                                    sonuc = !(Terminal_SeriListesi.okutulanSeriler.Count == 0);
+                                                    // The serial entry opens while no serial is
+                                                    // counted.
+                                                    sonuc = !(Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0);
                                                     if (sonuc == false)
                                                     {
                                                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
@@ -517,7 +519,7 @@ namespace WS
                                                 sonuc = (sto_detay_takip == 2 || sto_detay_takip == 1);
                                                 if (sonuc)
                                                 {
-                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, giris_lot_no);
 
                                                     sonuc = (txtAdresKodu.Text.ToUpper() != "X");
                                                     if (sonuc)
@@ -529,7 +531,7 @@ namespace WS
                                                             return;
                                                         }
 
-                                                        double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                                                        double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, giris_lot_no, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                                                         sonuc = (miktar > adrestekiMiktar);
                                                         if (sonuc)
                                                         {
@@ -581,7 +583,7 @@ namespace WS
                                                 sonuc = (sto_detay_takip == 2 || sto_detay_takip == 1);
                                                 if (sonuc)
                                                 {
-                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, giris_lot_no);
 
                                                     sonuc = (txtAdresKodu.Text.ToUpper() != "X");
                                                     if (sonuc)
@@ -739,8 +741,9 @@ namespace WS
 
                                             // Address placements are written only when the login
                                             // setting enables them. Otherwise only the slip line
-                                            // is saved.
-                                            sonuc = frmTerminalGiris.adresYerlesimKaydet;
+                                            // is saved; a slip line that was not saved shows its
+                                            // error either way.
+                                            sonuc = frmTerminalGiris.adresYerlesimKaydet || depoHareketNoEvrakNo[1] == "-1";
                                             if (sonuc == true)
                                             {
 
@@ -826,12 +829,14 @@ namespace WS
 
                                                                 #region Adres Yerlesim Kaydet
 
+                                                                // The serial comes in at the target address
+                                                                // of the target warehouse.
                                                                 sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
                                                                     this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
                                                                     DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), stokKodu,
                                                                     partiKodu, giris_lot_no, seriNumarasi, 1, depoHareketNoEvrakNo[1],
-                                                                    depoHareketNoEvrakNo[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
-                                                                    barkod, MiroliaTakipNoAna, miroliaBenzersizKodu, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                                    depoHareketNoEvrakNo[0], hedefAdresKodu,
+                                                                    barkod, MiroliaTakipNoAna, miroliaBenzersizKodu, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                                                                 if (sonuc == false)
                                                                 {
                                                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -847,7 +852,7 @@ namespace WS
                                                                    DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu,
                                                                    partiKodu, giris_lot_no, seriNumarasi, 1, depoHareketNoEvrakNo[1],
                                                                    depoHareketNoEvrakNo[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
-                                                                   barkod, MiroliaTakipNoAna, miroliaBenzersizKodu, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                                   barkod, MiroliaTakipNoAna, miroliaBenzersizKodu, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                                                                 if (sonuc == false)
                                                                 {
                                                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -869,6 +874,10 @@ namespace WS
                                                             // serials.
                                                             Terminal_SeriListesi.okutulanSeriler.Clear();
                                                         }
+                                                    }
+                                                    else
+                                                    {
+                                                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                     }
                                                 }
                                                 else

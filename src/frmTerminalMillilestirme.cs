@@ -253,7 +253,7 @@ namespace WS
                             this.txtMiktar.SelectAll();
                             this.txtMiktar.Focus();
                         }
-                        else if (double.Parse(this.txtMiktar.Text) <= 0.0)
+                        else if (!double.TryParse(this.txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0.0)
                         {
                             this.txtMiktar.BackColor = System.Drawing.Color.Red;
                             this.txtMiktar.SelectAll();
@@ -264,6 +264,12 @@ namespace WS
                             this.txtMiktar.BackColor = System.Drawing.Color.Red;
                             this.txtMiktar.SelectAll();
                             this.txtMiktar.Focus();
+                        }
+                        else if (!int.TryParse(this.txtKoliNo.Text, out _))
+                        {
+                            this.txtKoliNo.BackColor = System.Drawing.Color.Red;
+                            this.txtKoliNo.SelectAll();
+                            this.txtKoliNo.Focus();
                         }
                         else
                         {
@@ -309,11 +315,7 @@ namespace WS
                             {
                                 while (true)
                                 {
-                                    if (WS.Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                                    {
-                                        return;
-                                    }
-                                    if (WS.Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                    if (WS.Terminal_SeriListesi.okutulanSeriler.Count == 0 || WS.Terminal_SeriListesi.okutulanMiktar == 0.0)
                                     {
                                         WS.frmTerminalSeriTopluGirisi.okutulacakStokKodu = this.txtStokKodu.Text;
                                         new WS.frmTerminalSeriTopluGirisi().ShowDialog();
@@ -415,7 +417,7 @@ namespace WS
                                 }
                                 else if (this.sto_detay_takip == 2 || this.sto_detay_takip == 1)
                                 {
-                                    partiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text));
+                                    partiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, lotNo);
                                     if (this.txtAdresKodu.Text.ToUpper() != "X")
                                     {
                                         if (miktar > partiliMiktar)
@@ -423,7 +425,7 @@ namespace WS
                                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                             return;
                                         }
-                                        double adrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text), "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
+                                        double adrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, this.txtPartiKodu.Text, lotNo, "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
                                         if (miktar > adrestekiMiktar)
                                         {
                                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -462,7 +464,7 @@ namespace WS
                                 }
                                 else if (this.sto_detay_takip == 2 || this.sto_detay_takip == 1)
                                 {
-                                    partiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text));
+                                    partiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, lotNo);
                                     if (this.txtAdresKodu.Text.ToUpper() != "X" && miktar > partiliMiktar)
                                     {
                                         System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
@@ -580,26 +582,33 @@ namespace WS
                             else
                             {
                                 string[] kayitSonucu = this.ws.StokHarKaydetIrsaliyeVeDAT(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, faturaNumarasi, sthTipNo, this.dtEvrakTarihi.Value, cariKodu, basKonKodu, stokKodu, sthBrutFiyat * dovizKur, miktar, 1, sthTutari * dovizKur, sthKdvTutar * dovizKur, sthOtvtutar * dovizKur, sthOivTutari * dovizKur, sthIskontoTutar * dovizKur, sthMasrafTutar * dovizKur, sthTevkifatTutar * dovizKur, sthOivOran, sthOtvBrutFiyat * dovizKur, sthProjeKod, sthFormulKodu, this.islemYapilacakHedefDepo, this.islemYapilanDepoNo, sthDovizCinsi, 0, sthDovOdemeTipi, sthDovOdemeVadesi, sthTakipNo, partiKodu, lotNo, this.gelenDisTicaretTuru, seriNumarasi, this.MiroliaTakipNoAna, MiroliaTakipNo, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade, 16);
-                                if (WS.frmTerminalGiris.adresYerlesimKaydet)
+                                // The export/import code and a split box are written for a saved
+                                // line whether or not placements are kept.
+                                if (kayitSonucu[1] != "-1")
+                                {
+                                    if (this.eximKodu != "")
+                                    {
+                                        string sqlBaglan = "UPDATE STOK_HAREKETLERI SET sth_exim_kodu='" + SqlMetni(this.eximKodu) + "' where sth_evrakno_seri='" + SqlMetni(this.txtEvrakSeri.Text) + "' and sth_evrakno_sira=" + seriNo.ToString() + " and sth_tip=" + this.gelenTip + " and sth_cins=" + this.gelenCins + " and sth_evraktip=" + this.gelenEvrakTip + " and sth_normal_iade=" + this.gelenNormalIade;
+                                        this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlBaglan);
+                                    }
+                                    if (koliBolunecek)
+                                    {
+                                        double kalanMiktar = koliMiktari - miktar;
+                                        string sqlBaglan = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kalanMiktar.ToString().Replace(",", ".") + "' WHERE BARKODTEK='" + SqlMetni(this.txtBarkod.Text) + "'";
+                                        this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlBaglan);
+                                        koliBolunecek = false;
+                                    }
+                                }
+                                // A line that was not saved shows its error whether or not
+                                // placements are kept.
+                                if (WS.frmTerminalGiris.adresYerlesimKaydet || kayitSonucu[1] == "-1")
                                 {
                                     if (kayitSonucu[1] != "-1")
                                     {
-                                        if (this.eximKodu != "")
-                                        {
-                                            string sqlBaglan = "UPDATE STOK_HAREKETLERI SET sth_exim_kodu='" + SqlMetni(this.eximKodu) + "' where sth_evrakno_seri='" + SqlMetni(this.txtEvrakSeri.Text) + "' and sth_evrakno_sira=" + seriNo.ToString() + " and sth_tip=" + this.gelenTip + " and sth_cins=" + this.gelenCins + " and sth_evraktip=" + this.gelenEvrakTip + " and sth_normal_iade=" + this.gelenNormalIade;
-                                            this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlBaglan);
-                                        }
                                         string terminalNo = "";
                                         string kullaniciAdi = "";
                                         terminalNo = WS.frmTerminalGiris.terminalNo;
                                         kullaniciAdi = WS.frmTerminalGiris.kullaniciAdi;
-                                        if (koliBolunecek)
-                                        {
-                                            double kalanMiktar = koliMiktari - miktar;
-                                            string sqlBaglan = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kalanMiktar.ToString().Replace(",", ".") + "' WHERE BARKODTEK='" + SqlMetni(this.txtBarkod.Text) + "'";
-                                            this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlBaglan);
-                                            koliBolunecek = false;
-                                        }
                                         if (this.uniqueEtiketBarkodu == "" && this.uniqueEtiketMi)
                                         {
                                             this.uniqueEtiketBarkodu = barkod;
@@ -627,7 +636,7 @@ namespace WS
                                                     {
                                                         System.Windows.Forms.MessageBox.Show(okutulanSeri + " Seri Numarası Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                     }
-                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilacakHedefDepo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                     }
@@ -644,6 +653,10 @@ namespace WS
                                                 }
                                                 WS.Terminal_SeriListesi.okutulanSeriler.Clear();
                                             }
+                                        }
+                                        else
+                                        {
+                                            System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                         }
                                     }
                                     else

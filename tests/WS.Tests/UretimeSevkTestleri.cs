@@ -71,5 +71,55 @@ namespace WS.Tests
             Assert.Equal("Bu ürünü fazla sevk edemezsiniz\nKalan Miktar:4", Ekran.Mesajlar.Last());
             Assert.Equal("1", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_tip=2"));
         }
+
+        [Fact]
+        public void SayiOlmayanMiktarIsaretlenir()
+        {
+            SevkBaslat();
+
+            SatirGir("beş");
+
+            Assert.Equal(System.Drawing.Color.Red, K<TextBox>("txtMiktar").BackColor);
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_tip=2"));
+        }
+
+        [Fact]
+        public void SeriGirisiyleKaynaktanCikipHedefAdreseGirer()
+        {
+            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('SER1', 'Motor', 3)");
+            vt.Calistir("INSERT INTO ISEMRI_MALZEME_PLANLAMA (upl_isemri, upl_kodu, upl_miktar) VALUES ('IE-7', 'SER1', 2)");
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('G1', '2026-01-01 00:00:00', 0, 'SER1', 1, 1, 1)");
+            SevkBaslat();
+            Yaz("txtStokKodu", "SER1", true);
+            Yaz("txtMiktar", "1");
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+
+            Ekran.Modal(() => K<Button>("btnEkle").PerformClick(), Ekran.SeriGir("A-01", "SN-1"));
+
+            Assert.Equal("C 1 A-01,G 2 B-01", vt.Oku("SELECT group_concat(GIRISCIKISTIPI || ' ' || DEPONO || ' ' || ADRESKODU) FROM (SELECT * FROM MBTADRESYERLESIM WHERE SERINO='SN-1' ORDER BY GIRISCIKISTIPI)"));
+        }
+
+        [Fact]
+        public void LotNumarasizPartiKaynakStokuylaKarsilastirilir()
+        {
+            vt.Calistir("INSERT INTO MBTADRESLER (DEPONO, ADRESKODU) VALUES (2, 'B-01')");
+            vt.Calistir("INSERT INTO ISEMRI_MALZEME_PLANLAMA (upl_isemri, upl_kodu, upl_miktar) VALUES ('IE-7', 'PRT1', 10)");
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('G1', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 10, 'G')");
+            SevkBaslat();
+            foreach (bool dinamikDepo in new[] { false, true })
+            {
+                frmTerminalGiris.dinamikDepoAktif = dinamikDepo;
+                Yaz("txtAdresKodu", "A-01");
+                Yaz("txtHedefAdresKodu", "B-01");
+                LotNumarasizPartiliOkut("P5");
+                Yaz("txtMiktar", "3");
+                K<TabControl>("tabControl1").SelectedIndex = 1;
+                K<Button>("btnEkle").PerformClick();
+            }
+
+            Assert.Equal("2", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_stok_kod='PRT1' AND sth_tip=2"));
+        }
     }
 }
