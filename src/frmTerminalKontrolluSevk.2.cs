@@ -246,7 +246,7 @@ namespace WS
                     stokBulundumu = true;
                     txtStokKodu.Text = stKodu;
                     txtPartiKodu.Text = partiKodu;
-                    txtLotNo.Text = "1";
+                    txtLotNo.Text = lotNo;
                     txtMiktar.Text = miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
@@ -268,7 +268,7 @@ namespace WS
                 bool teraziBarkodu = false;
                 double terazidenAlinanMiktar = 0;
                 string terazidenAlinanStokKodu = "";
-                if ((StokKoduYadaBarkodu.Substring(0, 2) == "20" ||
+                if (StokKoduYadaBarkodu.Length > 1 && (StokKoduYadaBarkodu.Substring(0, 2) == "20" ||
                     StokKoduYadaBarkodu.Substring(0, 2) == "21" ||
                     StokKoduYadaBarkodu.Substring(0, 2) == "22" ||
                     StokKoduYadaBarkodu.Substring(0, 2) == "23" ||
@@ -426,6 +426,7 @@ namespace WS
                                 DinamikDepo.frmTerminalFifoTedarikci.fifoStokKodu = txtStokKodu.Text;
                                 DinamikDepo.frmTerminalFifoTedarikci frm = new DinamikDepo.frmTerminalFifoTedarikci();
                                 frm.ShowDialog();
+                                frm.Dispose();
                                 txtAdresKodu.Text = DinamikDepo.frmTerminalFifoTedarikci.fifoAdresKodu;
                                 txtMiktar.Text = DinamikDepo.frmTerminalFifoTedarikci.fifoMktar;
                                 txtPartiKodu.Text = DinamikDepo.frmTerminalFifoTedarikci.fifoPartiKodu;
@@ -460,6 +461,7 @@ namespace WS
                                 DinamikDepo.frmTerminalFifoSevkiyat.fifoStokKodu = txtStokKodu.Text;
                                 DinamikDepo.frmTerminalFifoSevkiyat frm = new DinamikDepo.frmTerminalFifoSevkiyat();
                                 frm.ShowDialog();
+                                frm.Dispose();
                                 txtAdresKodu.Text = DinamikDepo.frmTerminalFifoSevkiyat.fifoAdresKodu;
                                 txtMiktar.Text = DinamikDepo.frmTerminalFifoSevkiyat.fifoMktar;
                                 txtPartiKodu.Text = DinamikDepo.frmTerminalFifoSevkiyat.fifoPartiKodu;

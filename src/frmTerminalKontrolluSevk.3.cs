@@ -32,7 +32,7 @@ namespace WS
 
             if (txtMiktar.Text != "")
             {
-                if (double.Parse(txtMiktar.Text) <= 0)
+                if (!double.TryParse(txtMiktar.Text, out double yazilanMiktar) || yazilanMiktar <= 0)
                 {
                     txtMiktar.BackColor = Color.Red;
                     txtMiktar.SelectAll();
@@ -115,6 +115,14 @@ namespace WS
                 txtKoliNo.Text = "1";
             }
 
+            if (!int.TryParse(txtKoliNo.Text, out _))
+            {
+                txtKoliNo.BackColor = Color.Red;
+                txtKoliNo.SelectAll();
+                txtKoliNo.Focus();
+                return;
+            }
+
             if (txtMiktar.Text == "")
             {
                 txtMiktar.BackColor = Color.Red;
@@ -179,7 +187,7 @@ namespace WS
                         if (MessageBox.Show("Girmiş olduğunuz " + txtPartiKodu.Text + "-" + txtLotNo.Text + "\nParti Lot Kartı Mikro'ya kayıtlı değildir." +
                             " Parti Lot Kartının Açılmasını ister misiniz?", "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2).ToString().ToUpper() == "YES")
                         {
-                            if (dtpSKT.Value == DateTime.Today)
+                            if (dtpSKT.Value.Date <= DateTime.Today)
                             {
                                 MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                 dtpSKT.Focus();
@@ -187,6 +195,14 @@ namespace WS
                                 return;
                             }
                             ws.partiLotKaydetSKTli(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), dtpSKT.Value);
+                        }
+                        else
+                        {
+                            // Without the card the line is not posted.
+                            txtPartiKodu.BackColor = Color.Red;
+                            txtPartiKodu.SelectAll();
+                            txtPartiKodu.Focus();
+                            return;
                         }
                     }
                     else
@@ -217,12 +233,8 @@ namespace WS
             {
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-                        return;
-                    }
-
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    // The serial entry opens while no serial is counted, again after each No.
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi s2 = new frmTerminalSeriTopluGirisi();
@@ -341,7 +353,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    partiliStokMiktarı = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    partiliStokMiktarı = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNumarasi);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         {
@@ -350,7 +362,7 @@ namespace WS
                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                 return;
                             }
-                            double adresMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                            double adresMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNumarasi, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
 
                             if (evrakMiktari > adresMiktar)
                             {
@@ -394,7 +406,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    partiliStokMiktarı = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    partiliStokMiktarı = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNumarasi);
 
                     if (girisCikisTipi == "C")
                     {
@@ -498,7 +510,7 @@ namespace WS
                 }
             }
 
-            sevkiyatKalan = double.Parse(siparisStokKontrol[0].Replace(",", "."));
+            sevkiyatKalan = double.Parse(siparisStokKontrol[0].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             if (sevkiyatKalan < 0)
             {
@@ -514,7 +526,8 @@ namespace WS
                 return;
             }
 
-            if (evrakMiktari > sevkiyatKalan + 0.1)
+            // A unique label's box larger than what is left is offered a split below instead.
+            if (!uniqueEtiketMi && evrakMiktari > sevkiyatKalan + 0.1)
             {
                 MessageBox.Show("Bu ürünü fazla sevk edemezsiniz\nSipariş :" + siparistekiMiktar
                     + "\nTölerans Miktar: " + maliyetShortCut + "\nKalan Miktar:" + siparisStokKontrol[0].ToString());
@@ -535,11 +548,11 @@ namespace WS
                     }
                 }
             }
-            if (uniqueEtiketMi == true && uniqueEtiketMiktar > double.Parse(siparisStokKontrol[0].Replace(".", ",")))
+            if (uniqueEtiketMi == true && uniqueEtiketMiktar > sevkiyatKalan)
             {
                 if ((MessageBox.Show("Sevk edilen Miktar Sipariş Miktarından büyüktür Koli Bölünecektir.\nOnaylıyor musunuz?", "SORU", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2)).ToString() == "OK")
                 {
-                    evrakMiktari = double.Parse(siparisStokKontrol[0].Replace(".", ","));
+                    evrakMiktari = sevkiyatKalan;
                     uniqueEtiketBolunecek = true;
                 }
                 else

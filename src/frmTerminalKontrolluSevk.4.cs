@@ -211,8 +211,8 @@ namespace WS
 
             double eldekiMiktar = _siparisMiktari - _siparisTeslimMiktari;
             // The value parsed from the service replaces the difference computed on the line
-            // above. Commas become dots before parsing.
-            eldekiMiktar = double.Parse(SiparisKalanMiktarArray[0].Replace(",", "."));
+            // above. Commas become dots before parsing, with the dot as the decimal mark.
+            eldekiMiktar = double.Parse(SiparisKalanMiktarArray[0].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
 
             // A negative remainder means the item is not on the order. Both checks reset the form
@@ -423,15 +423,21 @@ namespace WS
             _vergi = _vergi_pntr * (_tutar - _iskontoTutari_1 - _iskontoTutari_2 - _iskontoTutari_3 - _iskontoTutari_4 - _iskontoTutari_5 - _iskontoTutari_6) / 100;
 
             // Price, amount, discounts and VAT are converted by cariDovizKur into the form's
-            // currency. txtKoliNo must hold an integer here, because an empty box number makes
-            // int.Parse throw.
+            // currency. An empty box number counts as box 1, as offline.
             bool siparisStatusEticaret = ws.AdresYerlesimKaydetEticaretOffline(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, txtEvrakSeri.Text, ws_evrakSira,
-            dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, _OrjinalStokKodu, _OrjinalLotNo, _evrakTipi, _OrjinalSeriNo, _miktar, toplamSiparisTutari.ToString(), "", _barkodNo, _stokAdi, MbtTakipNoAna, _eMaxSiparisID, evrakTipi, girisCikisTipi, normalIade, 1, int.Parse(txtKoliNo.Text), "", "", "",
+            dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, _OrjinalStokKodu, _OrjinalLotNo, _evrakTipi, _OrjinalSeriNo, _miktar, toplamSiparisTutari.ToString(), "", _barkodNo, _stokAdi, MbtTakipNoAna, _eMaxSiparisID, evrakTipi, girisCikisTipi, normalIade, 1, txtKoliNo.Text == "" ? 1 : int.Parse(txtKoliNo.Text), "", "", "",
                _uniqueID, txtEvrakSeri.Text, ws_evrakSira, dtEvrakTarihi.Value,
                 int.Parse(toplamSiparisTutari.ToString()), this.dtEvrakTarihi.Value, _plasiyerKodu, _muhasebeKodu, _OrjinalStokKodu, _brutFiyat * cariDovizKur, _miktar, 1, _tutar * cariDovizKur, _iskontoTutari_1 * cariDovizKur, _iskontoTutari_2 * cariDovizKur,
                 _iskontoTutari_3 * cariDovizKur, _iskontoTutari_4 * cariDovizKur, _iskontoTutari_5 * cariDovizKur, _iskontoTutari_6 * cariDovizKur, int.Parse(_vergi_pntr.ToString()), _vergi * cariDovizKur,
                 _aciklama, _teslimSuresi, islemYapilanDepoNo, islemYapilanDepoNo, cariDovizCins, _siparisDovizCinsi, _sorMer, _projeKodu, Siparis_Guid, _OrjinalLotNo, _evrakTipi, gelenDisTicaretTuru, _OrjinalSeriNo,
                     MbtTakipNoAna, _eMaxSiparisID, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16, eximKodu);
+
+            // A row the service did not save is reported and stays unmarked.
+            if (!siparisStatusEticaret)
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
 
             // The scanned row is marked as saved. Any exception is swallowed, so an out-of-range
             // index or missing subitem does not surface after the record has already been written.

@@ -104,7 +104,7 @@ namespace WS
 
                     }
             }
-            toplamkalan = double.Parse(toplamgelen[0].Replace(",", "."));
+            toplamkalan = double.Parse(toplamgelen[0].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             if (toplamkalan < 0)
             {

@@ -224,9 +224,12 @@ namespace WS
                 if (sto_detay_takip != 3)
                 {
                     if (!ws.AdresYerlesimKaydetSiparisToplama(lastTransferedNum, username, kontrolEvrakSeri, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, eksiliFisMu, uploadFifoNormal.ToString(), miktar, adresSatirNo.ToString(), kalanMiktarBilgisi[1].ToString(), adresKodu, barkod, MbtTakipNoAna, takipNo1, evrakTipi, girisCikisTipi, normalIade, ftirsip, gidenUniqueDurum, uniqueEtiketBarkodu, txtRampaNo.Text, gelenProjeKodu, txtKoliAdi.Text))
+                    {
+                        // Without the row out of the source, the row into "SHA" is not saved.
                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
 
-                    
                     if (!ws.AdresYerlesimKaydetSiparisToplama(lastTransferedNum, username, kontrolEvrakSeri, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, eksiliFisMu, uploadFifoNormal.ToString(), miktar, adresSatirNo.ToString(), kalanMiktarBilgisi[1].ToString(), "SHA", barkod, MbtTakipNoAna, takipNo1, evrakTipi, "G", normalIade, ftirsip, gidenUniqueDurum, uniqueEtiketBarkodu, txtRampaNo.Text, gelenProjeKodu, txtKoliAdi.Text))
                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }

@@ -269,10 +269,17 @@ namespace WS
 
 
             // An empty box number defaults to 1, because it is later passed through int.Parse when
-            // the rows are saved.
+            // the rows are saved; any other text must be a whole number.
             if (txtKoliNo.Text == "")
             {
                 txtKoliNo.Text = "1";
+            }
+            if (!int.TryParse(txtKoliNo.Text, out _))
+            {
+                txtKoliNo.BackColor = Color.Red;
+                txtKoliNo.SelectAll();
+                txtKoliNo.Focus();
+                return;
             }
 
 
@@ -313,9 +320,9 @@ namespace WS
                 return;
             }
 
-            // double.Parse throws on text that is not numeric. Only values in the range (0,
-            // 99999999] get past these checks.
-            if (double.Parse(txtMiktar.Text) <= 0)
+            // Text that is not numeric is refused. Only values in the range (0, 99999999] get past
+            // these checks.
+            if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
@@ -569,9 +576,9 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    // int.Parse(txtLotNo.Text) throws if a mode-1 item was entered without a lot
-                    // number, because mode 1 only requires the batch code.
-                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    // gelenLot is 0 when a mode-1 item was entered without a lot number, because
+                    // mode 1 only requires the batch code.
+                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLot);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (gelenMiktar > gelenPartiliStokMiktar)
@@ -579,7 +586,7 @@ namespace WS
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
                         }
-                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, gelenLot, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (gelenMiktar > adrestekiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -625,7 +632,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLot);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (gelenMiktar > gelenPartiliStokMiktar)
@@ -633,7 +640,7 @@ namespace WS
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
                         }
-                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, gelenLot, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (gelenMiktar > adrestekiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -675,9 +682,9 @@ namespace WS
             double emirdekiToplamMiktar = ws.SiparistekiToplamMiktar(gelenEvrakSeri, gelenEvrakSira, gelenStokKodu, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
             double teslimatYapilanMiktar = ws.SiparistekiToplamTeslimMiktarSiparisToplama(gelenEvrakSeri, gelenEvrakSira, gelenStokKodu, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
             // The tolerance is a percentage of the ordered quantity, e.g. 200 ordered at 5% gives
-            // an allowance of 10. The goods-receipt tolerance percentage is used even in the
-            // shipping branch.
-            double emirdekiToplamMiktarTolarans = emirdekiToplamMiktar * frmTerminalGiris.malKabulTolerans / 100;
+            // an allowance of 10: the shipping percentage for a shipment, the goods-receipt one
+            // for a receipt.
+            double emirdekiToplamMiktarTolarans = emirdekiToplamMiktar * (girisCikisTipi == "C" ? frmTerminalGiris.malSevkTolerans : frmTerminalGiris.malKabulTolerans) / 100;
             double gelenKalanMiktar = emirdekiToplamMiktar - teslimatYapilanMiktar;
 
 
@@ -719,9 +726,8 @@ namespace WS
             }
             #endregion
             // The remaining quantity is parsed after turning "," into ".", which is the opposite
-            // of the label conversion above. This relies on the current culture reading "." as the
-            // decimal point.
-            gelenKalanMiktar = double.Parse(stokKalanVeSerino[0].Replace(",", "."));
+            // of the label conversion above, and read with "." as the decimal point.
+            gelenKalanMiktar = double.Parse(stokKalanVeSerino[0].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
             kontrolEvrakSeri = stokKalanVeSerino[3];
             kontrolEvrakSira = stokKalanVeSerino[4];
             kontrolMusteriKodu = stokKalanVeSerino[5];
@@ -789,8 +795,8 @@ namespace WS
             string adresKodu = txtHedefAdresKodu.Text;
 
             // gelenMiktar is always positive by this point. The "C" row uses the source address
-            // and the "G" row uses the target address, and a failed save only shows a message and
-            // does not stop the second save.
+            // and the "G" row uses the target address; a failed "C" row shows a message and its
+            // "G" row is not saved.
             if (gelenMiktar > 0) //Adres Yerleşime Kayıt edilecek
             {
                 string terminalNo = "";
@@ -830,7 +836,7 @@ namespace WS
                         gelenProjeKodu,txtKoliAdi.Text) == false)
                     {
                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-
+                        return;
                     }
 
                     if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
@@ -907,7 +913,7 @@ namespace WS
                             gelenProjeKodu, txtKoliAdi.Text) == false)
                         {
                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-
+                            continue;
                         }
                         if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
                             kullaniciKodu,

@@ -52,6 +52,17 @@ namespace WS.Tests
         }
 
         /// <summary>
+        /// Runs the steps on a device whose culture writes decimals with a comma.
+        /// </summary>
+        protected static void VirgulluKulturde(Action adimlar)
+        {
+            System.Globalization.CultureInfo onceki = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try { adimlar(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = onceki; }
+        }
+
+        /// <summary>
         /// The service refuses every stock movement from now on, as a server error does.
         /// </summary>
         protected void HareketKaydedilemez()

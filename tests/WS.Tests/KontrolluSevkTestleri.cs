@@ -289,5 +289,117 @@ namespace WS.Tests
                 File.Delete(cihaz);
             }
         }
+
+        [Fact]
+        public void TekKarakterliKodBilinmeyenStokOlur()
+        {
+            SevkBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+
+            Yaz("txtStokKodu", "S", true);
+
+            Assert.Equal(System.Drawing.Color.Red, K<TextBox>("txtStokKodu").BackColor);
+        }
+
+        [Fact]
+        public void LotNumarasizPartiDepoStokuylaKarsilastirilir()
+        {
+            vt.Calistir("UPDATE SIPARISLER SET sip_stok_kod='PRT1'");
+            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('PRT1', 'Kablo', 1)");
+            vt.Calistir("UPDATE STOK_HAREKETLERI SET sth_stok_kod='PRT1', sth_parti_kodu='P5', sth_lot_no=0");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 50, 'G')");
+            SevkBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            foreach (bool dinamikDepo in new[] { false, true })
+            {
+                frmTerminalGiris.dinamikDepoAktif = dinamikDepo;
+                Yaz("txtAdresKodu", "A-01");
+                Yaz("txtStokKodu", "PRT1", true);
+                Yaz("txtPartiKodu", "P5");
+                Yaz("txtMiktar", "2");
+                Ekran.Modal(() => K<Button>("btnEkle").PerformClick());
+            }
+
+            Assert.Equal("4", vt.Oku("SELECT sip_teslim_miktar FROM SIPARISLER"));
+        }
+
+        [Fact]
+        public void BesAlanliSatirOkutmasiLotNumarasiniKorur()
+        {
+            SevkBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+
+            Yaz("txtBarkod", "LOT1;P1;3;S1;2", true);
+
+            Assert.Equal("P1 3 2", K<TextBox>("txtPartiKodu").Text + " " + K<TextBox>("txtLotNo").Text + " " + K<TextBox>("txtMiktar").Text);
+        }
+
+        [Fact]
+        public void LotKartiAcilmazsaSatirKaydedilmez()
+        {
+            vt.Calistir("INSERT INTO MBTPARAMETRELER (PARAMETRE, DEPONO, DEGER) VALUES ('NEGATIFIZINDEPO', '1', 'E')");
+            vt.Calistir("UPDATE SIPARISLER SET sip_stok_kod='LOT1'");
+            Terminal_KullaniciYetkileri.PARTI_LOT_KARTI = 1;
+            SevkBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            Yaz("txtStokKodu", "LOT1", true);
+            Yaz("txtPartiKodu", "P9");
+            Yaz("txtLotNo", "2");
+            Yaz("txtMiktar", "1");
+
+            Ekran.Modal(() => K<Button>("btnEkle").PerformClick(), Ekran.Cevapla("No"));
+
+            Assert.Equal("", Hareket());
+        }
+
+        [Fact]
+        public void HizliSeriBosKoluyaKoliBirOlurKaydedilemeyenSeriIsaretlenmez()
+        {
+            SevkBaslat();
+            K<TextBox>("txtKoliNo").Text = "";
+            SeriOkut("SN1");
+            Assert.Equal("1", vt.Oku("SELECT KOLINO FROM MBTADRESYERLESIM"));
+
+            HareketKaydedilemez();
+            Ekran.Modal(() => SeriOkut("SN2"), Ekran.Cevapla("OK"));
+
+            Assert.Equal("Sisteme Fiş Kayıt edilemedi.", Ekran.Mesajlar.Last());
+            Assert.Equal(new[] { "SN1 STK1 1 EVET", "SN2 STK1 1 " }, Ekran.Satirlar(K<ListView>("lvListeSeriHizliGiris")));
+        }
+
+        [Fact]
+        public void KesirliKalanVirgulluKulturdeDeAsilamaz()
+        {
+            vt.Calistir("UPDATE SIPARISLER SET sip_miktar=2.5");
+            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('SER1', 'Modem', 3)");
+            vt.Calistir("INSERT INTO SIPARISLER (sip_Guid, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_b_fiyat) VALUES ('SIP-000002', 'SS', 5, 1, 'SER1', 1.5, 1, 40)");
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('G1', '2026-01-01 00:00:00', 0, 'SER1', 2, 1, 1)");
+            vt.Calistir("INSERT INTO CIHAZ_HAREKETLERI (ChHar_master_uid, ChHar_stok_kodu, ChHar_SeriNo) VALUES ('G1', 'SER1', 'SN0000000001')");
+            VirgulluKulturde(delegate
+            {
+                SevkBaslat();
+                SatirGir("3", Ekran.Cevapla("OK"));
+                Assert.StartsWith("Bu ürünü fazla sevk edemezsiniz", Ekran.Mesajlar.Last());
+
+                Ekran.Modal(() => Yaz("txtBarkod", "SN0000000001", true), Ekran.Cevapla("OK"));
+                Assert.StartsWith("Bu ürünü fazla sevk edemezsiniz", Ekran.Mesajlar.Last());
+            });
+
+            Assert.Equal("", Hareket());
+        }
+
+        [Fact]
+        public void KalandanBuyukEtiketKoliBolunerekSevkEdilir()
+        {
+            vt.Calistir("INSERT INTO ZZZ_MBTETIKETLERIMIZ (BARKODTEK, STOKKODU, KUTUMIKTARI, DEPONO, ADRESKODU, URETIMKAYDI) VALUES ('E100', 'STK1', 12, 1, 'A-01', 1)");
+            SevkBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            Yaz("txtBarkod", "E100", true);
+
+            Ekran.Modal(() => K<Button>("btnEkle").PerformClick(), Ekran.Cevapla("OK"));
+
+            Assert.StartsWith("Sevk edilen Miktar Sipariş Miktarından büyüktür", Ekran.Mesajlar.Last());
+            Assert.Equal("10", vt.Oku("SELECT sip_teslim_miktar FROM SIPARISLER"));
+        }
     }
 }

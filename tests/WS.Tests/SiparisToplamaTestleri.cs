@@ -148,5 +148,64 @@ namespace WS.Tests
             Assert.Equal(System.Drawing.Color.Red, K<TextBox>("txtRampaNo").BackColor);
             Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA'"));
         }
+
+        [Fact]
+        public void LotNumarasizPartiKaynakStokuylaKarsilastirilir()
+        {
+            vt.Calistir("INSERT INTO SIPARISLER (sip_Guid, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_tip, sip_cins, sip_musteri_kod, sip_stok_kod, sip_miktar) " +
+                "VALUES ('SP3', 'S', 9, 2, 0, 0, '120.01', 'PRT1', 5)");
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('G1', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 10, 'G')");
+            ToplamaBaslat();
+            K<TabControl>("tabControl1").SelectedIndex = 1;
+            foreach (bool dinamikDepo in new[] { false, true })
+            {
+                frmTerminalGiris.dinamikDepoAktif = dinamikDepo;
+                LotNumarasizPartiliOkut("P5");
+                Yaz("txtMiktar", "2");
+                Yaz("txtAdresKodu", "A-01");
+                Yaz("txtHedefAdresKodu", "SHA", true);
+            }
+
+            Assert.Equal("2", vt.Oku("SELECT COUNT(*) FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA' AND STOKKODU='PRT1' AND GIRISCIKISTIPI='G'"));
+        }
+
+        [Fact]
+        public void KesirliKalanVirgulluKulturdeDeAsilamaz()
+        {
+            vt.Calistir("UPDATE SIPARISLER SET sip_miktar=2.5 WHERE sip_Guid='SP1'");
+            VirgulluKulturde(delegate
+            {
+                ToplamaBaslat();
+                Topla("3", Ekran.Cevapla("OK"));
+            });
+
+            Assert.StartsWith("Bu ürünü fazla sevk edemezsiniz", Ekran.Mesajlar.Last());
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA'"));
+        }
+
+        [Fact]
+        public void SevkToleransiylaSiparistenFazlaToplanir()
+        {
+            frmTerminalGiris.malSevkTolerans = 20;
+            ToplamaBaslat();
+
+            Topla("6");
+
+            Assert.Equal("C 6.0,G 6.0", vt.Oku("SELECT group_concat(GIRISCIKISTIPI || ' ' || MIKTAR) FROM (SELECT * FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA' ORDER BY GIRISCIKISTIPI)"));
+        }
+
+        [Fact]
+        public void KaynaktanCikisKaydedilemezseRampayaGirmez()
+        {
+            vt.Calistir("CREATE TRIGGER cikis_yok BEFORE INSERT ON MBTADRESYERLESIM WHEN NEW.GIRISCIKISTIPI='C' BEGIN SELECT RAISE(ABORT, 'sunucu hatası'); END");
+            ToplamaBaslat();
+
+            Topla("3", Ekran.Cevapla("OK"));
+
+            Assert.Equal("Adres Yerlesim Kayıt edilemedi.", Ekran.Mesajlar.Last());
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM MBTADRESYERLESIM WHERE EVRAKTIPI='SIPARISTOPLAMA'"));
+        }
     }
 }
