@@ -543,7 +543,7 @@ namespace WS
 
             if (this.txtYeniMiktar.Text=="")
                 return;
-            if (float.Parse(this.txtYeniMiktar.Text)==0)
+            if (!float.TryParse(this.txtYeniMiktar.Text, out float yeniMiktar) || yeniMiktar==0)
                 return;
 
             if (System.Windows.Forms.MessageBox.Show("Seçili olan satır güncellenecektir." + "\n" + "Seçiminizi onaylıyor musunuz?","Soru",System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2 ) == System.Windows.Forms.DialogResult.Yes)

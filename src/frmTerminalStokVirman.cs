@@ -264,6 +264,16 @@ namespace WS
             {
                 txtKoliNo2.Text = "1";
             }
+            foreach (TextBox koliNo in new TextBox[] { txtKoliNo, txtKoliNo2 })
+            {
+                if (!int.TryParse(koliNo.Text, out _))
+                {
+                    koliNo.BackColor = Color.Red;
+                    koliNo.SelectAll();
+                    koliNo.Focus();
+                    return;
+                }
+            }
 
             if (txtMiktar2.Text == "")
             {
@@ -273,7 +283,7 @@ namespace WS
                 return;
             }
 
-            if (double.Parse(txtMiktar2.Text) < 0)
+            if (!double.TryParse(txtMiktar2.Text, out double girilenMiktar2) || girilenMiktar2 < 0)
             {
                 txtMiktar2.BackColor = Color.Red;
                 txtMiktar2.SelectAll();
@@ -336,14 +346,6 @@ namespace WS
             }
             else if (sto_detay_takip2 == 3)
             {
-
-                durum = (Terminal_SeriListesi.okutulanSeriler.Count == 0) ? true : false;
-                if (durum == true)
-                {
-                    return;
-                }
-
-
                 durum = (Terminal_SeriListesi.okutulanSeriler.Count == 0) ? true : false;
                 if (durum == true)
                 {
@@ -372,7 +374,7 @@ namespace WS
                 return;
             }
 
-            if (double.Parse(txtMiktar.Text) <= 0)
+            if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
@@ -541,7 +543,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, Int32.Parse(txtLotNo.Text));
+                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : Int32.Parse(txtLotNo.Text));
                     if (girisCikisTipi == "C")
                     {
                         if (miktar > miktar6)
@@ -591,7 +593,7 @@ namespace WS
                     }
                     else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                     {
-                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, Int32.Parse(txtLotNo.Text));
+                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : Int32.Parse(txtLotNo.Text));
                         if (girisCikisTipi == "C")
                         {
                             if (miktar > miktar6)
@@ -641,7 +643,7 @@ namespace WS
                 }
                 else if (sto_detay_takip2 == 2 || sto_detay_takip2 == 1)
                 {
-                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, Int32.Parse(txtLotNo2.Text));
+                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, txtLotNo2.Text == "" ? 0 : Int32.Parse(txtLotNo2.Text));
                     if (girisCikisTipi == "C")
                     {
                         if (miktar2 > miktar6)
@@ -691,7 +693,7 @@ namespace WS
                     }
                     else if (sto_detay_takip2 == 2 || sto_detay_takip2 == 1)
                     {
-                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, Int32.Parse(txtLotNo2.Text));
+                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, txtLotNo2.Text == "" ? 0 : Int32.Parse(txtLotNo2.Text));
                         if (girisCikisTipi == "C")
                         {
                             if (miktar2 > miktar6)
@@ -795,7 +797,7 @@ namespace WS
 
 
             double fiyat = ws.StokSatisFiyati(stokKodu, islemYapilanDepoNo.ToString(), 1);
-            double toplam = miktar * fiyat;
+            double toplam = miktar2 * fiyat;
             double iskonto1 = 0;
             double iskonto2 = 0;
             double iskonto3 = 0;
@@ -847,22 +849,23 @@ namespace WS
                     string sql = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kalanMiktar.ToString().Replace(",",".") + "' " + "WHERE BARKODTEK='" + txtBarkod.Text.Replace("'", "''") + "'";
 
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sql);
-                    etiketBolunecek = false;
                 }
                 if (etiketBolunecek == true && uniqueEtiketMi2 == true)
                 {
                     double kalanMiktar = (eklenebilecekMiktar2 + miktar2);
 
-                    string sql = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kalanMiktar.ToString().Replace(",", ".") + "' " + "WHERE BARKODTEK='" + txtBarkod.Text.Replace("'", "''") + "'";
+                    string sql = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kalanMiktar.ToString().Replace(",", ".") + "' " + "WHERE BARKODTEK='" + txtBarkod2.Text.Replace("'", "''") + "'";
 
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sql);
                     etiketBolunecek = false;
                 }
             }
 
-            if (frmTerminalGiris.adresYerlesimKaydet == true)
+            // Placements follow only when both lines were saved; else the failure is shown, whether
+            // or not placements are kept.
+            if (frmTerminalGiris.adresYerlesimKaydet == true || donen2[1] == "-1")
             {
-                if (donen[1] != "-1")
+                if (donen2[1] != "-1")
                 {
                     string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
                     string terminalNo = frmTerminalGiris.terminalNo;
@@ -937,13 +940,15 @@ namespace WS
                                 string seri = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
                                 rezerveGuid = Guid.NewGuid().ToString().ToUpper();
 
-                                durum = ws.SeriHareketAktarKaydet(stokKodu2, seri, donen[0].ToString(), "0");
+                                // The incoming serial belongs to the incoming line, its box and
+                                // its label, and comes in ("G").
+                                durum = ws.SeriHareketAktarKaydet(stokKodu2, seri, donen2[0].ToString(), "0");
                                 if (durum == false)
                                 {
                                     MessageBox.Show(seri + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
 
-                                durum = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu2, partiKodu2, partiLotNo2, seri, 1, donen[1], donen[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod2, MiroliaTakipNoAna, rezerveGuid, evrakTipi, girisCikisTipi, normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                durum = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu2, partiKodu2, partiLotNo2, seri, 1, donen2[1], donen2[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod2, MiroliaTakipNoAna, rezerveGuid, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo2.Text), uniqueEtiketBarkodu2);
                                 if (durum == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

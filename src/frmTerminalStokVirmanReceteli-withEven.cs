@@ -172,12 +172,15 @@ namespace WS
             }
             if (!MiktarGecerli(txtMiktar) || !MiktarGecerli(txtMiktar2))
                 return;
+            // A lot-only stock may leave its lot number empty: it is lot 0.
+            int lotNo = txtLotNo.Text == "" ? 0 : int.Parse(txtLotNo.Text);
+            int lotNo2 = txtLotNo2.Text == "" ? 0 : int.Parse(txtLotNo2.Text);
             // What goes out may not take the warehouse below zero, unless the warehouse allows it:
             // the stock, its lot or its serial, as the stock virement checks them.
             if (ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "")
             {
                 double depodaki = sto_detay_takip == 1 || sto_detay_takip == 2
-                    ? ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtPartiKodu.Text, int.Parse(txtLotNo.Text))
+                    ? ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtPartiKodu.Text, lotNo)
                     : sto_detay_takip == 3 ? ws.fn_DepodakiSeriliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtBarkod.Text)
                     : ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today);
                 if (double.Parse(txtMiktar.Text) > depodaki)
@@ -193,12 +196,12 @@ namespace WS
             int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, tip, cins, gelenEvrakTip, gelenNormalIade);
             string takipNo = Guid.NewGuid().ToString();
             string[] cikan = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, DateTime.Today, belgeNo, satirNo, DateTime.Today, "", "",
-                txtStokKodu.Text, 0, double.Parse(txtMiktar.Text), 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, "", "", islemYapilanDepoNo, "TL", "", 1, "0", txtPartiKodu.Text, int.Parse(txtLotNo.Text),
+                txtStokKodu.Text, 0, double.Parse(txtMiktar.Text), 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, "", "", islemYapilanDepoNo, "TL", "", 1, "0", txtPartiKodu.Text, lotNo,
                 gelenDisTicaretTuru, "", MiroliaTakipNoAna, takipNo, 1, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, "");
             string[] giren = { "", "-1", "" };
             if (cikan[1] != "-1")
                 giren = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, DateTime.Today, belgeNo, satirNo + 1, DateTime.Today, "", "",
-                    txtStokKodu2.Text, 0, double.Parse(txtMiktar2.Text), 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, "", "", islemYapilanDepoNo, "TL", "", 1, "0", txtPartiKodu2.Text, int.Parse(txtLotNo2.Text),
+                    txtStokKodu2.Text, 0, double.Parse(txtMiktar2.Text), 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, "", "", islemYapilanDepoNo, "TL", "", 1, "0", txtPartiKodu2.Text, lotNo2,
                     gelenDisTicaretTuru, "", MiroliaTakipNoAna, takipNo, 0, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, "");
             if (giren[1] == "-1")
             {
@@ -215,10 +218,10 @@ namespace WS
             if (frmTerminalGiris.adresYerlesimKaydet)
             {
                 ws.AdresYerlesimKaydet(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, txtEvrakSeri.Text, sira, DateTime.Today, DateTime.Now, DateTime.Now, islemYapilanDepoNo,
-                    txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", double.Parse(txtMiktar.Text), cikan[1], cikan[0], txtAdresKodu.Text, txtBarkod.Text, MiroliaTakipNoAna, takipNo,
+                    txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", double.Parse(txtMiktar.Text), cikan[1], cikan[0], txtAdresKodu.Text, txtBarkod.Text, MiroliaTakipNoAna, takipNo,
                     evrakTipi, "C", normalIade, 1, 1, "");
                 ws.AdresYerlesimKaydet(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, txtEvrakSeri.Text, sira, DateTime.Today, DateTime.Now, DateTime.Now, islemYapilanDepoNo,
-                    txtStokKodu2.Text, txtPartiKodu2.Text, int.Parse(txtLotNo2.Text), "", double.Parse(txtMiktar2.Text), giren[1], giren[0], txtAdresKodu.Text, txtBarkod2.Text, MiroliaTakipNoAna, takipNo,
+                    txtStokKodu2.Text, txtPartiKodu2.Text, lotNo2, "", double.Parse(txtMiktar2.Text), giren[1], giren[0], txtAdresKodu.Text, txtBarkod2.Text, MiroliaTakipNoAna, takipNo,
                     evrakTipi, "G", normalIade, 1, 1, "");
             }
             cmbDepo.Enabled = false;
@@ -775,9 +778,9 @@ namespace WS
             {
                 return;
             }
-            // A zero quantity is never written. Removing a line goes through the delete action
-            // instead. Non-numeric text makes float.Parse throw before any update is made.
-            if (float.Parse(txtYeniMiktar.Text) == 0)
+            // A zero quantity or non-numeric text is never written. Removing a line goes through
+            // the delete action instead.
+            if (!float.TryParse(txtYeniMiktar.Text, out float yeniMiktar) || yeniMiktar == 0)
             {
                 return;
             }
@@ -915,8 +918,9 @@ namespace WS
         private void Okutulanlar(string receteKodu)
         {
             // Cheap existence check. When this slip has no movement line for the recipe, the
-            // serial list is left as it is and the second query is skipped.
+            // serial list is emptied and the second query is skipped.
             string getir = ws.tablodanVeriOku("sth_Guid", "STOK_HAREKETLERI", " where sth_tip=1 and sth_cins=3 and sth_evraktip=6 and sth_evrakno_seri='" + SqlMetin(txtEvrakSeri.Text) + "' and sth_evrakno_sira='" + SqlMetin(txtEvrakSira.Text) + "' and sth_stok_kod='" + SqlMetin(receteKodu) + "'");
+            lvListeOkutulanSeriler.Items.Clear();
             if (getir == "")
                 return;
 
@@ -928,7 +932,6 @@ namespace WS
 
             // The first table is read by position, not by the name passed to the call.
             DataTable table = ds.Tables[0];
-            lvListeOkutulanSeriler.Items.Clear();
             if (table == null)
                 return;
             for (int i = 0; i < table.Rows.Count; i++)

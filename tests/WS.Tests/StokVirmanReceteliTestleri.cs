@@ -71,6 +71,22 @@ namespace WS.Tests
         }
 
         [Fact]
+        public void SatiriOlmayanReceteSeriListelemez()
+        {
+            vt.Calistir("INSERT INTO URUN_RECETELERI (rec_anakod, rec_tuketim_kod, rec_miktar) VALUES ('STK2', 'STK1', 1)");
+            FisBaslat();
+            ReceteSec();
+            VirmanGir();
+            ListView receteler = K<ListView>("lvListeRecete");
+            K<TabControl>("tabControl1").SelectedIndex = 5;
+
+            receteler.Items[0].Selected = false;
+            Ekran.Sec(receteler, 1);
+
+            Assert.Empty(K<ListView>("lvListeOkutulanSeriler").Items);
+        }
+
+        [Fact]
         public void DepodakindenFazlasiCikamaz()
         {
             FisBaslat();

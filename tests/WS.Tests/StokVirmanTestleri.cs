@@ -69,6 +69,8 @@ namespace WS.Tests
             Assert.Equal(new[] { "STK1", "STK2" }, satirlar.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
 
             Ekran.Sec(satirlar, 1);
+            Yaz("txtYeniMiktar", "iki");
+            K<Button>("btnMiktarDegistir").PerformClick();
             Yaz("txtYeniMiktar", "2");
             Ekran.Modal(() => K<Button>("btnMiktarDegistir").PerformClick(), Ekran.Cevapla("Yes"), Ekran.Cevapla("OK"));
             Assert.Equal("2.0|2.0", vt.Oku("SELECT sth_miktar || '|' || MIKTAR FROM STOK_HAREKETLERI JOIN MBTADRESYERLESIM ON STOKHARGUID=sth_Guid WHERE sth_stok_kod='STK2'"));
@@ -143,7 +145,60 @@ namespace WS.Tests
             VirmanGir("8690001", "SN-77", "1");
             Assert.Equal("SER1 SN-77", vt.Oku("SELECT ChHar_stok_kodu || ' ' || ChHar_SeriNo FROM CIHAZ_HAREKETLERI WHERE ChHar_master_uid<>'G2'"));
             Assert.Equal("SN-77 1.0", vt.Oku("SELECT SERINO || ' ' || MIKTAR FROM MBTADRESYERLESIM WHERE STOKKODU='SER1' AND SERINO<>''"));
+            // The incoming serial and its placement belong to the incoming line.
+            Assert.Equal("0 G", vt.Oku("SELECT sth_tip || ' ' || GIRISCIKISTIPI FROM CIHAZ_HAREKETLERI JOIN STOK_HAREKETLERI ON sth_Guid=ChHar_master_uid JOIN MBTADRESYERLESIM ON STOKHARGUID=sth_Guid AND SERINO=ChHar_SeriNo WHERE ChHar_master_uid<>'G2'"));
             Assert.Empty(Terminal_SeriListesi.okutulanSeriler);
+        }
+
+        [Fact]
+        public void BolunenEtiketinMiktariGirenEtiketeEklenir()
+        {
+            vt.Calistir("INSERT INTO ZZZ_MBTETIKETLERIMIZ (BARKODTEK, STOKKODU, KUTUMIKTARI, DEPONO, ADRESKODU, URETIMKAYDI) VALUES ('E1', 'STK1', 8, 1, 'A-01', 1), ('E2', 'STK2', 5, 1, 'A-01', 1)");
+            FisBaslat();
+            Yaz("txtBarkod", "E1", true);
+            Yaz("txtBarkod2", "E2", true);
+            Yaz("txtMiktar2", "4");
+            K<TabControl>("tabControl1").SelectedIndex = 2;
+
+            Ekran.Modal(() => K<Button>("btnEkle").PerformClick(), Ekran.Cevapla("OK"));
+
+            Assert.Equal("E1 4.0,E2 9.0", vt.Oku("SELECT group_concat(BARKODTEK || ' ' || KUTUMIKTARI) FROM (SELECT * FROM ZZZ_MBTETIKETLERIMIZ ORDER BY BARKODTEK)"));
+        }
+
+        [Fact]
+        public void KaydedilemeyenVirmanHataVerirYerlesimYazilmaz()
+        {
+            vt.Calistir("CREATE TRIGGER giren_yok BEFORE INSERT ON STOK_HAREKETLERI WHEN NEW.sth_tip=0 BEGIN SELECT RAISE(ABORT, 'sunucu hatası'); END");
+            FisBaslat();
+            VirmanGir("8690001", "8690002", "3", Ekran.Cevapla("OK"));
+            Assert.Equal("Sisteme Fiş Kayıt edilemedi.", Ekran.Mesajlar.Last());
+            Assert.Equal("0", vt.Oku("SELECT COUNT(*) FROM MBTADRESYERLESIM"));
+
+            frmTerminalGiris.adresYerlesimKaydet = false;
+            HareketKaydedilemez();
+            VirmanGir("8690001", "8690002", "3", Ekran.Cevapla("OK"));
+            Assert.Equal(2, Ekran.Mesajlar.Count);
+        }
+
+        [Fact]
+        public void LotNumarasizPartiDepoStokuylaKarsilastirilir()
+        {
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('G3', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            FisBaslat();
+            foreach (bool dinamikDepo in new[] { false, true })
+            {
+                frmTerminalGiris.dinamikDepoAktif = dinamikDepo;
+                Yaz("txtAdresKodu", "A-01");
+                LotNumarasizPartiliOkut("P5");
+                Yaz("txtMiktar", "2");
+                Yaz("txtBarkod2", "8690002", true);
+                Yaz("txtMiktar2", "2");
+                K<TabControl>("tabControl1").SelectedIndex = 2;
+                K<Button>("btnEkle").PerformClick();
+            }
+
+            Assert.Equal("2", vt.Oku("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_stok_kod='PRT1' AND sth_tip=1"));
         }
     }
 }
