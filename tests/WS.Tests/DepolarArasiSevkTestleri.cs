@@ -88,9 +88,7 @@ namespace WS.Tests
         public void LotNumarasizPartiKaynakStokuylaKarsilastirilir()
         {
             vt.Calistir("INSERT INTO MBTADRESLER (DEPONO, ADRESKODU) VALUES (2, 'B-01')");
-            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
-                "VALUES ('G1', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
-            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 10, 'G')");
+            LotNumarasizPartiStogu();
             SevkBaslat(0, 1);
             foreach (bool dinamikDepo in new[] { false, true })
             {
@@ -106,14 +104,13 @@ namespace WS.Tests
         [Fact]
         public void SeriHedefDepoyaHedefAdresteGirer()
         {
-            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('SER1', 'Motor', 3)");
-            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('G1', '2026-01-01 00:00:00', 0, 'SER1', 1, 1, 1)");
+            SeriliStok();
             SevkBaslat(0, 1);
             Yaz("txtStokKodu", "SER1", true);
 
             Ekran.Modal(() => Yaz("txtMiktar", "1", true), Ekran.SeriGir("A-01", "SN-1"));
 
-            Assert.Equal("C 1 A-01,G 2 B-01", vt.Oku("SELECT group_concat(GIRISCIKISTIPI || ' ' || DEPONO || ' ' || ADRESKODU) FROM (SELECT * FROM MBTADRESYERLESIM WHERE SERINO='SN-1' ORDER BY GIRISCIKISTIPI)"));
+            Assert.Equal("C 1 A-01,G 2 B-01", SeriYerlesimleri());
         }
 
         [Fact]

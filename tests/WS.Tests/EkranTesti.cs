@@ -38,6 +38,35 @@ namespace WS.Tests
         }
 
         /// <summary>
+        /// Ten of the lot-only tracked stock PRT1 in lot P5 with no lot number, in warehouse 1 at
+        /// address A-01.
+        /// </summary>
+        protected void LotNumarasizPartiStogu()
+        {
+            vt.Calistir("INSERT OR IGNORE INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip, sto_toptan_vergi) VALUES ('PRT1', 'Kablo', 1, '1')");
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
+                "VALUES ('PRT-G', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 10, 'G')");
+        }
+
+        /// <summary>
+        /// The serial-tracked stock SER1, one of it in warehouse 1.
+        /// </summary>
+        protected void SeriliStok()
+        {
+            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('SER1', 'Motor', 3)");
+            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('SER-G', '2026-01-01 00:00:00', 0, 'SER1', 1, 1, 1)");
+        }
+
+        /// <summary>
+        /// The placements of the serial SN-1, out first: "C|G warehouse address" each.
+        /// </summary>
+        protected string SeriYerlesimleri()
+        {
+            return vt.Oku("SELECT group_concat(GIRISCIKISTIPI || ' ' || DEPONO || ' ' || ADRESKODU) FROM (SELECT * FROM MBTADRESYERLESIM WHERE SERINO='SN-1' ORDER BY GIRISCIKISTIPI)");
+        }
+
+        /// <summary>
         /// Scans a lot-tracked barcode that carries no lot number (LOTBOS), then the lot-only
         /// tracked stock PRT1 (barcode 8690009) with the lot code typed: its lot number box is
         /// left empty, as lot-only tracking allows.

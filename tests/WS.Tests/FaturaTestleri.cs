@@ -77,9 +77,7 @@ namespace WS.Tests
         [Fact]
         public void LotNumarasizPartiDepoStokuylaKarsilastirilir()
         {
-            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
-                "VALUES ('G0', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
-            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 10, 'G')");
+            LotNumarasizPartiStogu();
             FaturaBaslat();
             foreach (bool dinamikDepo in new[] { false, true })
             {

@@ -229,7 +229,7 @@ namespace WS.Tests
         [Fact]
         public void SeriTakipliStokSeriGirisiyleKaydedilir()
         {
-            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('SER1', 'Motor', 3)");
+            SeriliStok();
             YeniEvrak("G");
             Yaz("txtStokKodu", "SER1", true);
             Yaz("txtFiyat", "2");
@@ -242,8 +242,7 @@ namespace WS.Tests
         [Fact]
         public void LotNumarasizPartiCikistaDepoStokuylaKarsilastirilir()
         {
-            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
-                "VALUES ('G0', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            LotNumarasizPartiStogu();
             YeniEvrak("C");
             LotNumarasizPartiliOkut("P5");
             Yaz("txtFiyat", "2");

@@ -74,10 +74,9 @@ namespace WS.Tests
         [Fact]
         public void SeriGirisiyleKaynaktanCikipHedefAdreseGirer()
         {
-            vt.Calistir("INSERT INTO STOKLAR (sto_kod, sto_isim, sto_detay_takip) VALUES ('SER1', 'Motor', 3)");
+            SeriliStok();
             vt.Calistir("INSERT INTO DEPOLAR_ARASI_SIPARISLER (ssip_Guid, ssip_evrakno_seri, ssip_evrakno_sira, ssip_stok_kod, ssip_miktar, ssip_teslim_miktar, ssip_girdepo, ssip_cikdepo) " +
                 "VALUES ('S2', 'TS', 5, 'SER1', 3, 0, 2, 1)");
-            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES ('G1', '2026-01-01 00:00:00', 0, 'SER1', 1, 1, 1)");
             SevkBaslat();
             Yaz("txtStokKodu", "SER1", true);
             Yaz("txtMiktar", "1");
@@ -85,7 +84,7 @@ namespace WS.Tests
 
             Ekran.Modal(() => K<Button>("btnEkle").PerformClick(), Ekran.SeriGir("A-01", "SN-1"));
 
-            Assert.Equal("C 1 A-01,G 2 B-01", vt.Oku("SELECT group_concat(GIRISCIKISTIPI || ' ' || DEPONO || ' ' || ADRESKODU) FROM (SELECT * FROM MBTADRESYERLESIM WHERE SERINO='SN-1' ORDER BY GIRISCIKISTIPI)"));
+            Assert.Equal("C 1 A-01,G 2 B-01", SeriYerlesimleri());
         }
     }
 }

@@ -154,9 +154,7 @@ namespace WS.Tests
         {
             vt.Calistir("INSERT INTO SIPARISLER (sip_Guid, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_tip, sip_cins, sip_musteri_kod, sip_stok_kod, sip_miktar) " +
                 "VALUES ('SP3', 'S', 9, 2, 0, 0, '120.01', 'PRT1', 5)");
-            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
-                "VALUES ('G1', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
-            vt.Calistir("INSERT INTO MBTADRESYERLESIM (DEPONO, ADRESKODU, STOKKODU, PARTIKODU, LOTNO, MIKTAR, GIRISCIKISTIPI) VALUES (1, 'A-01', 'PRT1', 'P5', 0, 10, 'G')");
+            LotNumarasizPartiStogu();
             ToplamaBaslat();
             K<TabControl>("tabControl1").SelectedIndex = 1;
             foreach (bool dinamikDepo in new[] { false, true })

@@ -183,8 +183,7 @@ namespace WS.Tests
         [Fact]
         public void LotNumarasizPartiDepoStokuylaKarsilastirilir()
         {
-            vt.Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_parti_kodu, sth_lot_no, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) " +
-                "VALUES ('G3', '2026-01-01 00:00:00', 0, 'PRT1', 'P5', 0, 10, 1, 1)");
+            LotNumarasizPartiStogu();
             FisBaslat();
             foreach (bool dinamikDepo in new[] { false, true })
             {
