@@ -498,6 +498,16 @@ namespace WS
             miktar = double.Parse(txtMiktar.Text);
             miktar2 = double.Parse(txtMiktar2.Text);
 
+            if (txtLotNo.Text != "")
+            {
+                partiLotNo = Int32.Parse(txtLotNo.Text);
+            }
+
+            if (txtLotNo2.Text != "")
+            {
+                partiLotNo2 = Int32.Parse(txtLotNo2.Text);
+            }
+
             if (miktar <= 0)
             {
                 tabControl1.SelectedIndex = 1;
@@ -543,7 +553,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : Int32.Parse(txtLotNo.Text));
+                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, partiLotNo);
                     if (girisCikisTipi == "C")
                     {
                         if (miktar > miktar6)
@@ -593,7 +603,7 @@ namespace WS
                     }
                     else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                     {
-                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : Int32.Parse(txtLotNo.Text));
+                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, partiLotNo);
                         if (girisCikisTipi == "C")
                         {
                             if (miktar > miktar6)
@@ -643,7 +653,7 @@ namespace WS
                 }
                 else if (sto_detay_takip2 == 2 || sto_detay_takip2 == 1)
                 {
-                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, txtLotNo2.Text == "" ? 0 : Int32.Parse(txtLotNo2.Text));
+                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, partiLotNo2);
                     if (girisCikisTipi == "C")
                     {
                         if (miktar2 > miktar6)
@@ -693,7 +703,7 @@ namespace WS
                     }
                     else if (sto_detay_takip2 == 2 || sto_detay_takip2 == 1)
                     {
-                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, txtLotNo2.Text == "" ? 0 : Int32.Parse(txtLotNo2.Text));
+                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, partiLotNo2);
                         if (girisCikisTipi == "C")
                         {
                             if (miktar2 > miktar6)
@@ -746,16 +756,6 @@ namespace WS
                 }
             }
 
-
-            if (txtLotNo.Text != "")
-            {
-                partiLotNo = Int32.Parse(txtLotNo.Text);
-            }
-
-            if (txtLotNo2.Text != "")
-            {
-                partiLotNo2 = Int32.Parse(txtLotNo2.Text);
-            }
 
             bool sktCheckKesin = false;
             string sktParamDegeri = "";
