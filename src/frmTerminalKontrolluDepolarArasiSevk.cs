@@ -351,8 +351,8 @@ namespace WS
                     if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
-                        frmTerminalSeriTopluGirisi frmTerminalKontrolluOcakSeriGirisi = new frmTerminalSeriTopluGirisi();
-                        frmTerminalKontrolluOcakSeriGirisi.ShowDialog();
+                        frmTerminalSeriTopluGirisi seriTopluGirisi = new frmTerminalSeriTopluGirisi();
+                        seriTopluGirisi.ShowDialog();
                     }
 
                     if (Terminal_SeriListesi.okutulanMiktar != 0)
@@ -383,24 +383,24 @@ namespace WS
                 }
             }
 
-            string kod = "";
-            string parti_kodu = "";
-            string sube_kodu = "";
-            string sip_kodu = "";
-            string depo = "";
-            int parti_lotno = 0;
-            int kalem_no = 0;
+            string stokKodu = "";
+            string partiKodu = "";
+            string seriNo = "";
+            string barkod = "";
+            string adresKodu = "";
+            int lotNo = 0;
+            int evrakSira = 0;
             double miktar = 0;
 
-            kod = txtStokKodu.Text;
-            parti_kodu = txtPartiKodu.Text;
-            sube_kodu = "";
-            sip_kodu = txtBarkod.Text;
-            depo = txtAdresKodu.Text;
+            stokKodu = txtStokKodu.Text;
+            partiKodu = txtPartiKodu.Text;
+            seriNo = "";
+            barkod = txtBarkod.Text;
+            adresKodu = txtAdresKodu.Text;
             miktar = double.Parse(txtMiktar.Text);
 
             if (txtLotNo.Text != "")
-                parti_lotno = int.Parse(txtLotNo.Text);
+                lotNo = int.Parse(txtLotNo.Text);
 
             #region EtiketKontrolu
 
@@ -464,7 +464,7 @@ namespace WS
                 {
                     // Batch/lot-tracked items are checked against that batch and lot's own depot
                     // quantity, not the item total.
-                    depodakipartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, parti_lotno);
+                    depodakipartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
@@ -474,7 +474,7 @@ namespace WS
                             return;
                         }
 
-                        double adresMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, parti_lotno, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        double adresMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
 
                         if (miktar > adresMiktar)
                         {
@@ -517,7 +517,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    depodakipartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, parti_lotno);
+                    depodakipartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
@@ -569,42 +569,42 @@ namespace WS
                 }
            }
 
-            string[] gelenFiyat = ws.DepolarArasiSiparisStokKalanMiktar(gelenEvrakSeri, gelenEvrakSira, kod);
+            string[] kalanMiktar = ws.DepolarArasiSiparisStokKalanMiktar(gelenEvrakSeri, gelenEvrakSira, stokKodu);
 
             // Index 0 holds the quantity still open on the order for this item. A negative value
             // means the item is not on the order, zero means it is fully shipped, and the line is
             // refused if it exceeds what is open. For example, with "10.5" open, 12 is refused and
             // 10 is accepted.
-            if (double.Parse(gelenFiyat[0].Replace(".", ",")) < 0) // Sipariş -1 dönerse sipariş evrakta yok demektir
+            if (double.Parse(kalanMiktar[0].Replace(".", ",")) < 0) // Sipariş -1 dönerse sipariş evrakta yok demektir
             {
                 MessageBox.Show("Bu ürün Sipariş Listesinde bulunmamaktadır?");
                 EvrakBaslangicDegerleri();
             }
-            else if (double.Parse(gelenFiyat[0].Replace(".", ",")) == 0)
+            else if (double.Parse(kalanMiktar[0].Replace(".", ",")) == 0)
             {
                 MessageBox.Show("Bu ürünün tamamı sevk edilmiştir");
                 EvrakBaslangicDegerleri();
             }
-            else if (miktar > double.Parse(gelenFiyat[0].Replace(".", ",")))
+            else if (miktar > double.Parse(kalanMiktar[0].Replace(".", ",")))
             {
-                MessageBox.Show("Bu ürünü fazla sevk edemezsiniz\nKalan Miktar:" + gelenFiyat[0]);
+                MessageBox.Show("Bu ürünü fazla sevk edemezsiniz\nKalan Miktar:" + kalanMiktar[0]);
                 txtMiktar.SelectAll();
                 txtMiktar.Focus();
             }
             else
             {
 
-                // The line number is taken from the document sequence field and must parse as an
+                // The document's number is taken from the sequence field and must parse as an
                 // integer.
-                kalem_no = int.Parse(txtEvrakSira.Text);
+                evrakSira = int.Parse(txtEvrakSira.Text);
 
                 // The document key is series followed by sequence, so "A" and "15" give "A15".
-                string evrak_seri = txtEvrakSeri.Text + txtEvrakSira.Text;
+                string belgeNo = txtEvrakSeri.Text + txtEvrakSira.Text;
 
-                int ilgili_seri_sira_no = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, kalem_no, tip, cins, gelenEvrakTip, gelenNormalIade);
+                int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, tip, cins, gelenEvrakTip, gelenNormalIade);
 
-                string sipfyat = "";
-                string exc = "";
+                string plasiyerKodu = "";
+                string cariKodu = "";
                 double fiyat = 0;
 
                 // The DEPOFIYAT parameter chooses the unit price. "SATIS" uses the sales price and
@@ -612,70 +612,68 @@ namespace WS
                 string DepoFiyat = ws.parametreDegerOku("DEPOFIYAT", "-1");
                 if (DepoFiyat == "ORTALAMA")
                 {
-                    fiyat = ws.OrtalamaFiyat(kod, islemYapilanDepoNo);
+                    fiyat = ws.OrtalamaFiyat(stokKodu, islemYapilanDepoNo);
                 }
                 else if (DepoFiyat == "SATIS")
                 {
-                    fiyat = ws.fn_StokSatisFiyati(kod, 1, 1); //  1 Dolar, 1 Satış Fiyatı
+                    fiyat = ws.fn_StokSatisFiyati(stokKodu, 1, 1); //  1 Dolar, 1 Satış Fiyatı
                 }
                 else
                 {
-                    fiyat = ws.OrtalamaFiyat(kod, islemYapilanDepoNo);
+                    fiyat = ws.OrtalamaFiyat(stokKodu, islemYapilanDepoNo);
                 }
 
                 // The line amount is quantity times unit price, so 3 × 12.5 = 37.5.
                 double tutar = miktar * fiyat;
 
-                double teslim_miktari = 0;
-                double teslim_tutari = 0;
-                double kapat = 0;
-                double iskontoTutari1 = 0;
-                double iskontoTutari2 = 0;
-                double iskontoTutari3 = 0;
-                double iskontoTutari4 = 0;
-                double iskontoTutari5 = 0;
+                double iskonto1 = 0;
+                double iskonto2 = 0;
+                double iskonto3 = 0;
+                double iskonto4 = 0;
+                double iskonto5 = 0;
+                double iskonto6 = 0;
+                double kdvOrani = 0;
+                double kdvTutari = 0;
 
-                string a1 = "";
-                string a2 = "";
+                string aciklama = "";
+                string aciklama2 = "";
 
-                string dov = "TL";
-                string olcuBr = "";
-                int teslimGun = 0;
-                string teslimTarih = "0";
+                string dovizCinsi = "TL";
+                string sorumlulukMerkezi = "";
+                int aktarimEvrakNo = 0;
+                string siparisGuid = "0";
 
-                // Index 1 of the same reply is passed on unchanged as the account currency amount
-                // of the line.
-                string cari_doviz_tutari = gelenFiyat[1].ToString();
+                // Index 1 of the same reply, the order's amount for the item, is passed on
+                // unchanged as the line's amount without VAT.
+                string kdvsizTutar = kalanMiktar[1];
 
 
-                string mikroNet = Guid.NewGuid().ToString();
+                string MbtTakipNo = Guid.NewGuid().ToString();
 
 
                 // The reply carries two row identifiers. Index 1 equal to "-1" is treated as a
                 // failed save, and both are passed to every bin movement recorded below.
-                string[] SatirNolar = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, evrak_seri, ilgili_seri_sira_no, dtEvrakTarihi.Value, sipfyat, exc, kod, fiyat, miktar, 1, tutar, teslim_miktari,
-                                                teslim_tutari, kapat, iskontoTutari1, iskontoTutari2, iskontoTutari3, iskontoTutari4, iskontoTutari5,
-                                                a1, a2, islemYapilacakHedefDepo, islemYapilanDepoNo, dov, 0, olcuBr, teslimGun, teslimTarih, cari_doviz_tutari, parti_kodu, parti_lotno, gelenDisTicaretTuru, sube_kodu, MbtTakipNoAna, mikroNet, tip, cins, gelenEvrakTip, gelenNormalIade, 16);
+                string[] kayitSonucu = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, belgeNo, satirNo, dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, 1, tutar, iskonto1,
+                                                iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari,
+                                                aciklama, aciklama2, islemYapilacakHedefDepo, islemYapilanDepoNo, dovizCinsi, 0, sorumlulukMerkezi, aktarimEvrakNo, siparisGuid, kdvsizTutar, partiKodu, lotNo, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, MbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16);
 
-                string yeniAdres = txtHedefAdresKodu.Text;
+                string hedefAdresKodu = txtHedefAdresKodu.Text;
 
                 // Bin movements are recorded only when bin placement saving is on. Otherwise only
                 // the stock line is written; a line that was not saved shows its error either way.
-                if (frmTerminalGiris.adresYerlesimKaydet == true || SatirNolar[1] == "-1")  // Adres Yerlesim Aktarimi
+                if (frmTerminalGiris.adresYerlesimKaydet == true || kayitSonucu[1] == "-1")  // Adres Yerlesim Aktarimi
                 {
-                    if (SatirNolar[1] != "-1")
+                    if (kayitSonucu[1] != "-1")
                     {
-                        string terNo = "";
-                        string kulAdi = "";
-                        terNo = frmTerminalGiris.terminalNo;
-                        kulAdi = frmTerminalGiris.kullaniciAdi;
+                        string terminalNo = frmTerminalGiris.terminalNo;
+                        string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                         //SATIŞ ADRES YERLEŞİM KAYDET
-                        if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), kod, parti_kodu, parti_lotno, sube_kodu, miktar, SatirNolar[1], SatirNolar[0], depo, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == true)   //Depodan Çıkış
+                        if (ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu, partiKodu, lotNo, seriNo, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == true)   //Depodan Çıkış
                         {
                             if (sto_detay_takip != 3)
                             {
-                                if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), kod, parti_kodu, parti_lotno, sube_kodu, miktar, SatirNolar[1], SatirNolar[0], yeniAdres, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)   //Depoya Giriş
+                                if (ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), stokKodu, partiKodu, lotNo, seriNo, miktar, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)   //Depoya Giriş
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
@@ -694,23 +692,23 @@ namespace WS
                                     // Each serial gets its own uppercase GUID, so its source and
                                     // target movements share one id that differs from every other
                                     // serial's.
-                                    mikroNet = Guid.NewGuid().ToString().ToUpper();
+                                    MbtTakipNo = Guid.NewGuid().ToString().ToUpper();
 
-                                    if (ws.SeriHareketAktarKaydet(kod, seri, SatirNolar[0].ToString(), "0") == false)
+                                    if (ws.SeriHareketAktarKaydet(stokKodu, seri, kayitSonucu[0], "0") == false)
                                     {
                                         MessageBox.Show(seri+" Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                     }
 
 
                                     // Serial lines move one unit each. The serial is passed in the
-                                    // slot the non-serial calls fill with the branch code; it leaves
+                                    // slot the non-serial calls leave empty; it leaves
                                     // its own scanned address and comes in at the target address.
-                                    if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), kod, parti_kodu, parti_lotno, seri, 1, SatirNolar[1], SatirNolar[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
+                                    if (ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu, partiKodu, lotNo, seri, 1, kayitSonucu[1], kayitSonucu[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                     }
 
-                                    if (ws.AdresYerlesimKaydet(terNo, kulAdi, txtEvrakSeri.Text, kalem_no, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), kod, parti_kodu, parti_lotno, seri, 1, SatirNolar[1], SatirNolar[0], yeniAdres, sip_kodu, MbtTakipNoAna, mikroNet, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
+                                    if (ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), stokKodu, partiKodu, lotNo, seri, 1, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                     }

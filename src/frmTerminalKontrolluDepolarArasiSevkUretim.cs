@@ -368,8 +368,8 @@ namespace WS
                                                     if (sonuc == false)
                                                     {
                                                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
-                                                        frmTerminalSeriTopluGirisi test = new frmTerminalSeriTopluGirisi();
-                                                        test.ShowDialog();
+                                                        frmTerminalSeriTopluGirisi seriTopluGirisi = new frmTerminalSeriTopluGirisi();
+                                                        seriTopluGirisi.ShowDialog();
                                                     }
                                                     
                                                     sonuc = !(Terminal_SeriListesi.okutulanMiktar != 0);
@@ -409,28 +409,25 @@ namespace WS
 
                                         string stokKodu = "";
                                         string partiKodu = "";
-                                        string lotNo = "";
+                                        string seriNo = "";
                                         string barkod = "";
-                                        string girissAdresKodu = "";
-                                        int giris_lot_no = 0;
-                                        int cikis_lot_no = 0;
+                                        int lotNo = 0;
                                         double miktar = 0;
 
                                         stokKodu = txtStokKodu.Text;
                                         partiKodu = txtPartiKodu.Text;
-                                        // The lot text sent with the slip is always empty. The
-                                        // numeric lot goes in giris_lot_no, which stays 0 when the
+                                        // The serial number sent with the slip is always empty.
+                                        // The numeric lot goes in lotNo, which stays 0 when the
                                         // lot field is empty.
-                                        lotNo = "";
+                                        seriNo = "";
                                         barkod = txtBarkod.Text;
-                                        girissAdresKodu = txtAdresKodu.Text;
 
                                         miktar = double.Parse(txtMiktar.Text);
 
                                         sonuc = txtLotNo.Text != "";
                                         if (sonuc == true)
                                         {
-                                            giris_lot_no = int.Parse(txtLotNo.Text);
+                                            lotNo = int.Parse(txtLotNo.Text);
                                         }
 
                                         #endregion
@@ -519,7 +516,7 @@ namespace WS
                                                 sonuc = (sto_detay_takip == 2 || sto_detay_takip == 1);
                                                 if (sonuc)
                                                 {
-                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, giris_lot_no);
+                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
 
                                                     sonuc = (txtAdresKodu.Text.ToUpper() != "X");
                                                     if (sonuc)
@@ -531,7 +528,7 @@ namespace WS
                                                             return;
                                                         }
 
-                                                        double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, giris_lot_no, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                                                        double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                                                         sonuc = (miktar > adrestekiMiktar);
                                                         if (sonuc)
                                                         {
@@ -583,7 +580,7 @@ namespace WS
                                                 sonuc = (sto_detay_takip == 2 || sto_detay_takip == 1);
                                                 if (sonuc)
                                                 {
-                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, giris_lot_no);
+                                                    partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
 
                                                     sonuc = (txtAdresKodu.Text.ToUpper() != "X");
                                                     if (sonuc)
@@ -653,18 +650,18 @@ namespace WS
 
                                             #region Stok İrsaliye ve Adres Yerlesim Kaydet
 
-                                            int satirNo = int.Parse(this.txtEvrakSira.Text);
+                                            int evrakSira = int.Parse(this.txtEvrakSira.Text);
                                             // The dispatch reference is the series and the
                                             // sequence text joined with no separator. For example,
                                             // series "M5" and sequence "12" give "M512".
-                                            string sevkEmriSeri = this.txtEvrakSeri.Text + this.txtEvrakSira.Text;
+                                            string belgeNo = this.txtEvrakSeri.Text + this.txtEvrakSira.Text;
                                             // The line number for the slip is fetched from the
                                             // server before saving, using the same series, type
                                             // and kind values that are passed to the save call.
-                                            int depoHareketNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, this.txtEvrakSeri.Text, satirNo, tip, cins, gelenEvrakTip, gelenNormalIade);
+                                            int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, this.txtEvrakSeri.Text, evrakSira, tip, cins, gelenEvrakTip, gelenNormalIade);
 
-                                            string aciklama = "";
-                                            string oemKodu = "";
+                                            string plasiyerKodu = "";
+                                            string cariKodu = "";
                                             double birimFiyat = 0;
 
                                             // The price source comes from the "DEPOFIYAT"
@@ -696,20 +693,20 @@ namespace WS
                                             double iskonto4 = 0;
                                             double iskonto5 = 0;
                                             double iskonto6 = 0;
-                                            double masraf1 = 0;
-                                            double masraf2 = 0;
+                                            double kdvOrani = 0;
+                                            double kdvTutari = 0;
 
-                                            string dovizKodu = "";
-                                            string paraBirimi = "TL";
-                                            string depoAciklama = "";
-                                            int donemKodu = 0;
+                                            string aciklama = "";
+                                            string dovizCinsi = "TL";
+                                            string aciklama2 = "";
+                                            int aktarimEvrakNo = 0;
                                             string projeKodu = gelenProjeKodu;
-                                            string telNo = "0";
-                                            string ceptel = "0";
+                                            string siparisGuid = "0";
+                                            string kdvsizTutar = "0";
                                             // A fresh key is made for each added line and goes
                                             // both to the slip line and to the address placements
                                             // below, which ties them together.
-                                            string miroliaBenzersizKodu = Guid.NewGuid().ToString();
+                                            string MiroliaTakipNo = Guid.NewGuid().ToString();
 
 
                                             // This single call writes the transfer slip line. The
@@ -718,19 +715,19 @@ namespace WS
                                             // "-1" in [1] means no slip was recorded. The literal
                                             // 16 and the fixed zeros and empty strings are passed
                                             // through unchanged.
-                                            string[] depoHareketNoEvrakNo = ws.StokHarKaydetIrsaliyeVeDATWithProject(
+                                            string[] kayitSonucu = ws.StokHarKaydetIrsaliyeVeDATWithProject(
                                                frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre,
-                                               this.txtEvrakSeri.Text, satirNo,
-                                               dtEvrakTarihi.Value, sevkEmriSeri,
-                                               depoHareketNo, dtEvrakTarihi.Value,
-                                               aciklama, oemKodu, stokKodu, birimFiyat, miktar,
+                                               this.txtEvrakSeri.Text, evrakSira,
+                                               dtEvrakTarihi.Value, belgeNo,
+                                               satirNo, dtEvrakTarihi.Value,
+                                               plasiyerKodu, cariKodu, stokKodu, birimFiyat, miktar,
                                                1, toplamFiyat, iskonto1, iskonto2, iskonto3,
-                                               iskonto4, iskonto5, iskonto6, masraf1, masraf2,
-                                               dovizKodu, depoAciklama,
+                                               iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari,
+                                               aciklama, aciklama2,
                                                islemYapilacakHedefDepo, islemYapilanDepoNo,
-                                               paraBirimi, 0, "", donemKodu, telNo,
-                                               ceptel, partiKodu, giris_lot_no, gelenDisTicaretTuru,
-                                               lotNo, MiroliaTakipNoAna, miroliaBenzersizKodu,
+                                               dovizCinsi, 0, "", aktarimEvrakNo, siparisGuid,
+                                               kdvsizTutar, partiKodu, lotNo, gelenDisTicaretTuru,
+                                               seriNo, MiroliaTakipNoAna, MiroliaTakipNo,
                                                tip, cins, gelenEvrakTip, gelenNormalIade,
                                                16, gelenIsEmriNo, projeKodu
                                            );
@@ -743,7 +740,7 @@ namespace WS
                                             // setting enables them. Otherwise only the slip line
                                             // is saved; a slip line that was not saved shows its
                                             // error either way.
-                                            sonuc = frmTerminalGiris.adresYerlesimKaydet || depoHareketNoEvrakNo[1] == "-1";
+                                            sonuc = frmTerminalGiris.adresYerlesimKaydet || kayitSonucu[1] == "-1";
                                             if (sonuc == true)
                                             {
 
@@ -751,26 +748,24 @@ namespace WS
 
                                                 //kaynaktan sevk yapılmış ise irsaliye ve hareket numarasını al adreslemeye gönder
 
-                                                sonuc = (depoHareketNoEvrakNo[1] != "-1");
+                                                sonuc = (kayitSonucu[1] != "-1");
 
                                                 if (sonuc)
                                                 {
-                                                    string bilgisayarAdi = "";
-                                                    string kullaniciAdi = "";
-                                                    bilgisayarAdi = frmTerminalGiris.terminalNo;
-                                                    kullaniciAdi = frmTerminalGiris.kullaniciAdi;
+                                                    string terminalNo = frmTerminalGiris.terminalNo;
+                                                    string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                                                     #region Adres Yerlesim Kaydet
 
                                                     // The first placement records the entry ("G") into
                                                     // the target address in the incoming target
                                                     // warehouse, for the whole quantity.
-                                                    sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
-                                                        this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
+                                                    sonuc = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi,
+                                                        this.txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value,
                                                         DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), stokKodu,
-                                                        partiKodu, giris_lot_no, "", miktar, depoHareketNoEvrakNo[1],
-                                                        depoHareketNoEvrakNo[0], hedefAdresKodu, barkod, MiroliaTakipNoAna,
-                                                        miroliaBenzersizKodu, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                        partiKodu, lotNo, "", miktar, kayitSonucu[1],
+                                                        kayitSonucu[0], hedefAdresKodu, barkod, MiroliaTakipNoAna,
+                                                        MiroliaTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
 
                                                     #endregion
 
@@ -789,12 +784,12 @@ namespace WS
 
                                                             // A failed placement here only shows a warning. The
                                                             // slip line saved above stays in place.
-                                                            sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
-                                                                this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
+                                                            sonuc = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi,
+                                                                this.txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value,
                                                                 DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu,
-                                                                partiKodu, giris_lot_no, "", miktar, depoHareketNoEvrakNo[1],
-                                                                depoHareketNoEvrakNo[0], txtAdresKodu.Text, barkod, MiroliaTakipNoAna,
-                                                                miroliaBenzersizKodu, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                                partiKodu, lotNo, "", miktar, kayitSonucu[1],
+                                                                kayitSonucu[0], txtAdresKodu.Text, barkod, MiroliaTakipNoAna,
+                                                                MiroliaTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                                                             if (sonuc == false)
                                                             {
                                                                 MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -816,11 +811,11 @@ namespace WS
                                                                 // Each serial gets its own new key, so the slip line
                                                                 // and the serial placements no longer share one key
                                                                 // from this point on.
-                                                                miroliaBenzersizKodu = Guid.NewGuid().ToString().ToUpper();
+                                                                MiroliaTakipNo = Guid.NewGuid().ToString().ToUpper();
 
                                                                 // A serial that fails to save only shows a warning,
                                                                 // and the loop carries on with the next serial.
-                                                                sonuc = ws.SeriHareketAktarKaydet(stokKodu, seriNumarasi, depoHareketNoEvrakNo[0].ToString(), "0");
+                                                                sonuc = ws.SeriHareketAktarKaydet(stokKodu, seriNumarasi, kayitSonucu[0], "0");
                                                                 if (sonuc == false)
                                                                 {
                                                                     MessageBox.Show(seriNumarasi + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -831,12 +826,12 @@ namespace WS
 
                                                                 // The serial comes in at the target address
                                                                 // of the target warehouse.
-                                                                sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
-                                                                    this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
+                                                                sonuc = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi,
+                                                                    this.txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value,
                                                                     DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), stokKodu,
-                                                                    partiKodu, giris_lot_no, seriNumarasi, 1, depoHareketNoEvrakNo[1],
-                                                                    depoHareketNoEvrakNo[0], hedefAdresKodu,
-                                                                    barkod, MiroliaTakipNoAna, miroliaBenzersizKodu, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                                    partiKodu, lotNo, seriNumarasi, 1, kayitSonucu[1],
+                                                                    kayitSonucu[0], hedefAdresKodu,
+                                                                    barkod, MiroliaTakipNoAna, MiroliaTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                                                                 if (sonuc == false)
                                                                 {
                                                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -847,12 +842,12 @@ namespace WS
 
                                                                 #region Adres Yerlesim Kaydet
 
-                                                                sonuc = ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi,
-                                                                   this.txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value,
+                                                                sonuc = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi,
+                                                                   this.txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value,
                                                                    DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu,
-                                                                   partiKodu, giris_lot_no, seriNumarasi, 1, depoHareketNoEvrakNo[1],
-                                                                   depoHareketNoEvrakNo[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
-                                                                   barkod, MiroliaTakipNoAna, miroliaBenzersizKodu, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                                                   partiKodu, lotNo, seriNumarasi, 1, kayitSonucu[1],
+                                                                   kayitSonucu[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
+                                                                   barkod, MiroliaTakipNoAna, MiroliaTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                                                                 if (sonuc == false)
                                                                 {
                                                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -922,12 +917,7 @@ namespace WS
         /// </summary>
         private void cmbDepo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string alinan = cmbKaynakDepo.Text;
-            string[] depoNo = alinan.Split(';');
-
-            string gelen = depoNo[0];
-
-            islemYapilanDepoNo = int.Parse(gelen);
+            islemYapilanDepoNo = int.Parse(cmbKaynakDepo.Text.Split(';')[0]);
 
             // A non-empty answer marks the warehouse as applying a FIFO type and stores that type.
             // An empty answer clears the FIFO setting.
@@ -951,22 +941,20 @@ namespace WS
                 txtAdresKodu.Text = islemYapilanDepoNo.ToString();
             }
 
-            string gelen_txtEvrakSeri;
-
-            gelen_txtEvrakSeri = "";
+            string evrakSeri = "";
 
             // The document series is either "M" followed by the terminal number, or the last
             // series the server holds for this warehouse, kind, type and document type.
             if (frmTerminalGiris.seriNoElterminalineGoremi == true)
             {
-                gelen_txtEvrakSeri = "M" + frmTerminalGiris.terminalNo;
+                evrakSeri = "M" + frmTerminalGiris.terminalNo;
             }
             else
             {
-                gelen_txtEvrakSeri = ws.SonStokHarEvrakSeri(islemYapilanDepoNo.ToString(), gelenCins, gelenTip, gelenEvrakTip);
+                evrakSeri = ws.SonStokHarEvrakSeri(islemYapilanDepoNo.ToString(), gelenCins, gelenTip, gelenEvrakTip);
             }
 
-            this.txtEvrakSeri.Text = gelen_txtEvrakSeri;
+            this.txtEvrakSeri.Text = evrakSeri;
             // The lost-focus handler is called directly so that the same follow-up runs as when
             // the user leaves the series field.
             txtEvrakSeri_LostFocus(sender, e);
