@@ -147,8 +147,7 @@ namespace WS
         {
             // Checked first because nearly every later step is a call to the central service;
             // without a link, nothing can be checked or saved.
-            bool varmi = Terminal_Islemler.WebServisBaglantiTesti();
-            if (!varmi)
+            if (!Terminal_Islemler.WebServisBaglantiTesti())
             {
                 MessageBox.Show("Sistem ile bağlantı kurulamıyor.\nİşlem yapamazsınız!");
                 return;
@@ -394,7 +393,7 @@ namespace WS
             }
 
             double paletMiktari = 0;
-            bool splitTransaction = false;
+            bool koliBolunecek = false;
             // Full quantity of the label's carton in the source warehouse; later it is compared
             // with the amount sent to decide whether to split.
             if (uniqueEtiketMi)
@@ -402,18 +401,15 @@ namespace WS
 
             string stokKodu = "";
             string partiKodu = "";
-            string lotNo = "";
             string seriNumarasi = "";
             string barkod = "";
             string adresKodu = "";
             int partilotNo = 0;
-            int satirNo = 0;
+            int evrakSira = 0;
             double miktar = 0;
 
             stokKodu = txtStokKodu.Text;
             partiKodu = txtPartiKodu.Text;
-            // lotNo is not used below; the lot is passed as the integer partilotNo.
-            lotNo = "";
             barkod = txtBarkod.Text;
             adresKodu = txtAdresKodu.Text;
             miktar = Double.Parse(txtMiktar.Text);
@@ -449,9 +445,7 @@ namespace WS
             string hedefAdresKodu = txtHedefAdresKodu.Text;
 
             // An empty NEGATIFIZINDEPO value for the source warehouse means stock there may not go
-            // below zero. Any other value skips all the checks below. The parameter is read again
-            // in each condition, not taken from negatifMiktarDepo.
-            string negatifMiktarDepo = ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString());
+            // below zero. Any other value skips all the checks below.
 
             if (frmTerminalGiris.dinamikDepoAktif && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "")
             {
@@ -603,11 +597,11 @@ namespace WS
                 DialogResult sonuc = MessageBox.Show(mesaj, "SORU", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (sonuc.ToString() == "OK")
                 {
-                    splitTransaction = true;
+                    koliBolunecek = true;
                 }
                 else
                 {
-                    splitTransaction = false;
+                    koliBolunecek = false;
                     EvrakBaslangicDegerleri();
                     txtBarkod.SelectAll();
                     txtBarkod.Focus();
@@ -624,54 +618,47 @@ namespace WS
                 return;
             }
 
-            // The document sequence number doubles as the line number sent to the service.
-            satirNo = int.Parse(txtEvrakSira.Text);
+            // The document's number, from the sequence field.
+            evrakSira = int.Parse(txtEvrakSira.Text);
 
-            string fisNo = txtEvrakSeri.Text + txtEvrakSira.Text;
-            int harSira = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, satirNo, tip, cins, gelenEvrakTip, gelenNormalIade);
+            string belgeNo = txtEvrakSeri.Text + txtEvrakSira.Text;
+            int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, tip, cins, gelenEvrakTip, gelenNormalIade);
 
-            string OrgStokHareketNo = "";
-            string OrgKaynakBelgeNo = "";
-            double ortMaliyet = 0;
+            string plasiyerKodu = "";
+            string cariKodu = "";
+            double birimFiyat = 0;
             // Unit cost comes from the "DEPOFIYAT" setting. "SATIS" uses the sales price; any
             // other value, empty included, uses the source warehouse average. Example: 36 units at
             // 2.5 gives a line amount of 90.
-            string depoFYT = ws.parametreDegerOku("DEPOFIYAT", "-1");
-            if (depoFYT == "ORTALAMA")
+            string depoFiyatTipi = ws.parametreDegerOku("DEPOFIYAT", "-1");
+            if (depoFiyatTipi == "ORTALAMA")
             {
-                ortMaliyet = ws.OrtalamaFiyat(stokKodu, islemYapilanDepoNo);
+                birimFiyat = ws.OrtalamaFiyat(stokKodu, islemYapilanDepoNo);
             }
-            else if (depoFYT == "SATIS")
+            else if (depoFiyatTipi == "SATIS")
             {
-                ortMaliyet = ws.fn_StokSatisFiyati(stokKodu, 1, 1);
+                birimFiyat = ws.fn_StokSatisFiyati(stokKodu, 1, 1);
             }
             else
             {
-                ortMaliyet = ws.OrtalamaFiyat(stokKodu, islemYapilanDepoNo);
+                birimFiyat = ws.OrtalamaFiyat(stokKodu, islemYapilanDepoNo);
             }
 
-            double tutar = miktar * ortMaliyet;
+            double tutar = miktar * birimFiyat;
 
-            double d_tutar = 0;
-            double d_tutar2 = 0;
-            double d_maliyet = 0;
-            double d_maliyet2 = 0;
+            double kdvOrani = 0;
+            double kdvTutari = 0;
 
-            double masrafTutari1 = 0;
-            double masrafTutari2 = 0;
-            double vergiOrani = 0;
-            double vergiTutari = 0;
-
-            string eticaretSiparisNo1 = "";
-            string eticaretSiparisNo2 = "";
-            string dovizCinsi = "TL";
             string aciklama = "";
-            int depoAktarimEvrakNo = 0;
-            string dipKdvDurumu = "0";
-            string iskDetayAlan10KdvsizTutar = "0";
+            string aciklama2 = "";
+            string dovizCinsi = "TL";
+            string sorumlulukMerkezi = "";
+            int aktarimEvrakNo = 0;
+            string siparisGuid = "0";
+            string kdvsizTutar = "0";
             // New tracking id for this line. It is reused for both the source and target placement
             // records so that they stay paired.
-            string mbtTakipNo = System.Guid.NewGuid().ToString();
+            string MbtTakipNo = System.Guid.NewGuid().ToString();
             double kur = 1;
 
             double iskontoTutari1 = 0;
@@ -689,23 +676,23 @@ namespace WS
             }
             else
             {
-                string[] sonuc;
+                string[] kayitSonucu;
 
                 string projeKodu = txtProjeKodu.Text;
                 // The project variant of the save is used only when a project code is entered.
                 if (projeKodu == "")
                 {
-                    sonuc = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value, fisNo, harSira, dtEvrakTarihi.Value, OrgStokHareketNo, OrgKaynakBelgeNo, stokKodu,
-                                                                       ortMaliyet * kur, miktar, 1, tutar * kur, iskontoTutari1 * kur, iskontoTutari2 * kur, iskontoTutari3 * kur, iskontoTutari4 * kur, iskontoTutari5 * kur, iskontoTutari6 * kur, vergiOrani, vergiTutari * kur, eticaretSiparisNo1, eticaretSiparisNo2, islemYapilacakHedefDepo, islemYapilanDepoNo,
-                                                                        dovizCinsi, 0, aciklama, depoAktarimEvrakNo, dipKdvDurumu, iskDetayAlan10KdvsizTutar, partiKodu, partilotNo, gelenDisTicaretTuru, seriNumarasi, MbtTakipNoAna, mbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16);
+                    kayitSonucu = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, belgeNo, satirNo, dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu,
+                                                                       birimFiyat * kur, miktar, 1, tutar * kur, iskontoTutari1 * kur, iskontoTutari2 * kur, iskontoTutari3 * kur, iskontoTutari4 * kur, iskontoTutari5 * kur, iskontoTutari6 * kur, kdvOrani, kdvTutari * kur, aciklama, aciklama2, islemYapilacakHedefDepo, islemYapilanDepoNo,
+                                                                        dovizCinsi, 0, sorumlulukMerkezi, aktarimEvrakNo, siparisGuid, kdvsizTutar, partiKodu, partilotNo, gelenDisTicaretTuru, seriNumarasi, MbtTakipNoAna, MbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16);
                 }
                 else
                 {
-                    sonuc = ws.StokHarKaydetIrsaliyeVeDATWithProject(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value, fisNo, harSira, dtEvrakTarihi.Value, OrgStokHareketNo, OrgKaynakBelgeNo, stokKodu,
-                                                                       ortMaliyet * kur, miktar, 1, tutar * kur, iskontoTutari1 * kur, iskontoTutari2 * kur, iskontoTutari3 * kur, iskontoTutari4 * kur, iskontoTutari5 * kur, iskontoTutari6 * kur, vergiOrani, vergiTutari * kur, eticaretSiparisNo1, eticaretSiparisNo2, islemYapilacakHedefDepo, islemYapilanDepoNo,
-                                                                        dovizCinsi, 0, aciklama, depoAktarimEvrakNo, dipKdvDurumu, iskDetayAlan10KdvsizTutar, partiKodu, partilotNo, gelenDisTicaretTuru, seriNumarasi, MbtTakipNoAna, mbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", projeKodu);
+                    kayitSonucu = ws.StokHarKaydetIrsaliyeVeDATWithProject(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, belgeNo, satirNo, dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu,
+                                                                       birimFiyat * kur, miktar, 1, tutar * kur, iskontoTutari1 * kur, iskontoTutari2 * kur, iskontoTutari3 * kur, iskontoTutari4 * kur, iskontoTutari5 * kur, iskontoTutari6 * kur, kdvOrani, kdvTutari * kur, aciklama, aciklama2, islemYapilacakHedefDepo, islemYapilanDepoNo,
+                                                                        dovizCinsi, 0, sorumlulukMerkezi, aktarimEvrakNo, siparisGuid, kdvsizTutar, partiKodu, partilotNo, gelenDisTicaretTuru, seriNumarasi, MbtTakipNoAna, MbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", projeKodu);
                 }
-                if (splitTransaction && sonuc[1] != "-1")
+                if (koliBolunecek && kayitSonucu[1] != "-1")
                 {
                     // Reduces the carton to what is left, whether or not placements are kept.
                     // Example: a 50-unit carton sending 20 keeps 30. The decimal comma is swapped
@@ -713,21 +700,18 @@ namespace WS
                     double kutuMiktar = paletMiktari - miktar;
                     string sqlKutuMiktarUpdate = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kutuMiktar.ToString().Replace(",", ".") + "' WHERE BARKODTEK='" + txtBarkod.Text.Replace("'", "''") + "'";
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sqlKutuMiktarUpdate);
-                    splitTransaction = false;
+                    koliBolunecek = false;
                 }
 
                 // Placement records are written only when the setting is on. The returned array
                 // carries the saved movement keys: index 1 "-1" means the movement was not saved,
                 // and then no placements are written and the error is shown either way.
-                if (frmTerminalGiris.adresYerlesimKaydet || sonuc[1] == "-1")
+                if (frmTerminalGiris.adresYerlesimKaydet || kayitSonucu[1] == "-1")
                 {
-                    if (sonuc[1] != "-1")
+                    if (kayitSonucu[1] != "-1")
                     {
-                        string terminalNo = "";
-                        string kullaniciAdi = "";
-
-                        terminalNo = frmTerminalGiris.terminalNo;
-                        kullaniciAdi = frmTerminalGiris.kullaniciAdi;
+                        string terminalNo = frmTerminalGiris.terminalNo;
+                        string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                         // A label typed without a unique barcode falls back to the scanned
                         // barcode, so the placements still carry a label.
@@ -737,12 +721,12 @@ namespace WS
                         // Writes an outgoing ("C") record at the source address. The incoming
                         // ("G") record at the target address is written only if this one succeeds;
                         // a failure is shown.
-                        if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, partilotNo, seriNumarasi, miktar, sonuc[1], sonuc[0], adresKodu, barkod, MbtTakipNoAna, mbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu))
+                        if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, partilotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu))
                         {
                             //Hedef Depo için set atıyoruz.
                             if (sto_detay_takip != 3)
                             {
-                                if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilacakHedefDepo, stokKodu, partiKodu, partilotNo, seriNumarasi, miktar, sonuc[1], sonuc[0], hedefAdresKodu, barkod, MbtTakipNoAna, mbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu) == false)
+                                if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilacakHedefDepo, stokKodu, partiKodu, partilotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu) == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
@@ -764,23 +748,23 @@ namespace WS
                                     for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
                                     {
                                         string seriNo = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
-                                        mbtTakipNo = System.Guid.NewGuid().ToString().ToUpper();//Her seride farklı takip numarası verilmesi gerekiyormuş.
-                                        if (ws.SeriHareketAktarKaydet(stokKodu, seriNo, sonuc[0].ToString(), "0") == false)
+                                        MbtTakipNo = System.Guid.NewGuid().ToString().ToUpper();//Her seride farklı takip numarası verilmesi gerekiyormuş.
+                                        if (ws.SeriHareketAktarKaydet(stokKodu, seriNo, kayitSonucu[0], "0") == false)
                                         {
                                             MessageBox.Show(seriNo + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                         }
 
                                         //Çıkış adreslerine YER takibi kaydediilecek
                                         // The serial comes in at the target warehouse's address.
-                                        if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now,
-                                                                              islemYapilacakHedefDepo, stokKodu, partiKodu, partilotNo, seriNo, 1, sonuc[1], sonuc[0],
-                                                                              hedefAdresKodu, barkod, MbtTakipNoAna, mbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu) == false)
+                                        if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now,
+                                                                              islemYapilacakHedefDepo, stokKodu, partiKodu, partilotNo, seriNo, 1, kayitSonucu[1], kayitSonucu[0],
+                                                                              hedefAdresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu) == false)
                                         {
                                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                         }
-                                        if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, satirNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now,
-                                                                              islemYapilanDepoNo, stokKodu, partiKodu, partilotNo, seriNo, 1, sonuc[1], sonuc[0],
-                                                                              Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, mbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu) == false)
+                                        if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now,
+                                                                              islemYapilanDepoNo, stokKodu, partiKodu, partilotNo, seriNo, 1, kayitSonucu[1], kayitSonucu[0],
+                                                                              Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu) == false)
                                         {
                                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                         }

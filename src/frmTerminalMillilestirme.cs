@@ -356,7 +356,7 @@ namespace WS
                             string barkod = "";
                             string adresKodu = "";
                             int lotNo = 0;
-                            int seriNo = 0;
+                            int evrakSira = 0;
                             stokKodu = this.txtStokKodu.Text;
                             partiKodu = this.txtPartiKodu.Text;
                             seriNumarasi = "";
@@ -508,11 +508,11 @@ namespace WS
                                     return;
                                 }
                             }
-                            seriNo = int.Parse(this.txtEvrakSira.Text);
-                            string faturaNumarasi = this.txtEvrakSeri.Text + this.txtEvrakSira.Text;
-                            int sthTipNo = this.ws.StokHarEvrakSatirNo(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, seriNo, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade);
+                            evrakSira = int.Parse(this.txtEvrakSira.Text);
+                            string belgeNo = this.txtEvrakSeri.Text + this.txtEvrakSira.Text;
+                            int satirNo = this.ws.StokHarEvrakSatirNo(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, evrakSira, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade);
+                            string plasiyerKodu = "";
                             string cariKodu = "";
-                            string basKonKodu = "";
                             double sthBrutFiyat = 0.0;
                             string depoFiyatTipi = this.ws.parametreDegerOku("DEPOFIYAT", "-1");
                             if (depoFiyatTipi == "ORTALAMA")
@@ -528,27 +528,22 @@ namespace WS
                                 sthBrutFiyat = this.ws.OrtalamaFiyat(stokKodu, this.islemYapilanDepoNo);
                             }
                             double sthTutari = miktar *  sthBrutFiyat;
-                            double sthKdvTutar = 0.0;
-                            double sthOtvtutar = 0.0;
-                            double sthTevkifatTutar = 0.0;
-                            double sthIskontoTutar = 0.0;
-                            double sthMasrafTutar = 0.0;
-                            double sthIskOran = 0.0;
-                            double sthMasOran = 0.0;
-                            string sthProjeKod = "";
-                            string sthFormulKodu = "";
-                            string sthDovizCinsi = "TL";
-                            string sthDovOdemeTipi = "";
-                            int sthDovOdemeVadesi = 1;
-                            string sthTakipNo = "0";
-                            string sthTicaretTuru = "0";
+                            double iskonto1 = 0.0;
+                            double iskonto2 = 0.0;
+                            double iskonto3 = 0.0;
+                            double iskonto4 = 0.0;
+                            double iskonto5 = 0.0;
+                            double iskonto6 = 0.0;
+                            double kdvOrani = 0.0;
+                            double kdvTutari = 0.0;
+                            string aciklama = "";
+                            string aciklama2 = "";
+                            string dovizCinsi = "TL";
+                            string odemeTipi = "";
+                            int odemeVadesi = 1;
+                            string takipKodu = "0";
                             string MiroliaTakipNo = Guid.NewGuid().ToString();
                             double dovizKur = 1.0;
-                            double sthOtvBrutFiyat = 0.0;
-                            double sthOivTutari = 0.0;
-                            double sthOivOran = 0.0;
-                            double sthSduPirimFiyat = 0.0;
-                            double sthPiyasaFiyat = 0.0;
                             if (this.evrakTipi == "MILLILESTIRME")
                             {
                                 double[] sonAlisFiyati = this.ws.fn_SonAlisFiyatiMillilestirme(stokKodu, this.islemYapilanDepoNo.ToString(), this.eximKodu);
@@ -556,46 +551,46 @@ namespace WS
                                 sthTutari = miktar * sthBrutFiyat;
                                 if (sonAlisFiyati[0] == 0.0)
                                 {
-                                    sthDovizCinsi = "TL";
+                                    dovizCinsi = "TL";
                                 }
                                 else if (sonAlisFiyati[0] == 1.0)
                                 {
-                                    sthDovizCinsi = "USD";
+                                    dovizCinsi = "USD";
                                     dovizKur = this.ws.dovizKurBulDouble(System.DateTime.Today, sonAlisFiyati[0].ToString(), "0");
                                 }
                                 else if (sonAlisFiyati[0] == 2.0)
                                 {
-                                    sthDovizCinsi = "EUR";
+                                    dovizCinsi = "EUR";
                                     dovizKur = this.ws.dovizKurBulDouble(System.DateTime.Today, sonAlisFiyati[0].ToString(), "0");
                                 }
                                 else
                                 {
-                                    sthDovizCinsi = "TL";
+                                    dovizCinsi = "TL";
                                     dovizKur = 1.0;
                                 }
                             }
-                            sthDovizCinsi = "TL";
+                            dovizCinsi = "TL";
                             if (miktar <= 0.0)
                             {
                                 System.Windows.Forms.MessageBox.Show("Miktar Yanlış");
                             }
                             else
                             {
-                                string[] kayitSonucu = this.ws.StokHarKaydetIrsaliyeVeDAT(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, faturaNumarasi, sthTipNo, this.dtEvrakTarihi.Value, cariKodu, basKonKodu, stokKodu, sthBrutFiyat * dovizKur, miktar, 1, sthTutari * dovizKur, sthKdvTutar * dovizKur, sthOtvtutar * dovizKur, sthOivTutari * dovizKur, sthIskontoTutar * dovizKur, sthMasrafTutar * dovizKur, sthTevkifatTutar * dovizKur, sthOivOran, sthOtvBrutFiyat * dovizKur, sthProjeKod, sthFormulKodu, this.islemYapilacakHedefDepo, this.islemYapilanDepoNo, sthDovizCinsi, 0, sthDovOdemeTipi, sthDovOdemeVadesi, sthTakipNo, partiKodu, lotNo, this.gelenDisTicaretTuru, seriNumarasi, this.MiroliaTakipNoAna, MiroliaTakipNo, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade, 16);
+                                string[] kayitSonucu = this.ws.StokHarKaydetIrsaliyeVeDAT(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, belgeNo, satirNo, this.dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu, sthBrutFiyat * dovizKur, miktar, 1, sthTutari * dovizKur, iskonto1 * dovizKur, iskonto2 * dovizKur, iskonto3 * dovizKur, iskonto4 * dovizKur, iskonto5 * dovizKur, iskonto6 * dovizKur, kdvOrani, kdvTutari * dovizKur, aciklama, aciklama2, this.islemYapilacakHedefDepo, this.islemYapilanDepoNo, dovizCinsi, 0, odemeTipi, odemeVadesi, takipKodu, partiKodu, lotNo, this.gelenDisTicaretTuru, seriNumarasi, this.MiroliaTakipNoAna, MiroliaTakipNo, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade, 16);
                                 // The export/import code and a split box are written for a saved
                                 // line whether or not placements are kept.
                                 if (kayitSonucu[1] != "-1")
                                 {
                                     if (this.eximKodu != "")
                                     {
-                                        string sqlBaglan = "UPDATE STOK_HAREKETLERI SET sth_exim_kodu='" + SqlMetni(this.eximKodu) + "' where sth_evrakno_seri='" + SqlMetni(this.txtEvrakSeri.Text) + "' and sth_evrakno_sira=" + seriNo.ToString() + " and sth_tip=" + this.gelenTip + " and sth_cins=" + this.gelenCins + " and sth_evraktip=" + this.gelenEvrakTip + " and sth_normal_iade=" + this.gelenNormalIade;
-                                        this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlBaglan);
+                                        string sqlGuncelle = "UPDATE STOK_HAREKETLERI SET sth_exim_kodu='" + SqlMetni(this.eximKodu) + "' where sth_evrakno_seri='" + SqlMetni(this.txtEvrakSeri.Text) + "' and sth_evrakno_sira=" + evrakSira.ToString() + " and sth_tip=" + this.gelenTip + " and sth_cins=" + this.gelenCins + " and sth_evraktip=" + this.gelenEvrakTip + " and sth_normal_iade=" + this.gelenNormalIade;
+                                        this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlGuncelle);
                                     }
                                     if (koliBolunecek)
                                     {
                                         double kalanMiktar = koliMiktari - miktar;
-                                        string sqlBaglan = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kalanMiktar.ToString().Replace(",", ".") + "' WHERE BARKODTEK='" + SqlMetni(this.txtBarkod.Text) + "'";
-                                        this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlBaglan);
+                                        string sqlGuncelle = "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + kalanMiktar.ToString().Replace(",", ".") + "' WHERE BARKODTEK='" + SqlMetni(this.txtBarkod.Text) + "'";
+                                        this.ws.sqlCalistir(WS.frmTerminalGiris.kullaniciAdi, WS.frmTerminalGiris.sifre, sqlGuncelle);
                                         koliBolunecek = false;
                                     }
                                 }
@@ -605,19 +600,17 @@ namespace WS
                                 {
                                     if (kayitSonucu[1] != "-1")
                                     {
-                                        string terminalNo = "";
-                                        string kullaniciAdi = "";
-                                        terminalNo = WS.frmTerminalGiris.terminalNo;
-                                        kullaniciAdi = WS.frmTerminalGiris.kullaniciAdi;
+                                        string terminalNo = WS.frmTerminalGiris.terminalNo;
+                                        string kullaniciAdi = WS.frmTerminalGiris.kullaniciAdi;
                                         if (this.uniqueEtiketBarkodu == "" && this.uniqueEtiketMi)
                                         {
                                             this.uniqueEtiketBarkodu = barkod;
                                         }
-                                        if (this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                        if (this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                         {
                                             if (this.sto_detay_takip != 3)
                                             {
-                                                if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilacakHedefDepo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilacakHedefDepo, stokKodu, partiKodu, lotNo, seriNumarasi, miktar, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                                 {
                                                     System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                 }
@@ -632,15 +625,15 @@ namespace WS
                                                 {
                                                     string okutulanSeri = WS.Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
                                                     MiroliaTakipNo = Guid.NewGuid().ToString().ToUpper();
-                                                    if (!this.ws.SeriHareketAktarKaydet(stokKodu, okutulanSeri, kayitSonucu[0].ToString(), "0"))
+                                                    if (!this.ws.SeriHareketAktarKaydet(stokKodu, okutulanSeri, kayitSonucu[0], "0"))
                                                     {
                                                         System.Windows.Forms.MessageBox.Show(okutulanSeri + " Seri Numarası Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                     }
-                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilacakHedefDepo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilacakHedefDepo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], hedefAdresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "G", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                     }
-                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, seriNo, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
+                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, okutulanSeri, 1.0, kayitSonucu[1], kayitSonucu[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, this.MiroliaTakipNoAna, MiroliaTakipNo, this.evrakTipi, "C", this.normalIade, 1, int.Parse(this.txtKoliNo.Text), this.uniqueEtiketBarkodu))
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                     }
