@@ -14,7 +14,7 @@ namespace WS
         private void Ekle()
         {
             string sonuc;
-            frmTerminalSeriTopluGirisi ttopGiris;
+            frmTerminalSeriTopluGirisi seriTopluGirisi;
             if (Terminal_Islemler.WebServisBaglantiTesti() == false)
             {
                 MessageBox.Show("Sistem ile bağlantı kurulamıyor.\nİşlem yapamazsınız!");
@@ -234,8 +234,8 @@ namespace WS
                                     if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                                     {
                                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
-                                        ttopGiris = new frmTerminalSeriTopluGirisi();
-                                        ttopGiris.ShowDialog();
+                                        seriTopluGirisi = new frmTerminalSeriTopluGirisi();
+                                        seriTopluGirisi.ShowDialog();
                                     }
 
                                     if (Terminal_SeriListesi.okutulanMiktar != 0)
@@ -273,15 +273,15 @@ namespace WS
                                 }
 
                             }
-                            string stokKodu = "", partiKodu = "", bagkalemKodu = "", alisVergiNo = "", adresKodu = "";
-                            int lotNo = 0, sonSatirIndisi = 0;
-                            double fark = 0;
+                            string stokKodu = "", partiKodu = "", seriNo = "", barkod = "", adresKodu = "";
+                            int lotNo = 0, evrakSira = 0;
+                            double miktar = 0;
                             stokKodu = txtStokKodu.Text;
                             partiKodu = txtPartiKodu.Text;
-                            bagkalemKodu = "";
-                            alisVergiNo = txtBarkod.Text;
+                            seriNo = "";
+                            barkod = txtBarkod.Text;
                             adresKodu = txtAdresKodu.Text;
-                            fark = double.Parse(txtMiktar.Text);
+                            miktar = double.Parse(txtMiktar.Text);
                             if (txtLotNo.Text != "")
                             {
                                 lotNo = int.Parse(txtLotNo.Text);
@@ -319,7 +319,7 @@ namespace WS
                                 // decimal mark. The dot is swapped for a comma, so "12.5" parses
                                 // as 12.5 under a comma-decimal culture.
                                 double adrestekiMiktar = double.Parse(etiketAdrestekiMiktar.Replace(".", ","));
-                                if (fark > adrestekiMiktar)
+                                if (miktar > adrestekiMiktar)
                                 {
                                     MessageBox.Show("Kaynak Adreste: " + adrestekiMiktar + " kadar bulunmaktadır.");
                                     txtMiktar.SelectAll();
@@ -345,7 +345,7 @@ namespace WS
                                         stokMuevcutDepoStok = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                         if (txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (fark > stokMuevcutDepoStok)
+                                            if (miktar > stokMuevcutDepoStok)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -356,7 +356,7 @@ namespace WS
                                             // least the quantity. For example, warehouse 50 with
                                             // address 8 still rejects a quantity of 10.
                                             adrestekistok = ws.AdrestekiMiktar(txtStokKodu.Text, "", 0, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
-                                            if (fark > adrestekistok)
+                                            if (miktar > adrestekistok)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -373,13 +373,13 @@ namespace WS
                                         stokMuevcutDepoStokParti = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                                         if (txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (fark > stokMuevcutDepoStokParti)
+                                            if (miktar > stokMuevcutDepoStokParti)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                                 return;
                                             }
                                             adrestekistok2 = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
-                                            if (fark > adrestekistok2)
+                                            if (miktar > adrestekistok2)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -391,7 +391,7 @@ namespace WS
                                         stokMuevcutDepoStok = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                         if (txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (fark > stokMuevcutDepoStok)
+                                            if (miktar > stokMuevcutDepoStok)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -415,7 +415,7 @@ namespace WS
                                         stokMuevcutDepoStok = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                         if (txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (fark > stokMuevcutDepoStok)
+                                            if (miktar > stokMuevcutDepoStok)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -427,7 +427,7 @@ namespace WS
                                         stokMuevcutDepoStokParti = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                                         if (txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (fark > stokMuevcutDepoStokParti)
+                                            if (miktar > stokMuevcutDepoStokParti)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                                 return;
@@ -439,7 +439,7 @@ namespace WS
                                         stokMuevcutDepoStok = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                         if (txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (fark > stokMuevcutDepoStok)
+                                            if (miktar > stokMuevcutDepoStok)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -463,14 +463,12 @@ namespace WS
                                 }
                             }
 
-                            bool uyari = false;
                             // The warning day count comes from the per-product setting only when
                             // the warehouse parameter SKTDEPO is "EVET". Otherwise it is 0, and
                             // the expiry check is skipped completely.
                             if (ws.parametreDegerOku("SKTDEPO", islemYapilanDepoNo.ToString()) == "EVET")
                             {
-                                uyari = true;
-                                frmTerminalGiris.sktUyariGunSayisi = int.Parse(ws.SKTGunSayisiStokKodunaGore(stokKodu).ToString());
+                                frmTerminalGiris.sktUyariGunSayisi = ws.SKTGunSayisiStokKodunaGore(stokKodu);
                             }
                             else
                             {
@@ -479,7 +477,7 @@ namespace WS
 
                             //sevk edilen veya kabul edilen ürünün SKT tarihi girilen gün sayısından küçükse 
                             //kayıt etmesine izin vermeyecek kabul yada sevki
-                            bool gunSayisi = false;
+                            bool sktUyarisi = false;
                             //0 a eşit değilse
                             if (frmTerminalGiris.sktUyariGunSayisi != 0)
                             {
@@ -487,7 +485,7 @@ namespace WS
                                 // day count is also passed to the expiry check.
                                 if (frmTerminalGiris.sktUyariGunSayisi < 0 || frmTerminalGiris.sktUyariGunSayisi > 0)
                                 {
-                                    gunSayisi = ws.SKTGunSayisi(stokKodu, partiKodu, lotNo, frmTerminalGiris.sktUyariGunSayisi);
+                                    sktUyarisi = ws.SKTGunSayisi(stokKodu, partiKodu, lotNo, frmTerminalGiris.sktUyariGunSayisi);
                                 }
                             }
 
@@ -495,15 +493,15 @@ namespace WS
                             // saved. The form is not reset either, because the save and reset are
                             // both in the else branch. That means the aciklama2 expiry note
                             // further down can never be set.
-                            if (gunSayisi == true)
+                            if (sktUyarisi == true)
                             {
                                 MessageBox.Show("DİKKAT!!!. Sevk yada Kabul etmeye çalıştığınız Ürünün\nSon.Kul.Tar.: " + frmTerminalGiris.sktUyariGunSayisi + " günün altındadır.", "UYARI");
                             }
                             else
                             {
-                                // The row index is the document sequence number typed by the user.
-                                // The service returns the record's date-time stamp for that row.
-                                sonSatirIndisi = int.Parse(txtEvrakSira.Text);
+                                // The document's number, typed by the user; the service gives the
+                                // next line number for it.
+                                evrakSira = int.Parse(txtEvrakSira.Text);
 
                                 //belgeno varsa dolu gidiyor yoksa evrakseri-evraksira gidiyor
                                 string belgeNo = "";
@@ -512,8 +510,7 @@ namespace WS
                                 // example, "ABC" and "12" give "ABC-12".
                                 if (txtBelgeNo.Text == "")
                                     belgeNo = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
-                                int kayitTarihiSaati = 0;
-                                kayitTarihiSaati = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sonSatirIndisi, tip, cins, gelenEvrakTip, gelenNormalIade);
+                                int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, tip, cins, gelenEvrakTip, gelenNormalIade);
                                 string plasiyerkodu = "", cari_hesapkodu = "";
                                 plasiyerkodu = secilenPlasiyerKodu;
                                 cari_hesapkodu = txtMusteriKodu.Text;
@@ -525,13 +522,13 @@ namespace WS
                                 // Total = quantity × unit price, and VAT = total × rate / 100. For
                                 // example, 10 × 2.5 = 25, and at 18% the VAT is 4.5. Discounts are
                                 // always 0 here.
-                                toplamTutar = fark * birim_fiyat;
+                                toplamTutar = miktar * birim_fiyat;
                                 kdv_orani = ws.kdvOraniOku(stokKdvOrani);
                                 kdv_tutari = toplamTutar * kdv_orani / 100;
-                                string aciklama2 = "", aciklama3 = "", belgeCinsi = "TL";
+                                string aciklama2 = "", aciklama3 = "", dovizCinsi = "TL";
                                 string sorumlulukMerkezi = secilenSorumlulukMerkezi;
 
-                                if (gunSayisi == true)
+                                if (sktUyarisi == true)
                                 {
                                     aciklama2 = "Dikkat SKT:" + frmTerminalGiris.sktUyariGunSayisi + " gün altındadır.";
                                 }
@@ -540,43 +537,40 @@ namespace WS
                                 string isEmriPrKod = "";
                                 isEmriPrKod = ws.IsEmriProjeKoduGetir(txtIsEmriNo.Text);
 
-                                string bagkalemKodu2 = "0";
+                                string bagKalemKodu = "0";
 
                                 string MbtTakipNoUnique = System.Guid.NewGuid().ToString();
 
-                                // The returned array is indexed as [0], [1] and [2] below. [1]
+                                // The returned array is indexed as [0] and [1] below. [1]
                                 // equal to "-1" is treated as a failed receipt save, and [0] is
                                 // passed on as the movement reference for bin and serial records.
-                                string[] sonucKayitTarihi2 = ws.StokHarKaydetIsEmriBaglantili(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text,
-                                    sonSatirIndisi, dtEvrakTarihi.Value, belgeNo, kayitTarihiSaati, dtEvrakTarihi.Value,
-                                    plasiyerkodu, cari_hesapkodu, stokKodu, birim_fiyat, fark, 1, toplamTutar,
+                                string[] kayitSonucu = ws.StokHarKaydetIsEmriBaglantili(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text,
+                                    evrakSira, dtEvrakTarihi.Value, belgeNo, satirNo, dtEvrakTarihi.Value,
+                                    plasiyerkodu, cari_hesapkodu, stokKodu, birim_fiyat, miktar, 1, toplamTutar,
                                     kalemIskontoTutari1, kalemIskontoTutari2,
                                     kalemIskontoTutari3, kalemIskontoTutari4, kalemIskontoTutari5, kalemIskontoTutari6, kdv_orani, kdv_tutari,
-                                    aciklama2, aciklama3, islemYapilanDepoNo, belgeCinsi, sorumlulukMerkezi, isEmriIrsaliyeFislenecek,
-                                    bagkalemKodu2,
-                                    partiKodu, lotNo, gelenDisTicaretTuru, bagkalemKodu, MbtTakipNoAna, MbtTakipNoUnique,
+                                    aciklama2, aciklama3, islemYapilanDepoNo, dovizCinsi, sorumlulukMerkezi, isEmriIrsaliyeFislenecek,
+                                    bagKalemKodu,
+                                    partiKodu, lotNo, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, MbtTakipNoUnique,
                                     tip, cins, gelenEvrakTip, gelenNormalIade,
                                     16, "", "", 0, txtIsEmriNo.Text, isEmriPrKod);
-                                string sonucKayitTarihi = sonucKayitTarihi2[2];
                                 int koliNo = 1;
                                 if (txtKoliNo.Text != "")
                                 {
                                     koliNo = int.Parse(txtKoliNo.Text);
                                 }
 
-                                if (frmTerminalGiris.adresYerlesimKaydet == true || sonucKayitTarihi2[1] == "-1")
+                                if (frmTerminalGiris.adresYerlesimKaydet == true || kayitSonucu[1] == "-1")
                                 {
                                     // Bin placement and serial records are written only when the
                                     // movement save returned something other than "-1" in [1].
                                     // Otherwise the user sees the receipt error, whether or not
                                     // placements are kept, and the form is still reset below.
-                                    if (sonucKayitTarihi2[1] != "-1")
+                                    if (kayitSonucu[1] != "-1")
                                     {
                                         //terminal bilgilerini istemciden alıyoruz
-                                        string ipAdresi = "";
-                                        string kullaniciAdi = "";
-                                        ipAdresi = frmTerminalGiris.terminalNo;
-                                        kullaniciAdi = frmTerminalGiris.kullaniciAdi;
+                                        string terminalNo = frmTerminalGiris.terminalNo;
+                                        string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                                         if (sto_detay_takip != 3) //seri dışında takip sistemlerine göre kayıt yapılıyor
                                         {
@@ -585,9 +579,9 @@ namespace WS
                                             // used.
                                             if (isEmriPrKod == "")
                                             {
-                                                if (ws.AdresYerlesimKaydet(ipAdresi, kullaniciAdi, txtEvrakSeri.Text, sonSatirIndisi, dtEvrakTarihi.Value,
+                                                if (ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value,
                                                     System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo,
-                                                    stokKodu, partiKodu, lotNo, "", fark, sonucKayitTarihi2[1], sonucKayitTarihi2[0], adresKodu, alisVergiNo, MbtTakipNoAna, MbtTakipNoUnique, evrakTipi, girisCikisTipi, normalIade,
+                                                    stokKodu, partiKodu, lotNo, "", miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNoUnique, evrakTipi, girisCikisTipi, normalIade,
                                                     1, koliNo, uniqueEtiketBarkodu) == false)
                                                 {
                                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -595,9 +589,9 @@ namespace WS
                                             }
                                             else
                                             {
-                                                if (ws.AdresYerlesimKaydetWithProject(ipAdresi, kullaniciAdi, txtEvrakSeri.Text, sonSatirIndisi, dtEvrakTarihi.Value,
+                                                if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value,
                                                     System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo,
-                                                    stokKodu, partiKodu, lotNo, "", fark, sonucKayitTarihi2[1], sonucKayitTarihi2[0], adresKodu, alisVergiNo, MbtTakipNoAna, MbtTakipNoUnique, evrakTipi, girisCikisTipi, normalIade,
+                                                    stokKodu, partiKodu, lotNo, "", miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNoUnique, evrakTipi, girisCikisTipi, normalIade,
                                                     1, koliNo, uniqueEtiketBarkodu, isEmriPrKod) == false)
                                                 {
                                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -631,7 +625,7 @@ namespace WS
                                                     // serial is still attempted.
                                                     if (ws.SeriHareketAktarKaydet(stokKodu,
                                                                seriDeger,
-                                                               sonucKayitTarihi2[0].ToString(), "0") == false)
+                                                               kayitSonucu[0], "0") == false)
                                                     {
                                                         //hata ver girilmedi v.s
                                                         MessageBox.Show(seriDeger + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -639,9 +633,9 @@ namespace WS
 
                                                     if (isEmriPrKod == "")
                                                     {
-                                                        if (ws.AdresYerlesimKaydet(ipAdresi, kullaniciAdi, txtEvrakSeri.Text, sonSatirIndisi, dtEvrakTarihi.Value,
+                                                        if (ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value,
                                                         System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo,
-                                                        stokKodu, partiKodu, lotNo, seriDeger, 1, sonucKayitTarihi2[1], sonucKayitTarihi2[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, alisVergiNo, MbtTakipNoAna, MbtTakipNoUnique, evrakTipi, girisCikisTipi, normalIade,
+                                                        stokKodu, partiKodu, lotNo, seriDeger, 1, kayitSonucu[1], kayitSonucu[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, MbtTakipNoUnique, evrakTipi, girisCikisTipi, normalIade,
                                                         1, koliNo, uniqueEtiketBarkodu) == false)
                                                         {
                                                             //hata ver girilmedi v.s
@@ -650,9 +644,9 @@ namespace WS
                                                     }
                                                     else
                                                     {
-                                                        if (ws.AdresYerlesimKaydetWithProject(ipAdresi, kullaniciAdi, txtEvrakSeri.Text, sonSatirIndisi, dtEvrakTarihi.Value,
+                                                        if (ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value,
                                                         System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo,
-                                                        stokKodu, partiKodu, lotNo, seriDeger, 1, sonucKayitTarihi2[1], sonucKayitTarihi2[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, alisVergiNo, MbtTakipNoAna, MbtTakipNoUnique, evrakTipi, girisCikisTipi, normalIade,
+                                                        stokKodu, partiKodu, lotNo, seriDeger, 1, kayitSonucu[1], kayitSonucu[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, MbtTakipNoUnique, evrakTipi, girisCikisTipi, normalIade,
                                                         1, koliNo, uniqueEtiketBarkodu, isEmriPrKod) == false)
                                                         {
                                                             //hata ver girilmedi v.s
