@@ -35,10 +35,7 @@ namespace WS
 
         private void cmbDepo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string s = cmbDepo.Text;
-            string[] ss = s.Split(';');
-            string depoKodu = ss[0];
-            islemYapilanDepoNo = int.Parse(depoKodu);
+            islemYapilanDepoNo = int.Parse(cmbDepo.Text.Split(';')[0]);
             if (frmTerminalGiris.varsayilanAdresDepoNoOlsun)
             {
                 txtAdresKodu.Text = islemYapilanDepoNo.ToString();
@@ -84,8 +81,8 @@ namespace WS
                 }
             }
             txtEvrakSeri.Text = seri;
-            int ss2 = ws.SonStokHarEvrakNoDeposuz(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip) + 1;
-            txtEvrakSira.Text = ss2.ToString();
+            int evrakSira = ws.SonStokHarEvrakNoDeposuz(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip) + 1;
+            txtEvrakSira.Text = evrakSira.ToString();
 
         }
         private void txtAdresKodu_KeyDown(object sender, KeyEventArgs e)
@@ -162,7 +159,7 @@ namespace WS
             }
 
         }
-        private static string SqlMetin(string deger)
+        private static string SqlMetni(string deger)
         {
             return deger == null ? "" : deger.Replace("'", "''");
         }
@@ -174,18 +171,18 @@ namespace WS
                 {
                     // The order the line delivers is read while the line is still there: its
                     // delivered quantity becomes what the order's other lines hold.
-                    string satirDegistir = "";
-                    satirDegistir = "--sipariş miktarını guncelle\r\ndeclare @sth_Guid nvarchar(50)\r\nDECLARE @sip_Guid nvarchar(50)\r\ndeclare @sth_miktar float ";
-                    satirDegistir = satirDegistir + " ";
-                    satirDegistir = satirDegistir + " set @sth_Guid='" + SqlMetin(secilenGuid) + "'";
-                    satirDegistir = satirDegistir + " set @sth_miktar=0  \r\nselect @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid\r\n\r\nif @sip_Guid<>'' and @sip_Guid IS NOT NULL\r\nBEGIN\r\n\tselect @sth_miktar=ISNULL(sum(sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid and sth_Guid<>@sth_Guid\r\n\tupdate SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid\r\nEND";
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, satirDegistir);
+                    string siparisGuncelle = "";
+                    siparisGuncelle = "--sipariş miktarını guncelle\r\ndeclare @sth_Guid nvarchar(50)\r\nDECLARE @sip_Guid nvarchar(50)\r\ndeclare @sth_miktar float ";
+                    siparisGuncelle = siparisGuncelle + " ";
+                    siparisGuncelle = siparisGuncelle + " set @sth_Guid='" + SqlMetni(secilenGuid) + "'";
+                    siparisGuncelle = siparisGuncelle + " set @sth_miktar=0  \r\nselect @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid\r\n\r\nif @sip_Guid<>'' and @sip_Guid IS NOT NULL\r\nBEGIN\r\n\tselect @sth_miktar=ISNULL(sum(sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid and sth_Guid<>@sth_Guid\r\n\tupdate SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid\r\nEND";
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, siparisGuncelle);
 
-                    if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetin(secilenGuid) + "'") == true)
+                    if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetni(secilenGuid) + "'") == true)
                     {
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetin(secilenGuid) + "'");
+                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetni(secilenGuid) + "'");
 
-                        if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetin(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetin(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetin(Convert.ToString(evrakTipi)) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetin(secilenSatirNo) + "'") == true)
+                        if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetni(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetni(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetni(Convert.ToString(evrakTipi)) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetni(secilenSatirNo) + "'") == true)
                         {
                             MessageBox.Show("Satır Silindi");
                         }
@@ -254,8 +251,7 @@ namespace WS
             {
                 txtStokKoduArama.BackColor = Color.LightGreen;
                 txtStokAdiArama.BackColor = Color.LightGreen;
-                DataSet ds = new DataSet();
-                ds = ws.StokAramasiYap(txtStokKoduArama.Text, txtStokAdiArama.Text);
+                DataSet ds = ws.StokAramasiYap(txtStokKoduArama.Text, txtStokAdiArama.Text);
                 DataTable dt = ds.Tables["STOKARAMA"];
                 lvListeStokArama.Items.Clear();
                 lvPartiLot.Items.Clear();
@@ -305,8 +301,7 @@ namespace WS
         }
         private void PartiLotListesi(string stokKodu)
         {
-            DataSet ds = new DataSet();
-            ds = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
+            DataSet ds = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
             DataTable dt = ds.Tables["PARTILOT"];
             lvPartiLot.Items.Clear();
             if (dt == null) return;
@@ -551,14 +546,14 @@ namespace WS
             }
         }
 
-        private void btnCariAramaTemizle_Click_1(object sender, EventArgs e)
+        private void btnCariAramaTemizle_Click(object sender, EventArgs e)
         {
             txtCariKodu.Text = "";
             txtUnvan.Text = "";
             txtCariKodu.Focus();
         }
 
-        private void btnCariAra_Click_1(object sender, EventArgs e)
+        private void btnCariAra_Click(object sender, EventArgs e)
         {
             if (txtCariKodu.Text == "" && txtUnvan.Text == "")
             {
@@ -570,8 +565,7 @@ namespace WS
             {
                 txtCariKodu.BackColor = Color.LightGreen;
                 txtUnvan.BackColor = Color.LightGreen;
-                DataSet ds = new DataSet();
-                ds = ws.CariAramasiYap(txtCariKodu.Text, txtUnvan.Text);
+                DataSet ds = ws.CariAramasiYap(txtCariKodu.Text, txtUnvan.Text);
                 DataTable dt = ds.Tables["CARI_HESAPLAR_ARAMA"];
                 lvListeMusteri.Items.Clear();
 
@@ -595,7 +589,7 @@ namespace WS
             }
         }
 
-        private void btnCariSecDevamEt_Click_1(object sender, EventArgs e)
+        private void btnCariSecDevamEt_Click(object sender, EventArgs e)
         {
             if (secilenMusteriKodu != "")
             {
@@ -615,7 +609,7 @@ namespace WS
             }
         }
 
-        private void lvListeMusteri_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void lvListeMusteri_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (inputPanel1.Enabled == true)
             {
@@ -645,8 +639,7 @@ namespace WS
         }
         private void AdresleriDoldur(string CariKodu)
         {
-            DataSet ds = new DataSet();
-            ds = ws.CariHesapAdresleri(CariKodu);
+            DataSet ds = ws.CariHesapAdresleri(CariKodu);
             DataTable dt = ds.Tables["CARI_HESAP_ADRESLERI_ARAMA"];
             lvListeAdresler.Items.Clear();
 

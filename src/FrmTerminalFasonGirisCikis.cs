@@ -208,19 +208,19 @@ namespace WS
 			}
 
 			//OKUNAN EVRAK DEGERLERINI DEGISKENLERE AL
-			string stokKodu = "", partiKodu = "", lotNo = "", barkod = "", adresKodu = "";
-			int lotNum = 0, sira = 0;
+			string stokKodu = "", partiKodu = "", seriNo = "", barkod = "", adresKodu = "";
+			int lotNo = 0, sira = 0;
 			double miktar = 0;
 
 			stokKodu = txtStokKodu.Text;
 			partiKodu = txtPartiKodu.Text;
-			lotNo = "";
+			seriNo = "";
 			barkod = txtBarkod.Text;
 			adresKodu = txtAdresKodu.Text;
 			miktar = double.Parse(txtMiktar.Text);
 			if (txtLotNo.Text != "")
 			{
-				lotNum = int.Parse(txtLotNo.Text);
+				lotNo = int.Parse(txtLotNo.Text);
 			}
 			sira = int.Parse(txtEvrakSira.Text);
 
@@ -236,24 +236,24 @@ namespace WS
 			string plasiyerKodu = "", cariKodu = txtMusteriKodu.Text;
 			// Amount is quantity times unit price, e.g. 4 × 12.5 = 50; tax amount is that times
 			// the rate over 100, e.g. 50 × 18 / 100 = 9.
-			double birimFiyat = double.Parse(txtFiyat.Text), tutar = miktar * birimFiyat, tutuhOlay3 = 0, tutuhOlay4 = 0, tutuhOlay5 = 0, tutuhOlay6 = 0, tutuhOlay7 = 0, tutuhOlay8 = 0;
-			double odenecekKdv = ws.kdvOraniOku(stokKdvOrani), odenecekKdvTutari = (tutar * odenecekKdv) / 100;
+			double birimFiyat = double.Parse(txtFiyat.Text), tutar = miktar * birimFiyat, iskonto1 = 0, iskonto2 = 0, iskonto3 = 0, iskonto4 = 0, iskonto5 = 0, iskonto6 = 0;
+			double kdvOrani = ws.kdvOraniOku(stokKdvOrani), kdvTutari = (tutar * kdvOrani) / 100;
 
 			string aciklama1 = "", aciklama2 = "", dovizTipi = "TL";
-			string projeKodu = cmbSorumlukMerkezi.Text; if (secilenAdresNo == "") secilenAdresNo = "1"; int adresNo = int.Parse(secilenAdresNo);
-			string KDVDahilMi = "0";
+			string sorumlulukMerkezi = cmbSorumlukMerkezi.Text; if (secilenAdresNo == "") secilenAdresNo = "1"; int adresNo = int.Parse(secilenAdresNo);
+			string dovizKuru = "0";
 			string guid = System.Guid.NewGuid().ToString();
 
 			// A line with a parti code but no lot number is stored as lot 1.
-			if ((partiKodu != "") && (lotNum == 0)) lotNum = 1;
+			if ((partiKodu != "") && (lotNo == 0)) lotNo = 1;
 			#endregion
 
 			string[] donenDizi = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, fisNo, kalemSira,
-				dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu, birimFiyat, miktar, 1, tutar, tutuhOlay3,
-				tutuhOlay4, tutuhOlay5, tutuhOlay6, tutuhOlay7, tutuhOlay8, odenecekKdv, odenecekKdvTutari, aciklama1, aciklama2, islemYapilanDepoNo, dovizTipi, projeKodu, adresNo, KDVDahilMi, partiKodu, lotNum,
-				gelenDisTicaretTuru, lotNo, MbtTakipNoAna, guid, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, txtIsEmriNo.Text);
+				dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu, birimFiyat, miktar, 1, tutar, iskonto1,
+				iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama1, aciklama2, islemYapilanDepoNo, dovizTipi, sorumlulukMerkezi, adresNo, dovizKuru, partiKodu, lotNo,
+				gelenDisTicaretTuru, seriNo, MbtTakipNoAna, guid, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, txtIsEmriNo.Text);
 
-			#region Koli No Atanmisilk Yapisi Stok Hareket Kaydedicilerden Sonra Etiket Takip Kaydedicisi Icin Koli Numarasi
+			#region Koli Numarasi
 			// Box number falls back to 1 when the field is empty, and is passed to the placement
 			// record.
 			int koliNo = 1;
@@ -267,12 +267,9 @@ namespace WS
 			// count are skipped.
 			if (donenDizi[1] != "-1")
 			{
-				#region Adres Yerlesim Kaydi Icin Gonnderilen Parametreler
-				string adresYerlesimTerminalNo = "";
-				string adresYerlesimKullaniciAdi = "";
-
-				adresYerlesimTerminalNo = frmTerminalGiris.terminalNo;
-				adresYerlesimKullaniciAdi = frmTerminalGiris.kullaniciAdi;
+				#region Adres Yerlesim Kaydi Icin Gonderilen Parametreler
+				string adresYerlesimTerminalNo = frmTerminalGiris.terminalNo;
+				string adresYerlesimKullaniciAdi = frmTerminalGiris.kullaniciAdi;
 				#endregion
 
 				// Placement is not recorded when sto_detay_takip is 3.
@@ -280,7 +277,7 @@ namespace WS
 				{
 					if (!ws.AdresYerlesimKaydet(adresYerlesimTerminalNo, adresYerlesimKullaniciAdi,
 							txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now,
-							islemYapilanDepoNo, stokKodu, partiKodu, lotNum, lotNo, miktar, donenDizi[1], donenDizi[0], adresKodu, barkod, MbtTakipNoAna, guid, evrakTipi,
+							islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, miktar, donenDizi[1], donenDizi[0], adresKodu, barkod, MbtTakipNoAna, guid, evrakTipi,
 							girisCikisTipi, normalIade, 1, koliNo, uniqueEtiketBarkodu))
 					{
 						MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);

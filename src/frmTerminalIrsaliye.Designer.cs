@@ -639,14 +639,14 @@ namespace WS
             this.btnCariAra.Text = "Ara";
             this.btnCariAra.Location = new System.Drawing.Point(4, 56);
             this.btnCariAra.Size = new System.Drawing.Size(110, 26);
-            this.btnCariAra.Click += new System.EventHandler(this.btnCariAra_Click_1);
+            this.btnCariAra.Click += new System.EventHandler(this.btnCariAra_Click);
             // 
             // btnCariAramaTemizle
             // 
             this.btnCariAramaTemizle.Text = "Temizle";
             this.btnCariAramaTemizle.Location = new System.Drawing.Point(118, 56);
             this.btnCariAramaTemizle.Size = new System.Drawing.Size(110, 26);
-            this.btnCariAramaTemizle.Click += new System.EventHandler(this.btnCariAramaTemizle_Click_1);
+            this.btnCariAramaTemizle.Click += new System.EventHandler(this.btnCariAramaTemizle_Click);
             // 
             // lvListeMusteri
             // 
@@ -659,7 +659,7 @@ namespace WS
             this.lvListeMusteri.Columns.Add("Temsilci", 0);
             this.lvListeMusteri.Location = new System.Drawing.Point(4, 86);
             this.lvListeMusteri.Size = new System.Drawing.Size(224, 90);
-            this.lvListeMusteri.SelectedIndexChanged += new System.EventHandler(this.lvListeMusteri_SelectedIndexChanged_1);
+            this.lvListeMusteri.SelectedIndexChanged += new System.EventHandler(this.lvListeMusteri_SelectedIndexChanged);
             // 
             // lvListeAdresler
             // 
@@ -677,7 +677,7 @@ namespace WS
             this.btnCariSecDevamEt.Visible = false;
             this.btnCariSecDevamEt.Location = new System.Drawing.Point(4, 234);
             this.btnCariSecDevamEt.Size = new System.Drawing.Size(224, 26);
-            this.btnCariSecDevamEt.Click += new System.EventHandler(this.btnCariSecDevamEt_Click_1);
+            this.btnCariSecDevamEt.Click += new System.EventHandler(this.btnCariSecDevamEt_Click);
             // 
             // tabEvrak
             // 

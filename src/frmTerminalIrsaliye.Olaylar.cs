@@ -653,14 +653,14 @@ namespace WS
             }
         }
 
-        private void btnCariAramaTemizle_Click_1(object sender, EventArgs e)
+        private void btnCariAramaTemizle_Click(object sender, EventArgs e)
         {
             txtCariKodu.Text = "";
             txtUnvan.Text = "";
             txtCariKodu.Focus();
         }
 
-        private void btnCariAra_Click_1(object sender, EventArgs e)
+        private void btnCariAra_Click(object sender, EventArgs e)
         {
             if (txtCariKodu.Text == "" && txtUnvan.Text == "")
             {
@@ -701,7 +701,7 @@ namespace WS
             }
         }
 
-        private void btnCariSecDevamEt_Click_1(object sender, EventArgs e)
+        private void btnCariSecDevamEt_Click(object sender, EventArgs e)
         {
             if (secilenMusteriKodu != "")
             {
@@ -724,7 +724,7 @@ namespace WS
             }
         }
 
-        private void lvListeMusteri_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void lvListeMusteri_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (inputPanel1.Enabled == true)
             {
