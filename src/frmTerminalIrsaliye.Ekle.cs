@@ -10,16 +10,16 @@ namespace WS
     {
         private void Ekle()
         {
-            string strStokKodu;
+            string stokKodu;
             frmTerminalTedarikciPartiLot lotlar;
-            frmTerminalSeriTopluGirisi ftstg;
-            string text;
-            string partikodu;
-            string serino;
-            string adreskodu;
-            int plotno;
-            int evrakno;
-            double doubmiktar;
+            frmTerminalSeriTopluGirisi seriTopluGirisi;
+            string barkod;
+            string partiKodu;
+            string seriNo;
+            string adresKodu;
+            int lotNo;
+            int evrakSira;
+            double miktar;
             float fMiktarTekBarkod;
             double fn_DepodakiMiktar;
             double fn_DepodakiPartiliMiktar;
@@ -59,8 +59,8 @@ namespace WS
                     // field is checked.
                     if ((this.txtStokKodu.Text != "") && (girisCikisTipi == "G"))
                     {
-                        string text2 = this.ws.stokKolonOku(this.txtStokKodu.Text, "sto_malkabul_dursun");
-                        if ((text2 == "1") || (text2.ToUpper() == "TRUE"))
+                        string malKabulDursun = this.ws.stokKolonOku(this.txtStokKodu.Text, "sto_malkabul_dursun");
+                        if ((malKabulDursun == "1") || (malKabulDursun.ToUpper() == "TRUE"))
                         {
                             MessageBox.Show("Bu Üründe Mal Kabulu Yapılamaz");
                             return;
@@ -68,8 +68,8 @@ namespace WS
                     }
                     if ((this.txtStokKodu.Text != "") && (girisCikisTipi == "C"))
                     {
-                        string text4 = this.ws.stokKolonOku(this.txtStokKodu.Text, "sto_satis_dursun");
-                        if ((text4 == "1") || (text4.ToUpper() == "TRUE"))
+                        string satisDursun = this.ws.stokKolonOku(this.txtStokKodu.Text, "sto_satis_dursun");
+                        if ((satisDursun == "1") || (satisDursun.ToUpper() == "TRUE"))
                         {
                             MessageBox.Show("Bu Üründe Mal Çıkışı Yapılamaz");
                             return;
@@ -101,11 +101,10 @@ namespace WS
                             // skips every stock and address quantity check further down.
                             if (this.txtAdresKodu.Text.ToUpper() != "X")
                             {
-                                bool hataverdimi = false;
                                 // The service result is true when the address exists in the
                                 // current warehouse. False marks the field red and stops the save.
-                                hataverdimi = this.ws.AdresKoduVarmi(this.txtAdresKodu.Text, islemYapilanDepoNo.ToString());
-                                if (!hataverdimi)
+                                bool adresVarmi = this.ws.AdresKoduVarmi(this.txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+                                if (!adresVarmi)
                                 {
                                     this.txtAdresKodu.BackColor = Color.Red;
                                     this.txtAdresKodu.Focus();
@@ -244,8 +243,8 @@ namespace WS
                                         if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0.0)
                                         {
                                             frmTerminalSeriTopluGirisi.okutulacakStokKodu = this.txtStokKodu.Text;
-                                            ftstg = new frmTerminalSeriTopluGirisi();
-                                            ftstg.ShowDialog();
+                                            seriTopluGirisi = new frmTerminalSeriTopluGirisi();
+                                            seriTopluGirisi.ShowDialog();
                                         }
                                         if (Terminal_SeriListesi.okutulanMiktar != 0.0)
                                         {
@@ -279,29 +278,29 @@ namespace WS
                                         return;
                                     }
                                 }
-                                strStokKodu = "";
-                                partikodu = "";
-                                serino = "";
-                                text = "";
-                                adreskodu = "";
-                                plotno = 0;
-                                evrakno = 0;
-                                doubmiktar = 0.0;
-                                strStokKodu = this.txtStokKodu.Text;
-                                partikodu = this.txtPartiKodu.Text;
-                                serino = "";
-                                text = this.txtBarkod.Text;
-                                adreskodu = this.txtAdresKodu.Text;
-                                doubmiktar = double.Parse(this.txtMiktar.Text);
+                                stokKodu = "";
+                                partiKodu = "";
+                                seriNo = "";
+                                barkod = "";
+                                adresKodu = "";
+                                lotNo = 0;
+                                evrakSira = 0;
+                                miktar = 0.0;
+                                stokKodu = this.txtStokKodu.Text;
+                                partiKodu = this.txtPartiKodu.Text;
+                                seriNo = "";
+                                barkod = this.txtBarkod.Text;
+                                adresKodu = this.txtAdresKodu.Text;
+                                miktar = double.Parse(this.txtMiktar.Text);
                                 if (this.txtLotNo.Text != "")
                                 {
-                                    plotno = int.Parse(this.txtLotNo.Text);
+                                    lotNo = int.Parse(this.txtLotNo.Text);
                                 }
                                 // Lot restrictions matter only on issues. The check is specific to
                                 // the address, stock, lot and lot number.
-                                if ((partikodu != "") && (girisCikisTipi == "C"))
+                                if ((partiKodu != "") && (girisCikisTipi == "C"))
                                 {
-                                    if (this.ws.partiLotKisitVarmiPartiPartiLotKartiAdresBazli(islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text, strStokKodu, partikodu, plotno.ToString()))
+                                    if (this.ws.partiLotKisitVarmiPartiPartiLotKartiAdresBazli(islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text, stokKodu, partiKodu, lotNo.ToString()))
                                     {
                                         MessageBox.Show("Bu Partilotta KISITLAMA bulunmaktadır.\nSevkiyatı Yapılamaz.");
                                         this.txtBarkod.SelectAll();
@@ -314,7 +313,7 @@ namespace WS
                                 if (this.uniqueEtiketMi && ((girisCikisTipi == "C") && frmTerminalGiris.dinamikDepoAktif))
                                 {
                                     fMiktarTekBarkod = this.ws.adrestekiMiktarTekBarkod(this.txtAdresKodu.Text, this.txtBarkod.Text, Convert.ToString(islemYapilanDepoNo));
-                                    if (doubmiktar > fMiktarTekBarkod)
+                                    if (miktar > fMiktarTekBarkod)
                                     {
                                         MessageBox.Show("Okutmuş olduğunuz etiket miktari " + fMiktarTekBarkod.ToString() + ".\nİlgili adresten etiket miktarından daha fazla miktarda çıkış yapılamaz.");
                                         return;
@@ -336,7 +335,7 @@ namespace WS
                                         fn_DepodakiMiktar = this.ws.fn_DepodakiMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value);
                                         if (this.txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (doubmiktar > fn_DepodakiMiktar)
+                                            if (miktar > fn_DepodakiMiktar)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -344,7 +343,7 @@ namespace WS
                                             // Empty lot, lot number 0 and empty serial ask for the
                                             // item's quantity at the address across all lots.
                                             AdrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, "", 0, "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
-                                            if (doubmiktar > AdrestekiMiktar)
+                                            if (miktar > AdrestekiMiktar)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + this.txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -355,16 +354,16 @@ namespace WS
                                     {
                                         // Lot-tracked issues compare against the quantity of this
                                         // lot and lot number as of the document date.
-                                        fn_DepodakiPartiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, plotno);
+                                        fn_DepodakiPartiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, lotNo);
                                         if (this.txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (doubmiktar > fn_DepodakiPartiliMiktar)
+                                            if (miktar > fn_DepodakiPartiliMiktar)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                                 return;
                                             }
-                                            AdrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, this.txtPartiKodu.Text, plotno, "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
-                                            if (doubmiktar > AdrestekiMiktar)
+                                            AdrestekiMiktar = this.ws.AdrestekiMiktar(this.txtStokKodu.Text, this.txtPartiKodu.Text, lotNo, "", this.islemYapilanDepoNo.ToString(), this.txtAdresKodu.Text);
+                                            if (miktar > AdrestekiMiktar)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + this.txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -376,7 +375,7 @@ namespace WS
                                         fn_DepodakiMiktar = this.ws.fn_DepodakiMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value);
                                         if (this.txtAdresKodu.Text.ToUpper() != "X")
                                         {
-                                            if (doubmiktar > fn_DepodakiMiktar)
+                                            if (miktar > fn_DepodakiMiktar)
                                             {
                                                 MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                                                 return;
@@ -393,7 +392,7 @@ namespace WS
                                         // Without dynamic storage, only the warehouse total or lot
                                         // total is checked. "X" still skips it.
                                         fn_DepodakiMiktar = this.ws.fn_DepodakiMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value);
-                                        if ((this.txtAdresKodu.Text.ToUpper() != "X") && (doubmiktar > fn_DepodakiMiktar))
+                                        if ((this.txtAdresKodu.Text.ToUpper() != "X") && (miktar > fn_DepodakiMiktar))
                                         {
                                             MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                                             return;
@@ -401,8 +400,8 @@ namespace WS
                                     }
                                     else if ((sto_detay_takip == 2) || (sto_detay_takip == 1))
                                     {
-                                        fn_DepodakiPartiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, plotno);
-                                        if ((this.txtAdresKodu.Text.ToUpper() != "X") && (doubmiktar > fn_DepodakiPartiliMiktar))
+                                        fn_DepodakiPartiliMiktar = this.ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value, this.txtPartiKodu.Text, lotNo);
+                                        if ((this.txtAdresKodu.Text.ToUpper() != "X") && (miktar > fn_DepodakiPartiliMiktar))
                                         {
                                             MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                             return;
@@ -411,7 +410,7 @@ namespace WS
                                     else
                                     {
                                         fn_DepodakiMiktar = this.ws.fn_DepodakiMiktar(this.txtStokKodu.Text, this.islemYapilanDepoNo, this.dtEvrakTarihi.Value);
-                                        if ((this.txtAdresKodu.Text.ToUpper() != "X") && (doubmiktar > fn_DepodakiMiktar))
+                                        if ((this.txtAdresKodu.Text.ToUpper() != "X") && (miktar > fn_DepodakiMiktar))
                                         {
                                             MessageBox.Show("İşlem Yaptığınız " + this.islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                                             return;
@@ -422,60 +421,58 @@ namespace WS
                                 // created with no shelf-life date before the line is saved.
                                 if ((sto_detay_takip == 2) && (girisCikisTipi == "G"))
                                 {
-                                    if (!this.ws.partiLotKartiVarmi(partikodu, plotno))
+                                    if (!this.ws.partiLotKartiVarmi(partiKodu, lotNo))
                                     {
-                                        this.ws.partiLotKaydet(strStokKodu, partikodu, plotno);
+                                        this.ws.partiLotKaydet(stokKodu, partiKodu, lotNo);
                                     }
                                 }
-                                bool sktekleniyormu = false;
                                 // Shelf-life warnings apply only when the warehouse parameter
                                 // SKTDEPO is exactly "EVET". Otherwise the warning day count is
                                 // reset to 0, which turns the check below off.
                                 if (this.ws.parametreDegerOku("SKTDEPO", this.islemYapilanDepoNo.ToString()) == "EVET")
                                 {
-                                    sktekleniyormu = true;
                                     // The warning day count is read per stock code and stored in a
                                     // shared login field that other forms also read.
-                                    frmTerminalGiris.sktUyariGunSayisi = int.Parse(this.ws.SKTGunSayisiStokKodunaGore(strStokKodu).ToString());
+                                    frmTerminalGiris.sktUyariGunSayisi = this.ws.SKTGunSayisiStokKodunaGore(stokKodu);
                                 }
                                 else
                                 {
                                     frmTerminalGiris.sktUyariGunSayisi = 0;
                                 }
-                                bool skttakipliyormu = false;
+                                bool sktUyarisi = false;
                                 if (frmTerminalGiris.sktUyariGunSayisi != 0)
                                 {
-                                    skttakipliyormu = this.ws.SKTGunSayisi(strStokKodu, partikodu, plotno, frmTerminalGiris.sktUyariGunSayisi);
+                                    sktUyarisi = this.ws.SKTGunSayisi(stokKodu, partiKodu, lotNo, frmTerminalGiris.sktUyariGunSayisi);
                                 }
                                 // When the product is within the warning days, only the warning is
                                 // shown and the line is not saved. Because of this, the SKT note
-                                // at strSonucMesaj is never filled on a saved line.
-                                if (skttakipliyormu)
+                                // in aciklama is never filled on a saved line.
+                                if (sktUyarisi)
                                 {
                                     MessageBox.Show("DİKKAT!!!. Sevk yada Kabul etmeye çalıştığınız Ürünün\nSon.Kul.Tar.: " + frmTerminalGiris.sktUyariGunSayisi + " günün altındadır.", "UYARI");
                                 }
                                 else
                                 {
-                                    evrakno = int.Parse(this.txtEvrakSira.Text);
+                                    evrakSira = int.Parse(this.txtEvrakSira.Text);
                                     // The document number sent to the service falls back to
                                     // "series-sequence" when no document number is typed, for
                                     // example "A-15".
-                                    string sorguEvrakNo = this.txtBelgeNo.Text;
+                                    string belgeNo = this.txtBelgeNo.Text;
                                     if (this.txtBelgeNo.Text == "")
                                     {
-                                        sorguEvrakNo = this.txtEvrakSeri.Text + "-" + this.txtEvrakSira.Text;
+                                        belgeNo = this.txtEvrakSeri.Text + "-" + this.txtEvrakSira.Text;
                                     }
                                     // The line number is taken from the service before saving, so
                                     // it reflects lines already stored for this series and
                                     // sequence.
-                                    int evraksatırno = this.ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, this.txtEvrakSeri.Text, evrakno, tip, cins, gelenEvrakTip, gelenNormalIade);
-                                    string cariKodu = this.secilenPlasiyerKodu;
-                                    string musteriKodu = this.txtMusteriKodu.Text;
-                                    double Fiyat = double.Parse(this.txtFiyat.Text);
+                                    int satirNo = this.ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, this.txtEvrakSeri.Text, evrakSira, tip, cins, gelenEvrakTip, gelenNormalIade);
+                                    string plasiyerKodu = this.secilenPlasiyerKodu;
+                                    string cariKodu = this.txtMusteriKodu.Text;
+                                    double fiyat = double.Parse(this.txtFiyat.Text);
                                     // Discounts are always 0, so the amount is quantity × price
                                     // and VAT is a percentage of it. For example, 4 × 2.50 =
                                     // 10.00, and at 18 VAT is 1.80.
-                                    double Tutar = doubmiktar * Fiyat;
+                                    double tutar = miktar * fiyat;
                                     double iskonto1 = 0.0;
                                     double iskonto2 = 0.0;
                                     double iskonto3 = 0.0;
@@ -484,63 +481,58 @@ namespace WS
                                     double iskonto6 = 0.0;
                                     // The stock card holds a VAT code, which the service turns
                                     // into a percentage rate.
-                                    double KdvOrani = this.ws.kdvOraniOku(this.stokKdvOrani);
-                                    double KdvTutari = (Tutar * KdvOrani) / 100.0;
-                                    string strSonucMesaj = "";
-                                    string msgText = "";
-                                    string txtTutarTipi = "TL";
+                                    double kdvOrani = this.ws.kdvOraniOku(this.stokKdvOrani);
+                                    double kdvTutari = (tutar * kdvOrani) / 100.0;
+                                    string aciklama = "";
+                                    string aciklama2 = "";
+                                    string dovizCinsi = "TL";
                                     string sorumlulukMerkezi = this.secilenSorumlulukMerkezi;
-                                    if (skttakipliyormu)
+                                    if (sktUyarisi)
                                     {
-                                        strSonucMesaj = "Dikkat SKT:" + frmTerminalGiris.sktUyariGunSayisi + " gün altındadır.";
+                                        aciklama = "Dikkat SKT:" + frmTerminalGiris.sktUyariGunSayisi + " gün altındadır.";
                                     }
-                                    int txtDovizTipiDeger = 1;
-                                    string txtDovizKuru = "0";
+                                    int adresNo = 1;
+                                    string dovizKuru = "0";
                                     // Each line gets a new tracking id, which is sent with both
                                     // the line save and its address placement. MbtTakipNoAna stays
                                     // the same across the document.
                                     string MbtTakipNo = Guid.NewGuid().ToString();
-                                    // The result array is read by position: element 2 becomes
-                                    // StokHarID, element 1 is compared with "-1" to decide whether
-                                    // the save succeeded, and elements 1 and 0 are passed to every
-                                    // address placement call. Any change to the order of values
+                                    // The result array is read by position: element 1 is compared
+                                    // with "-1" to decide whether the save succeeded, and elements 1
+                                    // and 0 are passed to every address placement call. Any change to the order of values
                                     // the service returns breaks all later steps.
-                                    string[] parcalisonucmesajiformiicin = this.ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, this.txtEvrakSeri.Text, evrakno, this.dtEvrakTarihi.Value, sorguEvrakNo, evraksatırno, this.dtEvrakTarihi.Value, cariKodu, musteriKodu, strStokKodu, Fiyat, doubmiktar, 1, Tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, KdvOrani, KdvTutari, strSonucMesaj, msgText, this.islemYapilanDepoNo, txtTutarTipi, sorumlulukMerkezi, txtDovizTipiDeger, txtDovizKuru, partikodu, plotno, gelenDisTicaretTuru, serino, MbtTakipNoAna, MbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 0x10, "", "", 0.0, this.txtProjeKodu.Text);
-                                    string StokHarID = parcalisonucmesajiformiicin[2];
-                                    int Koli = 1;
+                                    string[] kayitSonucu = this.ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, belgeNo, satirNo, this.dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, 1, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, aciklama2, this.islemYapilanDepoNo, dovizCinsi, sorumlulukMerkezi, adresNo, dovizKuru, partiKodu, lotNo, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, MbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0.0, this.txtProjeKodu.Text);
+                                    int koliNo = 1;
                                     if (this.txtKoliNo.Text != "")
                                     {
-                                        Koli = int.Parse(this.txtKoliNo.Text);
+                                        koliNo = int.Parse(this.txtKoliNo.Text);
                                     }
-                                    string projekodu = "";
-                                    projekodu = this.txtProjeKodu.Text;
+                                    string projeKodu = this.txtProjeKodu.Text;
                                     // Address placement is written only when the login settings
                                     // ask for it. Without it, only the delivery line is saved, and
                                     // a line that was not saved still shows its error.
-                                    if (frmTerminalGiris.adresYerlesimKaydet || parcalisonucmesajiformiicin[1] == "-1")
+                                    if (frmTerminalGiris.adresYerlesimKaydet || kayitSonucu[1] == "-1")
                                     {
                                         // A value of "-1" in element 1 means the delivery line was
                                         // not saved. No address placement or serial record is
                                         // written then, and only an error message is shown.
-                                        if (parcalisonucmesajiformiicin[1] != "-1")
+                                        if (kayitSonucu[1] != "-1")
                                         {
-                                            string terminalNo = "";
-                                            string kullaciKodu = "";
-                                            terminalNo = frmTerminalGiris.terminalNo;
-                                            kullaciKodu = frmTerminalGiris.kullaniciAdi;
+                                            string terminalNo = frmTerminalGiris.terminalNo;
+                                            string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
                                             if (sto_detay_takip != 3)
                                             {
                                                 // With a project code set, the project-aware
                                                 // placement call is used. Otherwise the plain call
                                                 // is used.
-                                                if (projekodu == "")
+                                                if (projeKodu == "")
                                                 {
-                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaciKodu, this.txtEvrakSeri.Text, evrakno, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, this.islemYapilanDepoNo, strStokKodu, partikodu, plotno, serino, doubmiktar, parcalisonucmesajiformiicin[1], parcalisonucmesajiformiicin[0], adreskodu, text, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, Koli, this.uniqueEtiketBarkodu))
+                                                    if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, this.uniqueEtiketBarkodu))
                                                     {
                                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                                     }
                                                 }
-                                                else if (!this.ws.AdresYerlesimKaydetWithProject(terminalNo, kullaciKodu, this.txtEvrakSeri.Text, evrakno, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, this.islemYapilanDepoNo, strStokKodu, partikodu, plotno, serino, doubmiktar, parcalisonucmesajiformiicin[1], parcalisonucmesajiformiicin[0], adreskodu, text, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, Koli, this.uniqueEtiketBarkodu, projekodu))
+                                                else if (!this.ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, this.uniqueEtiketBarkodu, projeKodu))
                                                 {
                                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                                 }
@@ -561,23 +553,23 @@ namespace WS
                                                     // A failure for one serial only shows a message and
                                                     // the loop goes on, so the remaining serials are
                                                     // still recorded.
-                                                    if (!this.ws.SeriHareketAktarKaydet(strStokKodu, seriNumarasiStr, parcalisonucmesajiformiicin[0].ToString(), "0"))
+                                                    if (!this.ws.SeriHareketAktarKaydet(stokKodu, seriNumarasiStr, kayitSonucu[0], "0"))
                                                     {
                                                         MessageBox.Show(seriNumarasiStr + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                                     }
-                                                    if (projekodu == "")
+                                                    if (projeKodu == "")
                                                     {
                                                         // A serial-tracked line is placed one unit per
                                                         // serial, using the address stored with that serial
                                                         // rather than the address box. For example, three
                                                         // scanned serials produce three placements of 1.0
                                                         // each.
-                                                        if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaciKodu, this.txtEvrakSeri.Text, evrakno, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, this.islemYapilanDepoNo, strStokKodu, partikodu, plotno, seriNumarasiStr, 1.0, parcalisonucmesajiformiicin[1], parcalisonucmesajiformiicin[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, text, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, Koli, this.uniqueEtiketBarkodu))
+                                                        if (!this.ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNumarasiStr, 1.0, kayitSonucu[1], kayitSonucu[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, this.uniqueEtiketBarkodu))
                                                         {
                                                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                                         }
                                                     }
-                                                    else if (!this.ws.AdresYerlesimKaydetWithProject(terminalNo, kullaciKodu, this.txtEvrakSeri.Text, evrakno, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, this.islemYapilanDepoNo, strStokKodu, partikodu, plotno, seriNumarasiStr, 1.0, parcalisonucmesajiformiicin[1], parcalisonucmesajiformiicin[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, text, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, Koli, this.uniqueEtiketBarkodu, projekodu))
+                                                    else if (!this.ws.AdresYerlesimKaydetWithProject(terminalNo, kullaniciAdi, this.txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, this.islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNumarasiStr, 1.0, kayitSonucu[1], kayitSonucu[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, this.uniqueEtiketBarkodu, projeKodu))
                                                     {
                                                         MessageBox.Show("Projeli Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                                     }
