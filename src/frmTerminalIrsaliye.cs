@@ -141,8 +141,7 @@ namespace WS
 
         private void AdresleriDoldur(string CariKodu)
         {
-            DataSet ds = new DataSet();
-            ds = ws.CariHesapAdresleri(CariKodu);
+            DataSet ds = ws.CariHesapAdresleri(CariKodu);
             DataTable dt = ds.Tables["CARI_HESAP_ADRESLERI_ARAMA"];
             lvListeAdresler.Items.Clear();
 

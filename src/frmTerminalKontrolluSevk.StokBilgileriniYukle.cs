@@ -34,8 +34,7 @@ namespace WS
             if (girisCikisTipi == "C" && txtBarkod.Text.Length > 11)
             {
                 #region Seri Barkodu Okutulduğunda Ürünü Cihazdan Geldiği Depo dan otomatik buluyoruz.
-                DataSet dsCihaz = new DataSet();
-                dsCihaz = ws.BarkodSeridenStokGetir(StokKoduYadaBarkodu, islemYapilanDepoNo);
+                DataSet dsCihaz = ws.BarkodSeridenStokGetir(StokKoduYadaBarkodu, islemYapilanDepoNo);
 
                 DataTable dtCihaz = new DataTable();
                 dtCihaz = dsCihaz.Tables["CIHAZ_HAREKETLERI"];
@@ -289,7 +288,7 @@ namespace WS
                         StokKoduYadaBarkodu = terazidenAlinanStokKodu;
                     }
                 }
-                DataSet ds = new DataSet();
+                DataSet ds;
                 if (Tipi == "BARKOD")
                 {
                     ds = ws.BarkodtanStokGetir(StokKoduYadaBarkodu, islemYapilanDepoNo);
@@ -299,7 +298,7 @@ namespace WS
                     ds = ws.StokGetir(StokKoduYadaBarkodu);
                 }
 
-                DataTable dt = new DataTable();
+                DataTable dt;
                 if (Tipi == "BARKOD")
                 {
                     dt = ds.Tables["BARKOD_TANIMLARI"];

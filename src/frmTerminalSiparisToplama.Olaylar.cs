@@ -398,8 +398,7 @@ namespace WS
             {
                 this.txtStokKoduArama.BackColor = Color.LightGreen;
                 this.txtStokAdiArama.BackColor = Color.LightGreen;
-                DataSet ds = new DataSet();
-                ds = ws.StokAramasiYap(this.txtStokKoduArama.Text, this.txtStokAdiArama.Text);
+                DataSet ds = ws.StokAramasiYap(this.txtStokKoduArama.Text, this.txtStokAdiArama.Text);
                 DataTable stokAramaGelen;
                 stokAramaGelen = ds.Tables["STOKARAMA"];
                 lvListeStokArama.Items.Clear();

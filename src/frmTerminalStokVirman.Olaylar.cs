@@ -201,8 +201,7 @@ namespace WS
 				this.txtStokKoduArama.BackColor = System.Drawing.Color.LightGreen;
 				this.txtStokAdiArama.BackColor = System.Drawing.Color.LightGreen;
 
-				DataSet dsStokArama = new DataSet();
-				dsStokArama = ws.StokAramasiYap(this.txtStokKoduArama.Text,this.txtStokAdiArama.Text);
+				DataSet dsStokArama = ws.StokAramasiYap(this.txtStokKoduArama.Text,this.txtStokAdiArama.Text);
 				DataTable dt = dsStokArama.Tables["STOKARAMA"];
 				this.lvListeStokArama.Items.Clear();
 				this.lvPartiLot.Items.Clear();
@@ -266,8 +265,7 @@ namespace WS
 
 		private void PartiLotListesi(string stokKodu)
 		{
-			DataSet dsPartiLot = new DataSet();
-			dsPartiLot= ws.PartiLotListesiMiktarli(stokKodu, islemYapilanDepoNo);
+			DataSet dsPartiLot = ws.PartiLotListesiMiktarli(stokKodu, islemYapilanDepoNo);
 			DataTable dt = dsPartiLot.Tables["PARTILOTMIKTARLI"];
 			this.lvPartiLot.Items.Clear();
 			

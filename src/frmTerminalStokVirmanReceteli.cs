@@ -433,8 +433,7 @@ namespace WS
             }
 
 
-            DataSet dataset = new DataSet();
-            dataset = ws.StokAramasiYap(txtStokKoduArama.Text, txtStokAdiArama.Text);
+            DataSet dataset = ws.StokAramasiYap(txtStokKoduArama.Text, txtStokAdiArama.Text);
             DataTable table = dataset.Tables["STOKARAMA"];
 
             lvListeStokArama.Items.Clear();
@@ -493,8 +492,7 @@ namespace WS
 
         private void PartiLotListesi(string stokKodu)
         {
-            DataSet dataset = new DataSet();
-            dataset = ws.PartiLotListesiMiktarli(stokKodu, islemYapilanDepoNo);
+            DataSet dataset = ws.PartiLotListesiMiktarli(stokKodu, islemYapilanDepoNo);
             DataTable table = dataset.Tables["PARTILOTMIKTARLI"];
             lvPartiLot.Items.Clear();
             if (table == null)
