@@ -322,23 +322,23 @@ namespace WS
             // depot quantity is still fetched.
             if (frmTerminalGiris.dinamikDepoAktif && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "" && girisCikisTipi == "C")
             {
-                double af = 0;
-                double ag = 0;
+                double depodakiMiktar = 0;
+                double depodakiPartiliMiktar = 0;
 
                 if (sto_detay_takip == 0)
                 {
-                    af = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
-                        if (miktar > af)
+                        if (miktar > depodakiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                             return;
                         }
 
-                        double ah = ws.AdrestekiMiktar(txtStokKodu.Text, "", 0, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
-                        if (miktar > ah)
+                        double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, "", 0, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        if (miktar > adrestekiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
                             return;
@@ -347,17 +347,17 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    ag = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
+                    depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
-                        if (miktar > ag)
+                        if (miktar > depodakiPartiliMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
                         }
 
-                        double ah = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
-                        if (miktar > ah)
+                        double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        if (miktar > adrestekiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
                             return;
@@ -366,11 +366,11 @@ namespace WS
                 }
                 else
                 {
-                    af = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
-                        if (miktar > af)
+                        if (miktar > depodakiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                             return;
@@ -380,16 +380,16 @@ namespace WS
             }
             else if (!frmTerminalGiris.dinamikDepoAktif && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "" && girisCikisTipi == "C")
             {
-                double af = 0;
-                double ag = 0;
+                double depodakiMiktar = 0;
+                double depodakiPartiliMiktar = 0;
 
                 if (sto_detay_takip == 0)
                 {
-                    af = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
-                        if (miktar > af)
+                        if (miktar > depodakiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                             return;
@@ -398,10 +398,10 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    ag = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
+                    depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
-                        if (miktar > ag)
+                        if (miktar > depodakiPartiliMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
@@ -410,11 +410,11 @@ namespace WS
                 }
                 else
                 {
-                    af = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
-                        if (miktar > af)
+                        if (miktar > depodakiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                             return;
@@ -433,15 +433,13 @@ namespace WS
                 }
             }
 
-            bool sktUyariVarmi = false;
 
             // Expiry warnings apply only when the depot's SKTDEPO parameter is exactly "EVET". The
             // warning-day count is stored on frmTerminalGiris, so other screens see the value from
             // the most recent line. A count of 0 disables the expiry lookup.
             if (ws.parametreDegerOku("SKTDEPO", islemYapilanDepoNo.ToString()) == "EVET")
             {
-                sktUyariVarmi = true;
-                frmTerminalGiris.sktUyariGunSayisi = int.Parse(ws.SKTGunSayisiStokKodunaGore(stokKodu).ToString());
+                frmTerminalGiris.sktUyariGunSayisi = ws.SKTGunSayisiStokKodunaGore(stokKodu);
             }
             else
             {

@@ -186,77 +186,75 @@ namespace WS
 
             string stokKodu = "";
             string partiKodu = "";
-            string kaynakStokKodu = "";
+            string seriNo = "";
             string barkod = "";
-            string adresNo = "";
+            string adresKodu = "";
             double miktar = 0;
             int lotNo = 0;
-            int satirNo = 0;
-            string kaynakEvrakNo = "";
+            int evrakSira = 0;
+            string belgeNo = "";
             stokKodu = txtStokKodu.Text;
             partiKodu = txtPartiKodu.Text;
-            kaynakStokKodu = "";
+            seriNo = "";
             barkod = txtBarkod.Text;
-            adresNo = txtAdresKodu.Text;
+            adresKodu = txtAdresKodu.Text;
             miktar = Convert.ToDouble(txtMiktar.Text);
             if (this.txtLotNo.Text != "")
             {
                 lotNo = Convert.ToInt32(txtLotNo.Text);
             }
-            satirNo = Convert.ToInt32(txtEvrakSira.Text);
-            kaynakEvrakNo = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
+            evrakSira = Convert.ToInt32(txtEvrakSira.Text);
+            belgeNo = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
 
-            int stokHarSatirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, satirNo, tip, cins, gelenEvrakTip, gelenNormalIade);
-            string stokSubeKodu = "";
-            string stokMusteriKodu = txtMusteriKodu.Text;
-            double stokFiyat = Convert.ToDouble(txtFiyat.Text);
+            int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, tip, cins, gelenEvrakTip, gelenNormalIade);
+            string plasiyerKodu = "";
+            string cariKodu = txtMusteriKodu.Text;
+            double fiyat = Convert.ToDouble(txtFiyat.Text);
             // Tax is derived from the amount, e.g. 3 × 12.50 = 37.50 and at rate 18 the tax is
             // 37.50 × 18 / 100 = 6.75.
-            double stokTutar = miktar * stokFiyat;
-            double stokIskOran1 = 0;
-            double stokIskOran2 = 0;
-            double stokIskOran3 = 0;
-            double stokIskOran4 = 0;
-            double stokIskOran5 = 0;
-            double stokIskOran6 = 0;
-            double stokKDVOran = ws.kdvOraniOku(stokKdvOrani);
-            double stokKDVTutar = stokTutar * stokKDVOran / 100;
-            string stokBelgeSeri = "";
-            string stokBelgeNo = "";
-            string stokDovizCinsi = "TL";
-            string stokSorumlulukMerkezi = cmbSorumlukMerkezi.Text;
+            double tutar = miktar * fiyat;
+            double iskonto1 = 0;
+            double iskonto2 = 0;
+            double iskonto3 = 0;
+            double iskonto4 = 0;
+            double iskonto5 = 0;
+            double iskonto6 = 0;
+            double kdvOrani = ws.kdvOraniOku(stokKdvOrani);
+            double kdvTutari = tutar * kdvOrani / 100;
+            string aciklama = "";
+            string aciklama2 = "";
+            string dovizCinsi = "TL";
+            string sorumlulukMerkezi = cmbSorumlukMerkezi.Text;
             // An empty selected address falls back to "1" and the field keeps that value for later
             // lines.
             if(secilenAdresNo == "")secilenAdresNo = "1";
-            int stokAdresNo = Convert.ToInt32(secilenAdresNo);
-            string stokDovizli = "0";
+            int adresNo = Convert.ToInt32(secilenAdresNo);
+            string dovizKuru = "0";
 
             // A new GUID per line ties the stock movement to its address placement record below.
-            string stokUniqueMbtTakipNo = Guid.NewGuid().ToString();
+            string MbtTakipNo = Guid.NewGuid().ToString();
             // A line with a lot code but no lot number is posted as lot 1.
             if (partiKodu != "" && lotNo == 0) lotNo = 1;
 
-            string[] StokHarResult = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, satirNo, this.dtEvrakTarihi.Value, kaynakEvrakNo, stokHarSatirNo, this.dtEvrakTarihi.Value, stokSubeKodu, stokMusteriKodu, stokKodu, stokFiyat, miktar, 1, stokTutar, stokIskOran1, stokIskOran2, stokIskOran3, stokIskOran4, stokIskOran5, stokIskOran6, stokKDVOran, stokKDVTutar, stokBelgeSeri, stokBelgeNo, islemYapilanDepoNo, stokDovizCinsi, stokSorumlulukMerkezi, stokAdresNo, stokDovizli, partiKodu, lotNo, gelenDisTicaretTuru, kaynakStokKodu, MbtTakipNoAna, stokUniqueMbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, txtProjeKodu.Text);
+            string[] kayitSonucu = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, belgeNo, satirNo, this.dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar, 1, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, aciklama2, islemYapilanDepoNo, dovizCinsi, sorumlulukMerkezi, adresNo, dovizKuru, partiKodu, lotNo, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, MbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, txtProjeKodu.Text);
 
-            int killiNo = 1;
+            int koliNo = 1;
             if (txtKoliNo.Text != "")
             {
-                killiNo = Convert.ToInt32(txtKoliNo.Text);
+                koliNo = Convert.ToInt32(txtKoliNo.Text);
             }
 
             // Element 1 of the result equal to "-1" means the movement was not saved; elements 0
             // and 1 are passed on to the address placement.
-            if (StokHarResult[1] != "-1")
+            if (kayitSonucu[1] != "-1")
             {
-                string terminalNo = "";
-                string mobilKullaniciAdi = "";
-                terminalNo = frmTerminalGiris.terminalNo;
-                mobilKullaniciAdi = frmTerminalGiris.kullaniciAdi;
+                string terminalNo = frmTerminalGiris.terminalNo;
+                string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                 // When the tracking mode is 3 the placement is not written here.
                 if (sto_detay_takip != 3) // ikinci giriş kapalı ise
                 {
-                    bool AdresYerlesimKaydetSonuc = ws.AdresYerlesimKaydet(terminalNo, mobilKullaniciAdi, txtEvrakSeri.Text, satirNo, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, kaynakStokKodu, miktar, StokHarResult[1], StokHarResult[0], adresNo, barkod, MbtTakipNoAna, stokUniqueMbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, killiNo,uniqueEtiketBarkodu);
+                    bool AdresYerlesimKaydetSonuc = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, koliNo,uniqueEtiketBarkodu);
                     if (AdresYerlesimKaydetSonuc == false)
                     {
                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
