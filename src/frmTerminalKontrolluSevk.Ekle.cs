@@ -220,8 +220,8 @@ namespace WS
                     frmTerminalTedarikciPartiLot.gelenPartiKodu = txtPartiKodu.Text;
                     frmTerminalTedarikciPartiLot.gelenLotNo = txtLotNo.Text;
                     frmTerminalTedarikciPartiLot.gelenMusteriKodu = gelenMusteriKodu;
-                    frmTerminalTedarikciPartiLot f1 = new frmTerminalTedarikciPartiLot();
-                    f1.ShowDialog();
+                    frmTerminalTedarikciPartiLot tedarikciPartiLot = new frmTerminalTedarikciPartiLot();
+                    tedarikciPartiLot.ShowDialog();
                 }
 
                 txtPartiKodu.BackColor = Color.LightGreen;
@@ -237,8 +237,8 @@ namespace WS
                     if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
-                        frmTerminalSeriTopluGirisi s2 = new frmTerminalSeriTopluGirisi();
-                        s2.ShowDialog();
+                        frmTerminalSeriTopluGirisi seriTopluGirisi = new frmTerminalSeriTopluGirisi();
+                        seriTopluGirisi.ShowDialog();
                     }
 
                     if (Terminal_SeriListesi.okutulanMiktar != 0)
@@ -264,14 +264,14 @@ namespace WS
 
             string stokKodu = "";
             string partiKodu = "";
-            string evrakSeriNo = "";
+            string seriNo = "";
             string uniqueEtiketNo = "";
 
             string mbtTakipNo = "";
 
             int lotNumarasi = 0;
 
-            int evrakSoraNumara = 0;
+            int evrakSira = 0;
             double evrakMiktari = 0;
 
             stokKodu = txtStokKodu.Text;
@@ -289,7 +289,7 @@ namespace WS
             }
 
             partiKodu = txtPartiKodu.Text;
-            evrakSeriNo = "";
+            seriNo = "";
             uniqueEtiketNo = txtBarkod.Text;
             mbtTakipNo = txtAdresKodu.Text;
             evrakMiktari = double.Parse(txtMiktar.Text);
@@ -465,12 +465,12 @@ namespace WS
                 }
             }
 
-            double maliyetShortCut = new double();
+            double toleransMiktari = 0;
 
             if (girisCikisTipi == "G")
-                maliyetShortCut = siparistekiMiktar * frmTerminalGiris.malKabulTolerans / 100;
+                toleransMiktari = siparistekiMiktar * frmTerminalGiris.malKabulTolerans / 100;
             else
-                maliyetShortCut = siparistekiMiktar * frmTerminalGiris.malSevkTolerans / 100;
+                toleransMiktari = siparistekiMiktar * frmTerminalGiris.malSevkTolerans / 100;
 
             double sevkiyatKalan = new double();
 
@@ -483,13 +483,13 @@ namespace WS
                 if (siparistekiTeslimMiktar > siparistekiMiktar)
                 {
                     aradakiFark = 0;
-                    siparisStokKontrol[0] = (maliyetShortCut + siparistekiMiktar - siparistekiTeslimMiktar).ToString();
+                    siparisStokKontrol[0] = (toleransMiktari + siparistekiMiktar - siparistekiTeslimMiktar).ToString();
                 }
                 else
                 {
                     aradakiFark = siparistekiMiktar - siparistekiTeslimMiktar;
 
-                    siparisStokKontrol[0] = (aradakiFark + maliyetShortCut).ToString();
+                    siparisStokKontrol[0] = (aradakiFark + toleransMiktari).ToString();
                 }
             }
 
@@ -500,13 +500,13 @@ namespace WS
                 if (siparistekiTeslimMiktar > siparistekiMiktar)
                 {
                     aradakiFark = 0;
-                    siparisStokKontrol[0] = (maliyetShortCut + siparistekiMiktar - siparistekiTeslimMiktar).ToString();
+                    siparisStokKontrol[0] = (toleransMiktari + siparistekiMiktar - siparistekiTeslimMiktar).ToString();
                 }
                 else
                 {
                     aradakiFark = siparistekiMiktar - siparistekiTeslimMiktar;
 
-                    siparisStokKontrol[0] = (aradakiFark + maliyetShortCut).ToString();
+                    siparisStokKontrol[0] = (aradakiFark + toleransMiktari).ToString();
                 }
             }
 
@@ -530,7 +530,7 @@ namespace WS
             if (!uniqueEtiketMi && evrakMiktari > sevkiyatKalan + 0.1)
             {
                 MessageBox.Show("Bu ürünü fazla sevk edemezsiniz\nSipariş :" + siparistekiMiktar
-                    + "\nTölerans Miktar: " + maliyetShortCut + "\nKalan Miktar:" + siparisStokKontrol[0].ToString());
+                    + "\nTölerans Miktar: " + toleransMiktari + "\nKalan Miktar:" + siparisStokKontrol[0].ToString());
                 txtMiktar.SelectAll();
                 txtMiktar.Focus();
                 return;
@@ -569,7 +569,7 @@ namespace WS
                 if (evrakMiktari > sevkiyatKalan + 0.1)
                 {
                     MessageBox.Show("Bu ürünü fazla sevk edemezsiniz\nSipariş :" + siparistekiMiktar
-                        + "\nTölerans Miktar: " + maliyetShortCut + "\nKalan Miktar:" + siparisStokKontrol[0].ToString());
+                        + "\nTölerans Miktar: " + toleransMiktari + "\nKalan Miktar:" + siparisStokKontrol[0].ToString());
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                     return;
@@ -582,11 +582,11 @@ namespace WS
                 return;
             }
 
-            evrakSoraNumara = int.Parse(txtEvrakSira.Text);
+            evrakSira = int.Parse(txtEvrakSira.Text);
 
-            string evrakSeriNoSira = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
+            string belgeNo = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
 
-            int stokHarSatirNumara = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSoraNumara, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade);
+            int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade);
 
             //HEPSI STOKHAREKETTE YAZILACAK      
 
@@ -804,13 +804,13 @@ namespace WS
             string[] sonuc;
             if (gelenProjeKodu == "")
             {
-                sonuc = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSoraNumara, dtEvrakTarihi.Value, evrakSeriNoSira, stokHarSatirNumara, dtpEvraginKayitTarihi.Value, plasiyerKodu, cariKodu, stokKodu, birimFiyat * belgeDovizKuru, evrakMiktari, birimPntr, tutar * belgeDovizKuru, iskonto1Tutar * belgeDovizKuru,
-                          iskonto2Tutar * belgeDovizKuru, iskonto3Tutar * belgeDovizKuru, iskonto4Tutar * belgeDovizKuru, iskonto5Tutar * belgeDovizKuru, iskonto6Tutar * belgeDovizKuru, kdvYuzdesi, kdvTutar * belgeDovizKuru, aciklama, masrafAciklama, islemYapilanDepoNo, islemYapilanDepoNo, formttakiDovizTipi, stokKartıDovizTipi, sorumlulukMerkezi, konsinye, siparisGuidlerSatirBazli, siparisGuidler, partiKodu, lotNumarasi, gelenDisTicaretTuru, evrakSeriNo, MbtTakipNoAna, stokHarGuid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16);
+                sonuc = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, belgeNo, satirNo, dtpEvraginKayitTarihi.Value, plasiyerKodu, cariKodu, stokKodu, birimFiyat * belgeDovizKuru, evrakMiktari, birimPntr, tutar * belgeDovizKuru, iskonto1Tutar * belgeDovizKuru,
+                          iskonto2Tutar * belgeDovizKuru, iskonto3Tutar * belgeDovizKuru, iskonto4Tutar * belgeDovizKuru, iskonto5Tutar * belgeDovizKuru, iskonto6Tutar * belgeDovizKuru, kdvYuzdesi, kdvTutar * belgeDovizKuru, aciklama, masrafAciklama, islemYapilanDepoNo, islemYapilanDepoNo, formttakiDovizTipi, stokKartıDovizTipi, sorumlulukMerkezi, konsinye, siparisGuidlerSatirBazli, siparisGuidler, partiKodu, lotNumarasi, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, stokHarGuid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16);
             }
             else
             {
-                sonuc = ws.StokHarKaydetIrsaliyeVeDATWithProject(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSoraNumara, dtEvrakTarihi.Value, evrakSeriNoSira, stokHarSatirNumara, dtpEvraginKayitTarihi.Value, plasiyerKodu, cariKodu, stokKodu, birimFiyat * belgeDovizKuru, evrakMiktari, birimPntr, tutar * belgeDovizKuru, iskonto1Tutar * belgeDovizKuru,
-                          iskonto2Tutar * belgeDovizKuru, iskonto3Tutar * belgeDovizKuru, iskonto4Tutar * belgeDovizKuru, iskonto5Tutar * belgeDovizKuru, iskonto6Tutar * belgeDovizKuru, kdvYuzdesi, kdvTutar * belgeDovizKuru, aciklama, masrafAciklama, islemYapilanDepoNo, islemYapilanDepoNo, formttakiDovizTipi, stokKartıDovizTipi, sorumlulukMerkezi, konsinye, siparisGuidlerSatirBazli, siparisGuidler, partiKodu, lotNumarasi, gelenDisTicaretTuru, evrakSeriNo, MbtTakipNoAna, stokHarGuid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16, "", gelenProjeKodu);
+                sonuc = ws.StokHarKaydetIrsaliyeVeDATWithProject(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, belgeNo, satirNo, dtpEvraginKayitTarihi.Value, plasiyerKodu, cariKodu, stokKodu, birimFiyat * belgeDovizKuru, evrakMiktari, birimPntr, tutar * belgeDovizKuru, iskonto1Tutar * belgeDovizKuru,
+                          iskonto2Tutar * belgeDovizKuru, iskonto3Tutar * belgeDovizKuru, iskonto4Tutar * belgeDovizKuru, iskonto5Tutar * belgeDovizKuru, iskonto6Tutar * belgeDovizKuru, kdvYuzdesi, kdvTutar * belgeDovizKuru, aciklama, masrafAciklama, islemYapilanDepoNo, islemYapilanDepoNo, formttakiDovizTipi, stokKartıDovizTipi, sorumlulukMerkezi, konsinye, siparisGuidlerSatirBazli, siparisGuidler, partiKodu, lotNumarasi, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, stokHarGuid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16, "", gelenProjeKodu);
             }
 
             temizlemeSql = "DELETE FROM SIPARISLER_OZET where so_Tipi IS NULL";
@@ -843,10 +843,10 @@ namespace WS
                 }
             }
 
-            int kolisip_rezerv_miktar = 1;
+            int koliNo = 1;
             if (txtKoliNo.Text != "")
             {
-                kolisip_rezerv_miktar = int.Parse(txtKoliNo.Text);
+                koliNo = int.Parse(txtKoliNo.Text);
             }
 
             if (frmTerminalGiris.adresYerlesimKaydet == true)
@@ -865,10 +865,10 @@ namespace WS
                         if (gelenProjeKodu == "")
                         {
                             if ((ws.AdresYerlesimKaydetKolili(terminalNo, kullaniciAdi, txtEvrakSeri.Text,
-                                evrakSoraNumara, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu,
-                                partiKodu, lotNumarasi, evrakSeriNo, evrakMiktari,
+                                evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu,
+                                partiKodu, lotNumarasi, seriNo, evrakMiktari,
                                 sonuc[1], sonuc[0], mbtTakipNo, uniqueEtiketNo,
-                                MbtTakipNoAna, stokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, kolisip_rezerv_miktar, uniqueEtiketBarkodu, txtKoliAdi.Text) == false))
+                                MbtTakipNoAna, stokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, uniqueEtiketBarkodu, txtKoliAdi.Text) == false))
                             {
                                 MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             }
@@ -876,10 +876,10 @@ namespace WS
                         else
                         {
                             if ((ws.AdresYerlesimKaydetWithProjectKolili(terminalNo, kullaniciAdi, txtEvrakSeri.Text,
-                                evrakSoraNumara, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu,
-                                partiKodu, lotNumarasi, evrakSeriNo, evrakMiktari,
+                                evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu,
+                                partiKodu, lotNumarasi, seriNo, evrakMiktari,
                                 sonuc[1], sonuc[0], mbtTakipNo, uniqueEtiketNo,
-                                MbtTakipNoAna, stokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, kolisip_rezerv_miktar, uniqueEtiketBarkodu, gelenProjeKodu, txtKoliAdi.Text) == false))
+                                MbtTakipNoAna, stokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, uniqueEtiketBarkodu, gelenProjeKodu, txtKoliAdi.Text) == false))
                             {
                                 MessageBox.Show("Projeli Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             }
@@ -902,10 +902,10 @@ namespace WS
                             if (gelenProjeKodu == "")
                             {
                                 if ((ws.AdresYerlesimKaydetKolili(terminalNo, kullaniciAdi, txtEvrakSeri.Text,
-                                    evrakSoraNumara, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu,
+                                    evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu,
                                     partiKodu, lotNumarasi, seriNumarasi, 1,
                                      sonuc[1], sonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, uniqueEtiketNo,
-                                    MbtTakipNoAna, stokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, kolisip_rezerv_miktar, uniqueEtiketBarkodu, txtKoliAdi.Text ) == false))
+                                    MbtTakipNoAna, stokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, uniqueEtiketBarkodu, txtKoliAdi.Text ) == false))
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
@@ -913,10 +913,10 @@ namespace WS
                             else
                             {
                                 if ((ws.AdresYerlesimKaydetWithProjectKolili(terminalNo, kullaniciAdi, txtEvrakSeri.Text,
-                                evrakSoraNumara, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu,
+                                evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu,
                                 partiKodu, lotNumarasi, seriNumarasi, 1,
                                  sonuc[1], sonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, uniqueEtiketNo,
-                                MbtTakipNoAna, stokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, kolisip_rezerv_miktar, uniqueEtiketBarkodu, gelenProjeKodu, txtKoliAdi.Text) == false))
+                                MbtTakipNoAna, stokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, uniqueEtiketBarkodu, gelenProjeKodu, txtKoliAdi.Text) == false))
                                 {
                                     MessageBox.Show("Projeli Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }

@@ -25,21 +25,19 @@ namespace WS
                 txtMiktar.BackColor = System.Drawing.Color.LightGreen;
             string stokKodu;
             string partiKodu = "";
-            string lotNo = "";
             string barkod = "";
-            string reyonKodu = "";
-            int rafID = 0;
+            string seriNo = "";
+            int lotNo = 0;
             int evrakSira;
 
             double toplam;
 
             stokKodu = txtStokKodu.Text;
             partiKodu = "";
+            seriNo = txtBarkod.Text;
             barkod = txtBarkod.Text;
-            lotNo = txtBarkod.Text;
-            reyonKodu = txtAdresKodu.Text;
             toplam = 1;
-            rafID = 0;
+            lotNo = 0;
 
             string[] toplamgelen;
 
@@ -133,8 +131,8 @@ namespace WS
             }
             evrakSira = Convert.ToInt32(txtEvrakSira.Text);
             {
-                string irsaliyeEvrakNoSeri = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
-                int irsaliyeEvrakNoSira = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade);
+                string belgeNo = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
+                int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade);
                 string plasiyerKodu = gelenPlasiyerKodu;
                 string musteriKodu = gelenMusteriKodu;
                 double sth_Tutar = 0;
@@ -250,7 +248,7 @@ namespace WS
 
                 string stokDoviz = cmbDovizTipi.Text;
                 double oran = 1;
-                string carifxhesapla = ws.cariDovizCalismaSekli(gelenMusteriKodu);
+                string kurTipi = ws.cariDovizCalismaSekli(gelenMusteriKodu);
 
                 if (sth_DovizCinsi == stokDoviz)
                 {
@@ -258,25 +256,25 @@ namespace WS
                 }
                 else if (sth_DovizCinsi != stokDoviz)
                 {
-                    oran = ws.fn_KurBul(dtEvrakTarihi.Value, sth_ParaBirimi.ToString(), carifxhesapla);
+                    oran = ws.fn_KurBul(dtEvrakTarihi.Value, sth_ParaBirimi.ToString(), kurTipi);
                 }
                 else if (fiyatDoviz != stokDoviz)
                 {
-                    oran = ws.fn_KurBul(dtEvrakTarihi.Value, sth_ParaBirimi.ToString(), carifxhesapla);
+                    oran = ws.fn_KurBul(dtEvrakTarihi.Value, sth_ParaBirimi.ToString(), kurTipi);
                 }
 
                 double ozelKur = 0;
-                string ozelKurParamaeteresi = ws.parametreDegerOku("SIPARISOZELKUR", "-1");
-                if (ozelKurParamaeteresi != "")
+                string ozelKurParametresi = ws.parametreDegerOku("SIPARISOZELKUR", "-1");
+                if (ozelKurParametresi != "")
                 {
                     if (sth_DovizCinsi != stokDoviz)
                     {
-                        double ozelKur2 = SiparisOzelKuru(sth_siparisFisNo, ozelKurParamaeteresi);
+                        double ozelKur2 = SiparisOzelKuru(sth_siparisFisNo, ozelKurParametresi);
 
                         oran = ozelKur2;
 
                         if (ozelKur2 == 0)
-                            oran = ws.fn_KurBul(dtEvrakTarihi.Value, sth_ParaBirimi.ToString(), carifxhesapla);
+                            oran = ws.fn_KurBul(dtEvrakTarihi.Value, sth_ParaBirimi.ToString(), kurTipi);
                     }
                 }
 
@@ -319,14 +317,14 @@ namespace WS
 
                 ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM SIPARISLER_OZET where so_Tipi IS NULL");
 
-                string[] gelenval;
+                string[] kayitSonucu;
                 if (gelenProjeKodu == "")
                 {
-                    gelenval = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, irsaliyeEvrakNoSeri, irsaliyeEvrakNoSira, dtpEvraginKayitTarihi.Value, plasiyerKodu, musteriKodu, stokKodu, sth_Tutar * oran, toplam, birimPntr, sth_Tutar2 * oran, satirIskonto1 * oran, satirIskonto2 * oran, satirIskonto3 * oran, satirIskonto4 * oran, satirIskonto5 * oran, satirIskonto6 * oran, sth_masraf1, sth_Ongorulen_masraf * oran, sth_nakliyeTipi, sth_nakliyeDurum, islemYapilanDepoNo, islemYapilanDepoNo, stokDoviz, sth_ParaBirimi, sth_DovizCinsi2, teslimatDepoNo, sth_siparisFisNo, sth_eShipmentId, partiKodu, rafID, gelenDisTicaretTuru, barkod, MbtTakipNoAna, sth_siparisSatirid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16);
+                    kayitSonucu = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, belgeNo, satirNo, dtpEvraginKayitTarihi.Value, plasiyerKodu, musteriKodu, stokKodu, sth_Tutar * oran, toplam, birimPntr, sth_Tutar2 * oran, satirIskonto1 * oran, satirIskonto2 * oran, satirIskonto3 * oran, satirIskonto4 * oran, satirIskonto5 * oran, satirIskonto6 * oran, sth_masraf1, sth_Ongorulen_masraf * oran, sth_nakliyeTipi, sth_nakliyeDurum, islemYapilanDepoNo, islemYapilanDepoNo, stokDoviz, sth_ParaBirimi, sth_DovizCinsi2, teslimatDepoNo, sth_siparisFisNo, sth_eShipmentId, partiKodu, lotNo, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, sth_siparisSatirid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16);
                 }
                 else
                 {
-                    gelenval = ws.StokHarKaydetIrsaliyeVeDATWithProject(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, irsaliyeEvrakNoSeri, irsaliyeEvrakNoSira, dtpEvraginKayitTarihi.Value, plasiyerKodu, musteriKodu, stokKodu, sth_Tutar * oran, toplam, birimPntr, sth_Tutar2 * oran, satirIskonto1 * oran, satirIskonto2 * oran, satirIskonto3 * oran, satirIskonto4 * oran, satirIskonto5 * oran, satirIskonto6 * oran, sth_masraf1, sth_Ongorulen_masraf * oran, sth_nakliyeTipi, sth_nakliyeDurum, islemYapilanDepoNo, islemYapilanDepoNo, stokDoviz, sth_ParaBirimi, sth_DovizCinsi2, teslimatDepoNo, sth_siparisFisNo, sth_eShipmentId, partiKodu, rafID, gelenDisTicaretTuru, barkod, MbtTakipNoAna, sth_siparisSatirid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16,"", gelenProjeKodu);
+                    kayitSonucu = ws.StokHarKaydetIrsaliyeVeDATWithProject(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, belgeNo, satirNo, dtpEvraginKayitTarihi.Value, plasiyerKodu, musteriKodu, stokKodu, sth_Tutar * oran, toplam, birimPntr, sth_Tutar2 * oran, satirIskonto1 * oran, satirIskonto2 * oran, satirIskonto3 * oran, satirIskonto4 * oran, satirIskonto5 * oran, satirIskonto6 * oran, sth_masraf1, sth_Ongorulen_masraf * oran, sth_nakliyeTipi, sth_nakliyeDurum, islemYapilanDepoNo, islemYapilanDepoNo, stokDoviz, sth_ParaBirimi, sth_DovizCinsi2, teslimatDepoNo, sth_siparisFisNo, sth_eShipmentId, partiKodu, lotNo, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, sth_siparisSatirid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16,"", gelenProjeKodu);
                 }
 
                 ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM SIPARISLER_OZET where so_Tipi IS NULL");
@@ -343,7 +341,7 @@ namespace WS
 
                 }
 
-                if (gelenval[1] != "-1")
+                if (kayitSonucu[1] != "-1")
                 {
                     if (eximKodu != "" && gelen_sip_cins ==3 )
                     {
@@ -353,23 +351,20 @@ namespace WS
                     }
                 }
 
-                int kolises = 1;
+                int koliNo = 1;
                 if (txtKoliNo.Text != "")
                 {
-                    kolises = int.Parse(txtKoliNo.Text);
+                    koliNo = int.Parse(txtKoliNo.Text);
                 }
 
-                if (gelenval[1] != "-1")
+                if (kayitSonucu[1] != "-1")
                 {
-                    string mikroFisNo;
-                    string mikroSiraNo;
-
-                    mikroFisNo = frmTerminalGiris.terminalNo;
-                    mikroSiraNo = frmTerminalGiris.kullaniciAdi;
+                    string terminalNo = frmTerminalGiris.terminalNo;
+                    string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
                     string barkodbilgisi = txtBarkod.Text;
                     sth_siparisSatirid = Guid.NewGuid().ToString().ToUpper();
 
-                    bool kayitSeriHareket = ws.SeriHareketAktarKaydet(stokKodu, barkodbilgisi, gelenval[0].ToString(), "0");
+                    bool kayitSeriHareket = ws.SeriHareketAktarKaydet(stokKodu, barkodbilgisi, kayitSonucu[0], "0");
                     if (kayitSeriHareket == false)
                     {
                         MessageBox.Show(barkodbilgisi + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -377,16 +372,16 @@ namespace WS
 
                     if (gelenProjeKodu == "")
                     {
-                        bool kayitAdrersYerlesim = ws.AdresYerlesimKaydetKolili(mikroFisNo, mikroSiraNo, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, rafID, barkodbilgisi, 1, gelenval[1], gelenval[0], txtAdresKodu.Text, lotNo, MbtTakipNoAna, sth_siparisSatirid, evrakTipi, girisCikisTipi, normalIade, 1, kolises,uniqueEtiketBarkodu,txtKoliAdi.Text);
-                        if (kayitAdrersYerlesim == false)
+                        bool kayitAdresYerlesim = ws.AdresYerlesimKaydetKolili(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, barkodbilgisi, 1, kayitSonucu[1], kayitSonucu[0], txtAdresKodu.Text, barkod, MbtTakipNoAna, sth_siparisSatirid, evrakTipi, girisCikisTipi, normalIade, 1, koliNo,uniqueEtiketBarkodu,txtKoliAdi.Text);
+                        if (kayitAdresYerlesim == false)
                         {
                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
                     }
                     else
                     {
-                        bool kayitAdrersYerlesim = ws.AdresYerlesimKaydetWithProjectKolili(mikroFisNo, mikroSiraNo, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, rafID, barkodbilgisi, 1, gelenval[1], gelenval[0], txtAdresKodu.Text, lotNo, MbtTakipNoAna, sth_siparisSatirid, evrakTipi, girisCikisTipi, normalIade, 1, kolises, uniqueEtiketBarkodu, gelenProjeKodu, txtKoliAdi.Text);
-                        if (kayitAdrersYerlesim == false)
+                        bool kayitAdresYerlesim = ws.AdresYerlesimKaydetWithProjectKolili(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, barkodbilgisi, 1, kayitSonucu[1], kayitSonucu[0], txtAdresKodu.Text, barkod, MbtTakipNoAna, sth_siparisSatirid, evrakTipi, girisCikisTipi, normalIade, 1, koliNo, uniqueEtiketBarkodu, gelenProjeKodu, txtKoliAdi.Text);
+                        if (kayitAdresYerlesim == false)
                         {
                             MessageBox.Show("Projeli Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
@@ -419,7 +414,7 @@ namespace WS
 
         private double SiparisOzelKuru(string sip_Guid, string KolonAdi)
         {
-            double donut = 0;
+            double kur = 0;
             try
             {
                 System.Data.DataSet dsSonuc = new DataSet();
@@ -438,14 +433,14 @@ namespace WS
                     System.Data.DataRow dr = dtbSonuc.Rows[i];
                     if (dr.RowState != DataRowState.Deleted)
                     {
-                        donut = double.Parse(dr["SONUC"].ToString());
+                        kur = double.Parse(dr["SONUC"].ToString());
                     }
                     else
                     {
-                        donut = 0;
+                        kur = 0;
                     }
                 }
-                return donut;
+                return kur;
             }
             catch
             {

@@ -165,20 +165,20 @@ namespace WS
                     sto_detay_takip = 3;
 
                    
-                    string btnEvrakSeri = "";
-                    string btnEvrakSira = "";
+                    string evrakSeri = "";
+                    string evrakSira = "";
                     if (gelenEvrakSira.Contains(";"))
                     {
-                        btnEvrakSeri = gelenEvrakSeri.Split(';')[0];
-                        btnEvrakSira = gelenEvrakSira.Split(';')[0];
+                        evrakSeri = gelenEvrakSeri.Split(';')[0];
+                        evrakSira = gelenEvrakSira.Split(';')[0];
                     }
                     else
                     {
-                        btnEvrakSeri = gelenEvrakSeri;
-                        btnEvrakSira = gelenEvrakSira;
+                        evrakSeri = gelenEvrakSeri;
+                        evrakSira = gelenEvrakSira;
                     }
-                    double SiparistekiToplamMiktar = ws.SiparistekiToplamMiktar(btnEvrakSeri, btnEvrakSira, txtStokKodu.Text, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
-                    double SiparistekiToplamTeslimMiktar = ws.SiparistekiToplamTeslimMiktar(btnEvrakSeri, btnEvrakSira, txtStokKodu.Text, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
+                    double SiparistekiToplamMiktar = ws.SiparistekiToplamMiktar(evrakSeri, evrakSira, txtStokKodu.Text, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
+                    double SiparistekiToplamTeslimMiktar = ws.SiparistekiToplamTeslimMiktar(evrakSeri, evrakSira, txtStokKodu.Text, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
 
                     double kalanMiktarToleransla = SiparistekiToplamMiktar - SiparistekiToplamTeslimMiktar;
                     if (ws.UrunSetmi(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtStokKodu.Text) && !ws.UrunRecetesiVarmi(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtStokKodu.Text))
@@ -211,18 +211,18 @@ namespace WS
                 }
             }
             string StokKoduYadaBarkoduTemp = StokKoduYadaBarkodu;
-            bool siparisSatriAlinacak = false;
-            double siparisSatriMiktari = 0;
+            bool siparisSatiriAlinacak = false;
+            double siparisSatiriMiktari = 0;
             if (StokKoduYadaBarkoduTemp.Contains(";"))
             {
                 if (StokKoduYadaBarkoduTemp.Split(';').Length == 4)
                 {
-                    string[] siparisSatri = StokKoduYadaBarkoduTemp.Split(';');
-                    string stKodu = siparisSatri[0];
+                    string[] siparisSatiri = StokKoduYadaBarkoduTemp.Split(';');
+                    string stKodu = siparisSatiri[0];
                     txtStokAdi.Text = ws.stokAdiNe(stKodu);
-                    string partiKodu = siparisSatri[1].ToUpper();
-                    string lotNo = siparisSatri[2];
-                    string miktar = siparisSatri[3];
+                    string partiKodu = siparisSatiri[1].ToUpper();
+                    string lotNo = siparisSatiri[2];
+                    string miktar = siparisSatiri[3];
 
                     stokBulundumu = true;
                     txtStokKodu.Text = stKodu;
@@ -234,13 +234,13 @@ namespace WS
                 }
                 if (StokKoduYadaBarkoduTemp.Split(';').Length == 5)
                 {
-                    string[] siparisSatri = StokKoduYadaBarkoduTemp.Split(';');
-                    string stKodu = siparisSatri[0];
+                    string[] siparisSatiri = StokKoduYadaBarkoduTemp.Split(';');
+                    string stKodu = siparisSatiri[0];
                     txtStokAdi.Text = ws.stokAdiNe(stKodu);
-                    string partiKodu = siparisSatri[1].ToUpper();
-                    string lotNo = siparisSatri[2];
-                    string satirID = siparisSatri[3];
-                    string miktar = siparisSatri[4];
+                    string partiKodu = siparisSatiri[1].ToUpper();
+                    string lotNo = siparisSatiri[2];
+                    string satirID = siparisSatiri[3];
+                    string miktar = siparisSatiri[4];
                     
                     stokBulundumu = true;
                     txtStokKodu.Text = stKodu;
@@ -252,8 +252,8 @@ namespace WS
                     btnEkle.Focus();
                     return;
                 }
-                string gdataSet = ws.tablodanVeriOku("sto_detay_takip", "STOKLAR", " WHERE sto_kod='" + txtStokKodu.Text.Replace("'", "''") + "'");
-                if (gdataSet == "0" || gdataSet == "3")
+                string detayTakip = ws.tablodanVeriOku("sto_detay_takip", "STOKLAR", " WHERE sto_kod='" + txtStokKodu.Text.Replace("'", "''") + "'");
+                if (detayTakip == "0" || detayTakip == "3")
                 {
                     txtPartiKodu.Text = "";
                     txtLotNo.Text = "0";
@@ -592,9 +592,9 @@ namespace WS
                             txtLotNo.Text = "";
                             txtPartiKodu.Enabled = true;
                             txtLotNo.Enabled = false;
-                            if(siparisSatriAlinacak)
+                            if(siparisSatiriAlinacak)
                             {
-                                txtMiktar.Text = siparisSatriMiktari.ToString();
+                                txtMiktar.Text = siparisSatiriMiktari.ToString();
                             }
                             if (Tipi == "BARKOD")
                             {
@@ -619,9 +619,9 @@ namespace WS
                             txtLotNo.Text = "";
                             txtPartiKodu.Enabled = true;
                             txtLotNo.Enabled = true;
-                            if (siparisSatriAlinacak)
+                            if (siparisSatiriAlinacak)
                             {
-                                txtMiktar.Text = siparisSatriMiktari.ToString();
+                                txtMiktar.Text = siparisSatiriMiktari.ToString();
                             }
                             if (Tipi == "BARKOD")
                             {
