@@ -39,8 +39,8 @@ namespace WS
         private System.Windows.Forms.Label lblKoliNoEtiket;
         private System.Windows.Forms.TextBox txtKoliNo;
         private System.Windows.Forms.Button btnVirmanlanacakStok;
-        private System.Windows.Forms.Button btnAramaYap1;
-        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.Button btnCikanStokAra;
+        private System.Windows.Forms.PictureBox pictureSanalKlavye;
         private System.Windows.Forms.Label lblBarkod2Etiket;
         private System.Windows.Forms.TextBox txtBarkod2;
         private System.Windows.Forms.Label lblStokKodu2Etiket;
@@ -53,8 +53,8 @@ namespace WS
         private System.Windows.Forms.TextBox txtMiktar2;
         private System.Windows.Forms.Label lblKoliNo2Etiket;
         private System.Windows.Forms.TextBox txtKoliNo2;
-        private System.Windows.Forms.Button btnAnaStokgaGec;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnAnaStogaGec;
+        private System.Windows.Forms.Button btnGirenStokAra;
         private System.Windows.Forms.Button btnEkle;
         private System.Windows.Forms.Button btnEtiketBasimEvragi;
         private System.Windows.Forms.PictureBox pictureBoxYeniStok;
@@ -114,8 +114,8 @@ namespace WS
             this.lblKoliNoEtiket = new System.Windows.Forms.Label();
             this.txtKoliNo = new System.Windows.Forms.TextBox();
             this.btnVirmanlanacakStok = new System.Windows.Forms.Button();
-            this.btnAramaYap1 = new System.Windows.Forms.Button();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.btnCikanStokAra = new System.Windows.Forms.Button();
+            this.pictureSanalKlavye = new System.Windows.Forms.PictureBox();
             this.lblBarkod2Etiket = new System.Windows.Forms.Label();
             this.txtBarkod2 = new System.Windows.Forms.TextBox();
             this.lblStokKodu2Etiket = new System.Windows.Forms.Label();
@@ -128,8 +128,8 @@ namespace WS
             this.txtMiktar2 = new System.Windows.Forms.TextBox();
             this.lblKoliNo2Etiket = new System.Windows.Forms.Label();
             this.txtKoliNo2 = new System.Windows.Forms.TextBox();
-            this.btnAnaStokgaGec = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnAnaStogaGec = new System.Windows.Forms.Button();
+            this.btnGirenStokAra = new System.Windows.Forms.Button();
             this.btnEkle = new System.Windows.Forms.Button();
             this.btnEtiketBasimEvragi = new System.Windows.Forms.Button();
             this.pictureBoxYeniStok = new System.Windows.Forms.PictureBox();
@@ -338,19 +338,19 @@ namespace WS
             this.btnVirmanlanacakStok.Size = new System.Drawing.Size(110, 26);
             this.btnVirmanlanacakStok.Click += new System.EventHandler(this.btnVirmanlanacakStok_Click);
             // 
-            // btnAramaYap1
+            // btnCikanStokAra
             // 
-            this.btnAramaYap1.Text = "Stok Ara";
-            this.btnAramaYap1.Location = new System.Drawing.Point(118, 212);
-            this.btnAramaYap1.Size = new System.Drawing.Size(110, 26);
-            this.btnAramaYap1.Click += new System.EventHandler(this.btnAramaYap1_Click);
+            this.btnCikanStokAra.Text = "Stok Ara";
+            this.btnCikanStokAra.Location = new System.Drawing.Point(118, 212);
+            this.btnCikanStokAra.Size = new System.Drawing.Size(110, 26);
+            this.btnCikanStokAra.Click += new System.EventHandler(this.btnCikanStokAra_Click);
             // 
-            // pictureBox2
+            // pictureSanalKlavye
             // 
-            this.pictureBox2.BackColor = System.Drawing.Color.IndianRed;
-            this.pictureBox2.Location = new System.Drawing.Point(4, 242);
-            this.pictureBox2.Size = new System.Drawing.Size(20, 20);
-            this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.pictureSanalKlavye.BackColor = System.Drawing.Color.IndianRed;
+            this.pictureSanalKlavye.Location = new System.Drawing.Point(4, 242);
+            this.pictureSanalKlavye.Size = new System.Drawing.Size(20, 20);
+            this.pictureSanalKlavye.Click += new System.EventHandler(this.pictureSanalKlavye_Click);
             // 
             // lblBarkod2Etiket
             // 
@@ -423,19 +423,19 @@ namespace WS
             this.txtKoliNo2.Location = new System.Drawing.Point(82, 134);
             this.txtKoliNo2.Size = new System.Drawing.Size(146, 20);
             // 
-            // btnAnaStokgaGec
+            // btnAnaStogaGec
             // 
-            this.btnAnaStokgaGec.Text = "Çıkan Stok";
-            this.btnAnaStokgaGec.Location = new System.Drawing.Point(4, 160);
-            this.btnAnaStokgaGec.Size = new System.Drawing.Size(110, 26);
-            this.btnAnaStokgaGec.Click += new System.EventHandler(this.btnAnaStokgaGec_Click);
+            this.btnAnaStogaGec.Text = "Çıkan Stok";
+            this.btnAnaStogaGec.Location = new System.Drawing.Point(4, 160);
+            this.btnAnaStogaGec.Size = new System.Drawing.Size(110, 26);
+            this.btnAnaStogaGec.Click += new System.EventHandler(this.btnAnaStogaGec_Click);
             // 
-            // button1
+            // btnGirenStokAra
             // 
-            this.button1.Text = "Stok Ara";
-            this.button1.Location = new System.Drawing.Point(118, 160);
-            this.button1.Size = new System.Drawing.Size(110, 26);
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnGirenStokAra.Text = "Stok Ara";
+            this.btnGirenStokAra.Location = new System.Drawing.Point(118, 160);
+            this.btnGirenStokAra.Size = new System.Drawing.Size(110, 26);
+            this.btnGirenStokAra.Click += new System.EventHandler(this.btnGirenStokAra_Click);
             // 
             // btnEkle
             // 
@@ -628,8 +628,8 @@ namespace WS
             this.tabCikan.Controls.Add(this.lblKoliNoEtiket);
             this.tabCikan.Controls.Add(this.txtKoliNo);
             this.tabCikan.Controls.Add(this.btnVirmanlanacakStok);
-            this.tabCikan.Controls.Add(this.btnAramaYap1);
-            this.tabCikan.Controls.Add(this.pictureBox2);
+            this.tabCikan.Controls.Add(this.btnCikanStokAra);
+            this.tabCikan.Controls.Add(this.pictureSanalKlavye);
             // 
             // tabGiren
             // 
@@ -647,8 +647,8 @@ namespace WS
             this.tabGiren.Controls.Add(this.txtMiktar2);
             this.tabGiren.Controls.Add(this.lblKoliNo2Etiket);
             this.tabGiren.Controls.Add(this.txtKoliNo2);
-            this.tabGiren.Controls.Add(this.btnAnaStokgaGec);
-            this.tabGiren.Controls.Add(this.button1);
+            this.tabGiren.Controls.Add(this.btnAnaStogaGec);
+            this.tabGiren.Controls.Add(this.btnGirenStokAra);
             this.tabGiren.Controls.Add(this.btnEkle);
             this.tabGiren.Controls.Add(this.btnEtiketBasimEvragi);
             this.tabGiren.Controls.Add(this.pictureBoxYeniStok);

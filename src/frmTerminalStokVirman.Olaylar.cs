@@ -429,8 +429,8 @@ namespace WS
 					this.btnArama.Focus();
 					
 					frmTerminalKlayve.yazilanYazi = this.txtStokKoduArama.Text;
-					frmTerminalKlayve frm3 =new frmTerminalKlayve(this, this.txtStokKoduArama, this.btnArama);
-					frm3.ShowDialog();
+					frmTerminalKlayve klavye =new frmTerminalKlayve(this, this.txtStokKoduArama, this.btnArama);
+					klavye.ShowDialog();
 				}
 			}
 			else
@@ -454,8 +454,8 @@ namespace WS
 					this.btnArama.Focus();
 
 					frmTerminalKlayve.yazilanYazi = this.txtStokAdiArama.Text;
-					frmTerminalKlayve frm4 =new frmTerminalKlayve(this, this.txtStokAdiArama, this.btnArama);
-					frm4.ShowDialog();
+					frmTerminalKlayve klavye =new frmTerminalKlayve(this, this.txtStokAdiArama, this.btnArama);
+					klavye.ShowDialog();
 				}
 			}
 			else
@@ -610,12 +610,12 @@ namespace WS
 			}
 		}
 
-        private void btnAnaStokgaGec_Click(object sender, EventArgs e)
+        private void btnAnaStogaGec_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 1;
         }
 
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void pictureSanalKlavye_Click(object sender, EventArgs e)
         {
             if (inputPanel1.Enabled == true)
                 inputPanel1.Enabled = false;
@@ -623,13 +623,13 @@ namespace WS
                 inputPanel1.Enabled = true;
         }
 
-        private void btnAramaYap1_Click(object sender, EventArgs e)
+        private void btnCikanStokAra_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 4;
             this.chkVirmanSecimi.Checked = false;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnGirenStokAra_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 4;
             this.chkVirmanSecimi.Checked = true;

@@ -350,8 +350,8 @@ namespace WS
                 if (durum == true)
                 {
                     frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu2.Text;
-                    frmTerminalSeriTopluGirisi fr = new frmTerminalSeriTopluGirisi();
-                    fr.ShowDialog();
+                    frmTerminalSeriTopluGirisi seriTopluGirisi = new frmTerminalSeriTopluGirisi();
+                    seriTopluGirisi.ShowDialog();
                 }
 
                 while ((Terminal_SeriListesi.okutulanMiktar == 0))
@@ -449,8 +449,8 @@ namespace WS
                 if (durum == true)
                 {
                     frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
-                    frmTerminalSeriTopluGirisi fr = new frmTerminalSeriTopluGirisi();
-                    fr.ShowDialog();
+                    frmTerminalSeriTopluGirisi seriTopluGirisi = new frmTerminalSeriTopluGirisi();
+                    seriTopluGirisi.ShowDialog();
                 }
 
                 while ((Terminal_SeriListesiAnaUrun.okutulanMiktar == 0))
@@ -467,12 +467,12 @@ namespace WS
 
             string stokKodu = "";
             string partiKodu = "";
-            string lotNo = "";
+            string seriNo = "";
             string barkod = "";
 
             string stokKodu2 = "";
             string partiKodu2 = "";
-            string lotNo2 = "";
+            string seriNo2 = "";
             string barkod2 = "";
 
             int partiLotNo = 0;
@@ -483,12 +483,12 @@ namespace WS
 
             stokKodu = txtStokKodu.Text;
             partiKodu = txtPartiKodu.Text;
-            lotNo = "";
+            seriNo = "";
             barkod = txtBarkod.Text;
 
             stokKodu2 = txtStokKodu2.Text;
             partiKodu2 = txtPartiKodu2.Text;
-            lotNo2 = "";
+            seriNo2 = "";
             barkod2 = txtBarkod2.Text;
 
             string adresKodu = "";
@@ -539,13 +539,13 @@ namespace WS
 
             if (frmTerminalGiris.dinamikDepoAktif == true && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "" && girisCikisTipi == "C")
             {
-                double miktar51 = 0;
-                double miktar6 = 0;
-                double miktar7 = 0;
+                double depodakiMiktar = 0;
+                double partiliMiktar = 0;
+                double seriliMiktar = 0;
                 if (sto_detay_takip == 0)
                 {
-                    miktar51 = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
-                    if (miktar > miktar51 && girisCikisTipi == "C")
+                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    if (miktar > depodakiMiktar && girisCikisTipi == "C")
                     {
                         MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                         return;
@@ -553,10 +553,10 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, partiLotNo);
+                    partiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, partiLotNo);
                     if (girisCikisTipi == "C")
                     {
-                        if (miktar > miktar6)
+                        if (miktar > partiliMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
@@ -565,10 +565,10 @@ namespace WS
                 }
                 else if (sto_detay_takip == 3)
                 {
-                    miktar7 = ws.fn_DepodakiSeriliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod.Text);
+                    seriliMiktar = ws.fn_DepodakiSeriliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod.Text);
                     if (girisCikisTipi == "C")
                     {
-                        if (miktar > miktar7)
+                        if (miktar > seriliMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nSeriNumarasini düşüremezsiniz!");
                             return;
@@ -577,8 +577,8 @@ namespace WS
                 }
                 else
                 {
-                    miktar51 = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
-                    if (miktar > miktar51 && girisCikisTipi == "C")
+                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    if (miktar > depodakiMiktar && girisCikisTipi == "C")
                     {
                         MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                         return;
@@ -589,13 +589,13 @@ namespace WS
             {
                 if (frmTerminalGiris.dinamikDepoAktif == false && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "" && girisCikisTipi == "C")
                 {
-                    double miktar51 = 0;
-                    double miktar6 = 0;
-                    double miktar7 = 0;
+                    double depodakiMiktar = 0;
+                    double partiliMiktar = 0;
+                    double seriliMiktar = 0;
                     if (sto_detay_takip == 0)
                     {
-                        miktar51 = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
-                        if (miktar > miktar51 && girisCikisTipi == "C")
+                        depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                        if (miktar > depodakiMiktar && girisCikisTipi == "C")
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                             return;
@@ -603,10 +603,10 @@ namespace WS
                     }
                     else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                     {
-                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, partiLotNo);
+                        partiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, partiLotNo);
                         if (girisCikisTipi == "C")
                         {
-                            if (miktar > miktar6)
+                            if (miktar > partiliMiktar)
                             {
                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                 return;
@@ -615,10 +615,10 @@ namespace WS
                     }
                     else if (sto_detay_takip == 3)
                     {
-                        miktar7 = ws.fn_DepodakiSeriliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod.Text);
+                        seriliMiktar = ws.fn_DepodakiSeriliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod.Text);
                         if (girisCikisTipi == "C")
                         {
-                            if (miktar > miktar7)
+                            if (miktar > seriliMiktar)
                             {
                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nSeriNumarasini düşüremezsiniz!");
                                 return;
@@ -627,8 +627,8 @@ namespace WS
                     }
                     else
                     {
-                        miktar51 = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
-                        if (miktar > miktar51 && girisCikisTipi == "C")
+                        depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                        if (miktar > depodakiMiktar && girisCikisTipi == "C")
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                             return;
@@ -639,13 +639,13 @@ namespace WS
 
             if (frmTerminalGiris.dinamikDepoAktif == true && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "" && girisCikisTipi == "C")
             {
-                double miktar51 = 0;
-                double miktar6 = 0;
-                double miktar7 = 0;
+                double depodakiMiktar = 0;
+                double partiliMiktar = 0;
+                double seriliMiktar = 0;
                 if (sto_detay_takip2 == 0)
                 {
-                    miktar51 = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
-                    if (miktar2 > miktar51 && girisCikisTipi == "C")
+                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    if (miktar2 > depodakiMiktar && girisCikisTipi == "C")
                     {
                         MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                         return;
@@ -653,10 +653,10 @@ namespace WS
                 }
                 else if (sto_detay_takip2 == 2 || sto_detay_takip2 == 1)
                 {
-                    miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, partiLotNo2);
+                    partiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, partiLotNo2);
                     if (girisCikisTipi == "C")
                     {
-                        if (miktar2 > miktar6)
+                        if (miktar2 > partiliMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
@@ -665,10 +665,10 @@ namespace WS
                 }
                 else if (sto_detay_takip2 == 3)
                 {
-                    miktar7 = ws.fn_DepodakiSeriliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod2.Text);
+                    seriliMiktar = ws.fn_DepodakiSeriliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod2.Text);
                     if (girisCikisTipi == "C")
                     {
-                        if (miktar2 > miktar7)
+                        if (miktar2 > seriliMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nSeriNumarasini düşüremezsiniz!");
                             return;
@@ -677,8 +677,8 @@ namespace WS
                 }
                 else
                 {
-                    miktar51 = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
-                    if (miktar2 > miktar51 && girisCikisTipi == "C")
+                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                    if (miktar2 > depodakiMiktar && girisCikisTipi == "C")
                     {
                         MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                         return;
@@ -689,13 +689,13 @@ namespace WS
             {
                 if (frmTerminalGiris.dinamikDepoAktif == false && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "" && girisCikisTipi == "C")
                 {
-                    double miktar51 = 0;
-                    double miktar6 = 0;
-                    double miktar7 = 0;
+                    double depodakiMiktar = 0;
+                    double partiliMiktar = 0;
+                    double seriliMiktar = 0;
                     if (sto_detay_takip2 == 0)
                     {
-                        miktar51 = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
-                        if (miktar2 > miktar51 && girisCikisTipi == "C")
+                        depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                        if (miktar2 > depodakiMiktar && girisCikisTipi == "C")
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                             return;
@@ -703,10 +703,10 @@ namespace WS
                     }
                     else if (sto_detay_takip2 == 2 || sto_detay_takip2 == 1)
                     {
-                        miktar6 = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, partiLotNo2);
+                        partiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, partiLotNo2);
                         if (girisCikisTipi == "C")
                         {
-                            if (miktar2 > miktar6)
+                            if (miktar2 > partiliMiktar)
                             {
                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                                 return;
@@ -715,10 +715,10 @@ namespace WS
                     }
                     else if (sto_detay_takip2 == 3)
                     {
-                        miktar7 = ws.fn_DepodakiSeriliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod2.Text);
+                        seriliMiktar = ws.fn_DepodakiSeriliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod2.Text);
                         if (girisCikisTipi == "C")
                         {
-                            if (miktar2 > miktar7)
+                            if (miktar2 > seriliMiktar)
                             {
                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nSeriNumarasini düşüremezsiniz!");
                                 return;
@@ -727,8 +727,8 @@ namespace WS
                     }
                     else
                     {
-                        miktar51 = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
-                        if (miktar2 > miktar51 && girisCikisTipi == "C")
+                        depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
+                        if (miktar2 > depodakiMiktar && girisCikisTipi == "C")
                         {
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nStoğu Negatife düşüremezsiniz!");
                             return;
@@ -757,14 +757,10 @@ namespace WS
             }
 
 
-            bool sktCheckKesin = false;
-            string sktParamDegeri = "";
-
-            sktParamDegeri = ws.parametreDegerOku("SKTDEPO", islemYapilanDepoNo.ToString());
+            string sktParamDegeri = ws.parametreDegerOku("SKTDEPO", islemYapilanDepoNo.ToString());
             if (sktParamDegeri == "EVET")
             {
-                sktCheckKesin = true;
-                frmTerminalGiris.sktUyariGunSayisi = Int32.Parse(ws.SKTGunSayisiStokKodunaGore(stokKodu).ToString());
+                frmTerminalGiris.sktUyariGunSayisi = ws.SKTGunSayisiStokKodunaGore(stokKodu);
             }
             else
             {
@@ -788,12 +784,12 @@ namespace WS
             sira = Int32.Parse(txtEvrakSira.Text);
             belgeNo = txtEvrakSeri.Text + txtEvrakSira.Text;
 
-            int ssr = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, tip, cins, gelenEvrakTip, gelenNormalIade);
-            int ssr2 = ssr + 1;
+            int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, tip, cins, gelenEvrakTip, gelenNormalIade);
+            int satirNo2 = satirNo + 1;
 
 
-            string cari1 = "";
-            string cari2 = "";
+            string plasiyerKodu = "";
+            string cariKodu = "";
 
 
             double fiyat = ws.StokSatisFiyati(stokKodu, islemYapilanDepoNo.ToString(), 1);
@@ -804,15 +800,15 @@ namespace WS
             double iskonto4 = 0;
             double iskonto5 = 0;
             double iskonto6 = 0;
-            double ekVergi = 0;
-            double ekOzelMatrah = 0;
+            double kdvOrani = 0;
+            double kdvTutari = 0;
 
-            string refKodu = "";
-            string refAdi = "";
+            string aciklama = "";
+            string aciklama2 = "";
             string dovizCinsi = "TL";
-            string rezervasyonAciklama = "";
-            int sipNo = 0;
-            string isemriNo = "0";
+            string sorumlulukMerkezi = "";
+            int adresNo = 0;
+            string dovizKuru = "0";
             string rezerveGuid = Guid.NewGuid().ToString();
             string etiketBarkodu = "";
 
@@ -828,17 +824,17 @@ namespace WS
 
             string[] donen;
 
-            donen = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, belgeNo, ssr, dtEvrakTarihi.Value, cari1, cari2, stokKodu, fiyat, miktar2, 1, toplam,
-                iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, ekVergi, ekOzelMatrah, refKodu, refAdi, islemYapilanDepoNo, dovizCinsi,
-                rezervasyonAciklama, sipNo, isemriNo, partiKodu, partiLotNo, gelenDisTicaretTuru, lotNo, MiroliaTakipNoAna, rezerveGuid, 1, cins, gelenEvrakTip,
+            donen = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, belgeNo, satirNo, dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu, fiyat, miktar2, 1, toplam,
+                iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, aciklama2, islemYapilanDepoNo, dovizCinsi,
+                sorumlulukMerkezi, adresNo, dovizKuru, partiKodu, partiLotNo, gelenDisTicaretTuru, seriNo, MiroliaTakipNoAna, rezerveGuid, 1, cins, gelenEvrakTip,
                 gelenNormalIade, 16, "", "", 0d, etiketBarkodu);
 
             string[] donen2 = new string[3] { "-1", "-1", "MESAJ" };
 
             if (donen[1] != "-1")
             {
-                donen2 = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, belgeNo, ssr2, dtEvrakTarihi.Value, cari1, cari2, stokKodu2, fiyat, miktar2, 1, toplam, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, ekVergi, ekOzelMatrah, refKodu, refAdi, islemYapilanDepoNo, dovizCinsi,
-                rezervasyonAciklama, sipNo, isemriNo, partiKodu2, partiLotNo2, gelenDisTicaretTuru, lotNo2, MiroliaTakipNoAna, rezerveGuid, 0, cins, gelenEvrakTip,
+                donen2 = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, belgeNo, satirNo2, dtEvrakTarihi.Value, plasiyerKodu, cariKodu, stokKodu2, fiyat, miktar2, 1, toplam, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama, aciklama2, islemYapilanDepoNo, dovizCinsi,
+                sorumlulukMerkezi, adresNo, dovizKuru, partiKodu2, partiLotNo2, gelenDisTicaretTuru, seriNo2, MiroliaTakipNoAna, rezerveGuid, 0, cins, gelenEvrakTip,
                 gelenNormalIade, 16, "", "", 0d, etiketBarkodu);
 
                 //Eğer Etiket tipi stok kulanilmis ise ve eklenebilecek miktar gireceğimiz miktardan fazla ise bölme islemi gerceklesicek.
@@ -872,13 +868,13 @@ namespace WS
 
                     if (sto_detay_takip != 3)
                     {
-                        durum = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, partiLotNo, lotNo, miktar2, donen[1], donen[0], adresKodu, barkod, MiroliaTakipNoAna, rezerveGuid, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                        durum = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, partiLotNo, seriNo, miktar2, donen[1], donen[0], adresKodu, barkod, MiroliaTakipNoAna, rezerveGuid, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                         if (durum == false)
                         {
                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
 
-                        durum = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu2, partiKodu2, partiLotNo2, lotNo, miktar2, donen2[1], donen2[0], adresKodu, barkod2, MiroliaTakipNoAna, rezerveGuid, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo2.Text), uniqueEtiketBarkodu2);
+                        durum = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu2, partiKodu2, partiLotNo2, seriNo, miktar2, donen2[1], donen2[0], adresKodu, barkod2, MiroliaTakipNoAna, rezerveGuid, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo2.Text), uniqueEtiketBarkodu2);
                         if (durum == false)
                         {
                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -898,7 +894,7 @@ namespace WS
                                 string seri = Terminal_SeriListesiAnaUrun.okutulanSeriler[i].seriNumarasi;
                                 rezerveGuid = Guid.NewGuid().ToString().ToUpper();
 
-                                durum = ws.SeriHareketAktarKaydet(stokKodu, seri, donen[0].ToString(), "0");
+                                durum = ws.SeriHareketAktarKaydet(stokKodu, seri, donen[0], "0");
                                 if (durum == false)
                                 {
                                     MessageBox.Show(seri + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -942,7 +938,7 @@ namespace WS
 
                                 // The incoming serial belongs to the incoming line, its box and
                                 // its label, and comes in ("G").
-                                durum = ws.SeriHareketAktarKaydet(stokKodu2, seri, donen2[0].ToString(), "0");
+                                durum = ws.SeriHareketAktarKaydet(stokKodu2, seri, donen2[0], "0");
                                 if (durum == false)
                                 {
                                     MessageBox.Show(seri + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

@@ -36,8 +36,8 @@ namespace WS
         private System.Windows.Forms.Label lblMiktarEtiket;
         private System.Windows.Forms.TextBox txtMiktar;
         private System.Windows.Forms.Button btnVirmanlanacakStok;
-        private System.Windows.Forms.Button btnAramaYap1;
-        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.Button btnCikanStokAra;
+        private System.Windows.Forms.PictureBox pictureSanalKlavye;
         private System.Windows.Forms.Label lblBarkod2Etiket;
         private System.Windows.Forms.TextBox txtBarkod2;
         private System.Windows.Forms.Label lblStokKodu2Etiket;
@@ -48,7 +48,7 @@ namespace WS
         private System.Windows.Forms.TextBox txtLotNo2;
         private System.Windows.Forms.Label lblMiktar2Etiket;
         private System.Windows.Forms.TextBox txtMiktar2;
-        private System.Windows.Forms.Button btnAnaStokgaGec;
+        private System.Windows.Forms.Button btnAnaStogaGec;
         private System.Windows.Forms.Button btnAramaYapVirmanStok;
         private System.Windows.Forms.Button btnEkle;
         private System.Windows.Forms.Button btnEtiketBasimEvragi;
@@ -108,8 +108,8 @@ namespace WS
             this.lblMiktarEtiket = new System.Windows.Forms.Label();
             this.txtMiktar = new System.Windows.Forms.TextBox();
             this.btnVirmanlanacakStok = new System.Windows.Forms.Button();
-            this.btnAramaYap1 = new System.Windows.Forms.Button();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.btnCikanStokAra = new System.Windows.Forms.Button();
+            this.pictureSanalKlavye = new System.Windows.Forms.PictureBox();
             this.lblBarkod2Etiket = new System.Windows.Forms.Label();
             this.txtBarkod2 = new System.Windows.Forms.TextBox();
             this.lblStokKodu2Etiket = new System.Windows.Forms.Label();
@@ -120,7 +120,7 @@ namespace WS
             this.txtLotNo2 = new System.Windows.Forms.TextBox();
             this.lblMiktar2Etiket = new System.Windows.Forms.Label();
             this.txtMiktar2 = new System.Windows.Forms.TextBox();
-            this.btnAnaStokgaGec = new System.Windows.Forms.Button();
+            this.btnAnaStogaGec = new System.Windows.Forms.Button();
             this.btnAramaYapVirmanStok = new System.Windows.Forms.Button();
             this.btnEkle = new System.Windows.Forms.Button();
             this.btnEtiketBasimEvragi = new System.Windows.Forms.Button();
@@ -308,19 +308,19 @@ namespace WS
             this.btnVirmanlanacakStok.Size = new System.Drawing.Size(110, 26);
             this.btnVirmanlanacakStok.Click += new System.EventHandler(this.btnVirmanlanacakStok_Click);
             // 
-            // btnAramaYap1
+            // btnCikanStokAra
             // 
-            this.btnAramaYap1.Text = "Stok Ara";
-            this.btnAramaYap1.Location = new System.Drawing.Point(118, 186);
-            this.btnAramaYap1.Size = new System.Drawing.Size(110, 26);
-            this.btnAramaYap1.Click += new System.EventHandler(this.btnAramaYap1_Click);
+            this.btnCikanStokAra.Text = "Stok Ara";
+            this.btnCikanStokAra.Location = new System.Drawing.Point(118, 186);
+            this.btnCikanStokAra.Size = new System.Drawing.Size(110, 26);
+            this.btnCikanStokAra.Click += new System.EventHandler(this.btnCikanStokAra_Click);
             // 
-            // pictureBox2
+            // pictureSanalKlavye
             // 
-            this.pictureBox2.BackColor = System.Drawing.Color.IndianRed;
-            this.pictureBox2.Location = new System.Drawing.Point(4, 216);
-            this.pictureBox2.Size = new System.Drawing.Size(20, 20);
-            this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.pictureSanalKlavye.BackColor = System.Drawing.Color.IndianRed;
+            this.pictureSanalKlavye.Location = new System.Drawing.Point(4, 216);
+            this.pictureSanalKlavye.Size = new System.Drawing.Size(20, 20);
+            this.pictureSanalKlavye.Click += new System.EventHandler(this.pictureSanalKlavye_Click);
             // 
             // lblBarkod2Etiket
             // 
@@ -381,12 +381,12 @@ namespace WS
             this.txtMiktar2.Location = new System.Drawing.Point(82, 108);
             this.txtMiktar2.Size = new System.Drawing.Size(146, 20);
             // 
-            // btnAnaStokgaGec
+            // btnAnaStogaGec
             // 
-            this.btnAnaStokgaGec.Text = "Çıkan Stok";
-            this.btnAnaStokgaGec.Location = new System.Drawing.Point(4, 134);
-            this.btnAnaStokgaGec.Size = new System.Drawing.Size(110, 26);
-            this.btnAnaStokgaGec.Click += new System.EventHandler(this.btnAnaStokgaGec_Click);
+            this.btnAnaStogaGec.Text = "Çıkan Stok";
+            this.btnAnaStogaGec.Location = new System.Drawing.Point(4, 134);
+            this.btnAnaStogaGec.Size = new System.Drawing.Size(110, 26);
+            this.btnAnaStogaGec.Click += new System.EventHandler(this.btnAnaStogaGec_Click);
             // 
             // btnAramaYapVirmanStok
             // 
@@ -602,8 +602,8 @@ namespace WS
             this.tabCikan.Controls.Add(this.lblMiktarEtiket);
             this.tabCikan.Controls.Add(this.txtMiktar);
             this.tabCikan.Controls.Add(this.btnVirmanlanacakStok);
-            this.tabCikan.Controls.Add(this.btnAramaYap1);
-            this.tabCikan.Controls.Add(this.pictureBox2);
+            this.tabCikan.Controls.Add(this.btnCikanStokAra);
+            this.tabCikan.Controls.Add(this.pictureSanalKlavye);
             // 
             // tabGiren
             // 
@@ -619,7 +619,7 @@ namespace WS
             this.tabGiren.Controls.Add(this.txtLotNo2);
             this.tabGiren.Controls.Add(this.lblMiktar2Etiket);
             this.tabGiren.Controls.Add(this.txtMiktar2);
-            this.tabGiren.Controls.Add(this.btnAnaStokgaGec);
+            this.tabGiren.Controls.Add(this.btnAnaStogaGec);
             this.tabGiren.Controls.Add(this.btnAramaYapVirmanStok);
             this.tabGiren.Controls.Add(this.btnEkle);
             this.tabGiren.Controls.Add(this.btnEtiketBasimEvragi);

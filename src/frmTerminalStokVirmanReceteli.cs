@@ -26,7 +26,7 @@ namespace WS
         /// into, e.g. O'Brien becomes O''Brien. A null input gives an empty string, so callers
         /// never concatenate null.
         /// </summary>
-        private static string SqlMetin(string deger)
+        private static string SqlMetni(string deger)
         {
             if (deger == null)
                 return "";
@@ -244,12 +244,9 @@ namespace WS
 
         private void cmbDepo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string gelen = cmbDepo.Text;
             // Each combo entry starts with the warehouse number before the first ';'. For example
             // "3;..." gives warehouse 3. int.Parse throws if that part is not an integer.
-            string[] ayir = gelen.Split(';');
-            string depo = ayir[0];
-            islemYapilanDepoNo = int.Parse(depo);
+            islemYapilanDepoNo = int.Parse(cmbDepo.Text.Split(';')[0]);
             frmTerminalEtiketBasim.DepoYazicilari(islemYapilanDepoNo.ToString());
             frmTerminalEtiketBasim.DepoStokYazicilari(islemYapilanDepoNo.ToString());
             // When the login setting asks for it, the address code defaults to the warehouse
@@ -351,17 +348,17 @@ namespace WS
                 // The stock movement row is deleted first. The device and address rows are only
                 // touched once that delete reports success, so a failed first delete leaves all
                 // three tables as they were.
-                if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetin(secilenGuid) + "'"))
+                if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetni(secilenGuid) + "'"))
                     {
                         // Clears the serial numbers scanned against the deleted movement, which
                         // are linked by its Guid. The result of this call does not change which
                         // message is shown.
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'"+SqlMetin(secilenGuid)+"'");
+                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'"+SqlMetni(secilenGuid)+"'");
                         // The address placement line is matched on series, sequence, document
                         // type, warehouse and line number, not on the Guid. These values must
                         // still describe the same slip and warehouse that were in effect when the
                         // row was selected.
-                        if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetin(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetin(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetin(evrakTipi) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetin(secilenSatirNo) + "'"))
+                        if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetni(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetni(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetni(evrakTipi) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetni(secilenSatirNo) + "'"))
                         {
                             MessageBox.Show("Satır Silindi");
                         }
@@ -787,12 +784,12 @@ namespace WS
             {
                 // Commas are turned into dots so a value typed with a decimal comma reaches SQL as
                 // a dot, e.g. "2,5" is sent as '2.5'.
-                if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_miktar='" + SqlMetin(txtYeniMiktar.Text.Replace(",", ".")) + "' WHERE sth_Guid='" + SqlMetin(secilenGuid) + "'"))
+                if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_miktar='" + SqlMetni(txtYeniMiktar.Text.Replace(",", ".")) + "' WHERE sth_Guid='" + SqlMetni(secilenGuid) + "'"))
                 {
                     // The address placement quantity is only updated after the movement update
                     // succeeds. This keeps the placement from showing a quantity the slip line
                     // does not have.
-                    if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE MBTADRESYERLESIM SET MIKTAR='" + SqlMetin(txtYeniMiktar.Text.Replace(",", ".")) + "' WHERE EVRAKSERI='" + SqlMetin(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetin(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetin(evrakTipi) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetin(secilenSatirNo) + "'"))
+                    if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE MBTADRESYERLESIM SET MIKTAR='" + SqlMetni(txtYeniMiktar.Text.Replace(",", ".")) + "' WHERE EVRAKSERI='" + SqlMetni(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetni(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetni(evrakTipi) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetni(secilenSatirNo) + "'"))
                     {
                         MessageBox.Show("Satır Güncellendi");
                     }
@@ -857,12 +854,12 @@ namespace WS
             }
         }
 
-        private void btnAnaStokgaGec_Click(object sender, EventArgs e)
+        private void btnAnaStogaGec_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 1;
         }
 
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void pictureSanalKlavye_Click(object sender, EventArgs e)
         {
             if (inputPanel1.Enabled == true)
             {
@@ -874,7 +871,7 @@ namespace WS
             }
         }
 
-        private void btnAramaYap1_Click(object sender, EventArgs e)
+        private void btnCikanStokAra_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 4;
             chkVirmanSecimi.Checked = false;
@@ -917,14 +914,14 @@ namespace WS
         {
             // Cheap existence check. When this slip has no movement line for the recipe, the
             // serial list is emptied and the second query is skipped.
-            string getir = ws.tablodanVeriOku("sth_Guid", "STOK_HAREKETLERI", " where sth_tip=1 and sth_cins=3 and sth_evraktip=6 and sth_evrakno_seri='" + SqlMetin(txtEvrakSeri.Text) + "' and sth_evrakno_sira='" + SqlMetin(txtEvrakSira.Text) + "' and sth_stok_kod='" + SqlMetin(receteKodu) + "'");
+            string getir = ws.tablodanVeriOku("sth_Guid", "STOK_HAREKETLERI", " where sth_tip=1 and sth_cins=3 and sth_evraktip=6 and sth_evrakno_seri='" + SqlMetni(txtEvrakSeri.Text) + "' and sth_evrakno_sira='" + SqlMetni(txtEvrakSira.Text) + "' and sth_stok_kod='" + SqlMetni(receteKodu) + "'");
             lvListeOkutulanSeriler.Items.Clear();
             if (getir == "")
                 return;
 
             // This text is embedded as a subquery rather than run on its own. It lists every
             // movement Guid of the recipe on this slip, because one recipe can have several lines.
-            string mesaj = "SELECT sth_Guid from STOK_HAREKETLERI WITH (NOLOCK)  WHERE sth_tip=1 and sth_cins=3 and sth_evraktip=6 and sth_evrakno_seri='" + SqlMetin(txtEvrakSeri.Text) + "' and sth_evrakno_sira='" + SqlMetin(txtEvrakSira.Text) + "' and sth_stok_kod='" + SqlMetin(receteKodu) + "'";
+            string mesaj = "SELECT sth_Guid from STOK_HAREKETLERI WITH (NOLOCK)  WHERE sth_tip=1 and sth_cins=3 and sth_evraktip=6 and sth_evrakno_seri='" + SqlMetni(txtEvrakSeri.Text) + "' and sth_evrakno_sira='" + SqlMetni(txtEvrakSira.Text) + "' and sth_stok_kod='" + SqlMetni(receteKodu) + "'";
             // Newest scan first, so the serial read most recently appears at the top of the list.
             DataSet ds = ws.DataSetDondur("SELECT ChHar_SeriNo FROM CIHAZ_HAREKETLERI WHERE ChHar_master_uid IN (" + mesaj + ") ORDER BY ChHar_create_date DESC", "CIHAZ_HAREKETLERI");
 
