@@ -13,17 +13,17 @@ namespace WS
         {
             string stokKodu = "";
             string partiKodu = "";
-            string uploadFifoNormal = "";
+            string seriNo = "";
             string barkod = "";
             string adresKodu = "";
-            Int32 eksiliFisMu = 0;
+            Int32 lotNo = 0;
             string seciliSiparisRecNo = null;
             string sipFiyatTipi = "";
             double siparisMiktari = 0.0;
             double siparisVergiOrani = 0.0;
             Int32 ftirsip = 1;
             string takipNo1 = "";
-            double[] siparisSatirInfo = new double[0x10];
+            double[] siparisSatirInfo = new double[16];
             double satirTutari = 0.0;
             double siparisIskonto1 = 0.0;
             double siparisIskonto2 = 0.0;
@@ -45,25 +45,22 @@ namespace WS
             double iskontoOran6 = 0.0;
             double siparisVergiTutar = 0.0;
             string[] kalanMiktarBilgisi = null;
-            string adiBelirt = "";
             string plasiyerKodu = "";
-            string sipDoviz = "";
             int siparisDovizTipi = 0;
-            string sipKurCinsi = "";
             stokKodu = this.txtStokKodu.Text;
             partiKodu = this.txtPartiKodu.Text;
-            uploadFifoNormal = "";
+            seriNo = "";
             barkod = this.txtBarkod.Text;
             adresKodu = this.txtAdresKodu.Text;
             double miktar = double.Parse(this.txtMiktar.Text);
             if (this.txtLotNo.Text != "")
             {
-                eksiliFisMu = int.Parse(this.txtLotNo.Text);
+                lotNo = int.Parse(this.txtLotNo.Text);
             }
             else
             {
                 this.txtLotNo.Text = "0";
-                eksiliFisMu = 0;
+                lotNo = 0;
             }
             if (ParcaliSevkiyatKodu != "")
                 kalanMiktarBilgisi = ws.SiparisStokKalanMiktarParcaliSiparisToplama(gelenEvrakSeri, gelenEvrakSira, stokKodu, gelen_sip_tip.ToString(), gelen_sip_cins.ToString(), ParcaliSevkiyatKodu);
@@ -90,9 +87,7 @@ namespace WS
                 return;
             }
             int evrakSira = int.Parse(kontrolEvrakSira);
-            adiBelirt = kontrolEvrakSeri + "-" + kontrolEvrakSira;
             plasiyerKodu = gelenPlasiyerKodu;
-            sipDoviz = gelenMusteriKodu;
             siparisSatirInfo[3] = 0.0;
             satirTutari = miktar * siparisSatirInfo[3];
             siparisIskonto1 = 0.0;
@@ -112,12 +107,10 @@ namespace WS
             iskontoTutar6 = 0.0;
             siparisVergiTutar = 0.0;
             sipFiyatTipi = "";
-            sipKurCinsi = siparisSorumlulukMerkezi;
             ftirsip = 1;
-            seciliSiparisRecNo = kalanMiktarBilgisi[1].ToString();
+            seciliSiparisRecNo = kalanMiktarBilgisi[1];
             takipNo1 = System.Guid.NewGuid().ToString();
-            siparisSatirInfo = ws.siparisSatirBilgileri(seciliSiparisRecNo.ToString());
-            siparisSatirInfo[3] = siparisSatirInfo[3];
+            siparisSatirInfo = ws.siparisSatirBilgileri(seciliSiparisRecNo);
             siparisMiktari = siparisSatirInfo[1];
             satirTutari = miktar * siparisSatirInfo[3];
             siparisVergiOrani = siparisSatirInfo[4];
@@ -207,30 +200,28 @@ namespace WS
                 iskontoOran6 = (siparisIskOran3 / (((((siparisVergiOrani - siparisIskonto1) - siparisIskonto2) - siparisIskonto3) - siparisIskOran1) - siparisIskOran2)) * 100.0;
                 iskontoTutar6 = (siparisIskOran3 / siparisMiktari) * miktar;
             }
-            if ((partiKodu != "") && (eksiliFisMu == 0))
+            if ((partiKodu != "") && (lotNo == 0))
             {
-                eksiliFisMu = 1;
+                lotNo = 1;
             }
             int gidenUniqueDurum = 1;
             int adresSatirNo = ws.AdresYerlesimSatirNo(kontrolEvrakSeri, int.Parse(kontrolEvrakSira));
 
             if (miktar > 0.0)
             {
-                string lastTransferedNum = "";
-                string username = "";
-                lastTransferedNum = frmTerminalGiris.terminalNo;
-                username = frmTerminalGiris.kullaniciAdi;
+                string terminalNo = frmTerminalGiris.terminalNo;
+                string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                 if (sto_detay_takip != 3)
                 {
-                    if (!ws.AdresYerlesimKaydetSiparisToplama(lastTransferedNum, username, kontrolEvrakSeri, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, eksiliFisMu, uploadFifoNormal.ToString(), miktar, adresSatirNo.ToString(), kalanMiktarBilgisi[1].ToString(), adresKodu, barkod, MbtTakipNoAna, takipNo1, evrakTipi, girisCikisTipi, normalIade, ftirsip, gidenUniqueDurum, uniqueEtiketBarkodu, txtRampaNo.Text, gelenProjeKodu, txtKoliAdi.Text))
+                    if (!ws.AdresYerlesimKaydetSiparisToplama(terminalNo, kullaniciAdi, kontrolEvrakSeri, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, miktar, adresSatirNo.ToString(), kalanMiktarBilgisi[1], adresKodu, barkod, MbtTakipNoAna, takipNo1, evrakTipi, girisCikisTipi, normalIade, ftirsip, gidenUniqueDurum, uniqueEtiketBarkodu, txtRampaNo.Text, gelenProjeKodu, txtKoliAdi.Text))
                     {
                         // Without the row out of the source, the row into "SHA" is not saved.
                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         return;
                     }
 
-                    if (!ws.AdresYerlesimKaydetSiparisToplama(lastTransferedNum, username, kontrolEvrakSeri, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, eksiliFisMu, uploadFifoNormal.ToString(), miktar, adresSatirNo.ToString(), kalanMiktarBilgisi[1].ToString(), "SHA", barkod, MbtTakipNoAna, takipNo1, evrakTipi, "G", normalIade, ftirsip, gidenUniqueDurum, uniqueEtiketBarkodu, txtRampaNo.Text, gelenProjeKodu, txtKoliAdi.Text))
+                    if (!ws.AdresYerlesimKaydetSiparisToplama(terminalNo, kullaniciAdi, kontrolEvrakSeri, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, miktar, adresSatirNo.ToString(), kalanMiktarBilgisi[1], "SHA", barkod, MbtTakipNoAna, takipNo1, evrakTipi, "G", normalIade, ftirsip, gidenUniqueDurum, uniqueEtiketBarkodu, txtRampaNo.Text, gelenProjeKodu, txtKoliAdi.Text))
                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 
