@@ -12,15 +12,6 @@ namespace WS
     {
         #region Methods
         /// <summary>
-        /// Doubles single quotes so the value can sit inside a quoted SQL literal. A null input is
-        /// returned as null, not as an empty string.
-        /// </summary>
-        private static string SqlDegeri(string deger)
-        {
-            return deger == null ? null : deger.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Offline entry for one scanned serial number. It writes a single unit at zero price into
         /// the local database, adds it to the control document's delivered quantity and records its
         /// address placement.
@@ -131,8 +122,8 @@ namespace WS
             // format it with a comma (1,5 becomes 1.5). The update adds to TESLIMMIKTAR instead of
             // overwriting it, so every scan raises the delivered total by one.
             string updateKonSql = "UPDATE KONTROLEVRAKLARIM SET TESLIMMIKTAR=TESLIMMIKTAR + " + _miktar.ToString().Replace(",", ".")
-                    + " WHERE EVRAKSERI='" + SqlDegeri(gelenEvrakSeri) + "' AND EVRAKSIRA='" + SqlDegeri(gelenEvrakSira) + "' AND STOKKODU='" + SqlDegeri(_OrjinalStokKodu) + "' AND EVRAKTIPI='" + SqlDegeri(evrakTipi)
-                    + "' AND NORMALIADE='" + SqlDegeri(normalIade) + "' AND MUSTERIKODU='" + SqlDegeri(gelenMusteriKodu) + "'";
+                    + " WHERE EVRAKSERI='" + SqlMetni(gelenEvrakSeri) + "' AND EVRAKSIRA='" + SqlMetni(gelenEvrakSira) + "' AND STOKKODU='" + SqlMetni(_OrjinalStokKodu) + "' AND EVRAKTIPI='" + SqlMetni(evrakTipi)
+                    + "' AND NORMALIADE='" + SqlMetni(normalIade) + "' AND MUSTERIKODU='" + SqlMetni(gelenMusteriKodu) + "'";
 
             // The control row is updated before the line is saved. If EvrakKaydet then throws, the
             // increment stays.
@@ -301,7 +292,7 @@ namespace WS
             _siparisMiktari = HareketTutarlari[1];
 
             int _birimPntr = 1;
-            _birimPntr = int.Parse(ws.tablodanVeriOku("sip_birim_pntr", "SIPARISLER", " Where sip_Guid=N'" + SqlDegeri(Siparis_Guid) + "'"));
+            _birimPntr = int.Parse(ws.tablodanVeriOku("sip_birim_pntr", "SIPARISLER", " Where sip_Guid=N'" + SqlMetni(Siparis_Guid) + "'"));
 
             if (_birimPntr > 1)
             {
