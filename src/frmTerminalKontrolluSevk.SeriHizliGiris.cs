@@ -127,7 +127,7 @@ namespace WS
 
             // The control row is updated before the line is saved. If EvrakKaydet then throws, the
             // increment stays.
-            IslemlerOflline.sqlCalistir(updateKonSql, false, frmTerminalGiris.connectionStringCESirket);
+            IslemlerOffline.sqlCalistir(updateKonSql, false, frmTerminalGiris.connectionStringCESirket);
 
             islemlerOffline.EvrakKaydet(txtEvrakSeri.Text, txtEvrakSira.Text, "", _satirNo, _eMaxSiparisID, gelenMusteriKodu,
                 _projeKodu.ToString(), this.dtEvrakTarihi.Value, islemYapilanDepoNo.ToString(), islemYapilanDepoNo.ToString(),

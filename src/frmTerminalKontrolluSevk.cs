@@ -7,7 +7,7 @@ namespace WS
     public partial class frmTerminalKontrolluSevk : Form
     {
         WSOtomasyon.Service1 ws = new WSOtomasyon.Service1();
-        IslemlerOflline islemlerOffline = new IslemlerOflline();
+        IslemlerOffline islemlerOffline = new IslemlerOffline();
 
         /// <summary>
         /// The sales responsibility centre of the order, set by the menu.

@@ -270,7 +270,7 @@ namespace WS.Tests
             frmTerminalGiris.TERMINALOFFLINE = true;
             try
             {
-                IslemlerOflline cihazVt = new IslemlerOflline();
+                IslemlerOffline cihazVt = new IslemlerOffline();
                 cihazVt.sqlCalistir("INSERT INTO KONTROLEVRAKLARIM (ID, EVRAKSERI, EVRAKSIRA, EVRAKTIPI, NORMALIADE, MUSTERIKODU, STOKKODU, MIKTAR) VALUES (1, 'SS', '5', 'IRS', 'N', '120.01', 'STK1', 10)", frmTerminalGiris.connectionStringCESirket);
                 cihazVt.sqlCalistir("INSERT INTO SIPARISSERILERI (SERINO, STOKKODU, AKTIF) VALUES ('SN1', 'STK1', 1)", frmTerminalGiris.connectionStringCESirket);
                 SevkBaslat();

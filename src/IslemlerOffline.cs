@@ -8,16 +8,16 @@ namespace WS
 {
     /// <summary>
     /// The terminal's offline store: the device's own database at
-    /// frmTerminalGiris.connectionStringCESirket, whose tables (IslemlerOflline.sql) are made on
+    /// frmTerminalGiris.connectionStringCESirket, whose tables (IslemlerOffline.sql) are made on
     /// first use. A scanned line is saved here when the terminal works offline.
     /// </summary>
-    public class IslemlerOflline
+    public class IslemlerOffline
     {
         static readonly string[] sema = SemaOku();
 
         static string[] SemaOku()
         {
-            using (Stream akis = typeof(IslemlerOflline).Assembly.GetManifestResourceStream("IslemlerOflline.sql"))
+            using (Stream akis = typeof(IslemlerOffline).Assembly.GetManifestResourceStream("IslemlerOffline.sql"))
             using (StreamReader okuyucu = new StreamReader(akis))
             {
                 return okuyucu.ReadToEnd().Split(';');
