@@ -101,69 +101,69 @@ namespace WS
                 txtMiktar.BackColor = Color.LightGreen;
                 String stokKodu = "";
                 String partiKodu = "";
-                String lotNo = "";
-                String unikBarkod = "";
+                String seriNo = "";
+                String barkod = "";
                 String adresKodu = "";
-                int evrakLotNo = 0;
+                int lotNo = 0;
                 int sira = 0;
                 double miktar = 0;
                 
                 stokKodu = txtStokKodu.Text;
                 partiKodu = txtPartiKodu.Text;
-                lotNo = "";
-                unikBarkod = txtBarkod.Text;
+                seriNo = "";
+                barkod = txtBarkod.Text;
                 adresKodu = txtAdresKodu.Text;
                 miktar = double.Parse(txtMiktar.Text);
                 
                 if (txtLotNo.Text != "")
                 {
-                    evrakLotNo = int.Parse(txtLotNo.Text);
+                    lotNo = int.Parse(txtLotNo.Text);
                 }
                 sira = int.Parse(txtEvrakSira.Text);
                 String evrakNo = txtEvrakSeri.Text + "-" + txtEvrakSira.Text;
                 // The line number is fetched from the service before saving, so each saved line
                 // takes the next number the service hands out for this document.
                 int satirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, sira, tip, cins, gelenEvrakTip, gelenNormalIade);
-                String cariHesapKodu = "";
-                String sorumlulukKodu = txtMusteriKodu.Text;
+                String plasiyerKodu = "";
+                String cariKodu = txtMusteriKodu.Text;
                 double fiyat = double.Parse(txtFiyat.Text);
                 // Line total is quantity times unit price, e.g. 3 x 12.50 = 37.50; VAT is then
                 // 37.50 x 18 / 100 = 6.75 at a rate of 18.
                 double tutar = miktar * fiyat;
-                double iskOran1 = 0;
-                double iskOran2 = 0;
-                double iskOran3 = 0;
-                double iskOran4 = 0;
-                double iskOran5 = 0;
-                double iskOran6 = 0;
+                double iskonto1 = 0;
+                double iskonto2 = 0;
+                double iskonto3 = 0;
+                double iskonto4 = 0;
+                double iskonto5 = 0;
+                double iskonto6 = 0;
 
                 double kdvOrani = ws.kdvOraniOku(stokKdvOrani);
                 double kdvTutar = tutar * kdvOrani / 100;
-                String plasiyerKodu = "";
-                String projeKodu = "";
+                String aciklama = "";
+                String aciklama2 = "";
                 String dovizCinsi = "TL";
-                String bransKodu = cmbSorumlukMerkezi.Text;
+                String sorumlulukMerkezi = cmbSorumlukMerkezi.Text;
                 // An empty customer address selection falls back to address number 1 so int.Parse
                 // does not fail.
                 if (secilenAdresNo == "")
                     secilenAdresNo = "1";
                 int cariAdresNo = int.Parse(secilenAdresNo);
-                String cariHesapOdemePlanNo = "0";
+                String dovizKuru = "0";
 
                 // A fresh GUID ties the stock movement to its placement record below; both calls
                 // receive the same value.
-                String stokharekettakipno = System.Guid.NewGuid().ToString();
+                String MbtTakipNo = System.Guid.NewGuid().ToString();
                 // A batch code without a lot number is saved with lot 1, and the placement record
                 // gets the same adjusted lot.
-                if (partiKodu != "" && evrakLotNo == 0)
-                    evrakLotNo = 1;
+                if (partiKodu != "" && lotNo == 0)
+                    lotNo = 1;
 
 
                 String[] hareket = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre,
-                    txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, evrakNo, satirNo, dtEvrakTarihi.Value, cariHesapKodu, sorumlulukKodu,
-                    stokKodu, fiyat, miktar, 1, tutar, iskOran1, iskOran2, iskOran3, iskOran4, iskOran5, iskOran6, kdvOrani, kdvTutar,
-                    plasiyerKodu, projeKodu, islemYapilanDepoNo, dovizCinsi, bransKodu, cariAdresNo, cariHesapOdemePlanNo, partiKodu,
-                    evrakLotNo, gelenDisTicaretTuru, lotNo, MbtTakipNoAna, stokharekettakipno, tip, cins, gelenEvrakTip, gelenNormalIade,
+                    txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, evrakNo, satirNo, dtEvrakTarihi.Value, plasiyerKodu, cariKodu,
+                    stokKodu, fiyat, miktar, 1, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutar,
+                    aciklama, aciklama2, islemYapilanDepoNo, dovizCinsi, sorumlulukMerkezi, cariAdresNo, dovizKuru, partiKodu,
+                    lotNo, gelenDisTicaretTuru, seriNo, MbtTakipNoAna, MbtTakipNo, tip, cins, gelenEvrakTip, gelenNormalIade,
                     16, "", "", 0, txtProjeKodu.Text);
 
                 int koliNo = 1;
@@ -175,20 +175,18 @@ namespace WS
                 // successful save records placement and refreshes the line count.
                 if (hareket[1] != "-1")
                 {
-                    String terminalId = "";
-                    String kullaniciAdi = "";
-                    terminalId = frmTerminalGiris.terminalNo;
-                    kullaniciAdi = frmTerminalGiris.kullaniciAdi;
+                    String terminalNo = frmTerminalGiris.terminalNo;
+                    String kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                     // Placement is skipped when detail tracking is 3; a failed placement only
                     // warns and does not undo the saved movement line.
                     if (sto_detay_takip != 3)
                     {
 
-                        bool adYerEklendimi = ws.AdresYerlesimKaydet(terminalId,
+                        bool adYerEklendimi = ws.AdresYerlesimKaydet(terminalNo,
                         kullaniciAdi, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now,
-                        islemYapilanDepoNo, stokKodu, partiKodu, evrakLotNo, lotNo, miktar,
-                        hareket[1], hareket[0], adresKodu, unikBarkod, MbtTakipNoAna, stokharekettakipno,
+                        islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, miktar,
+                        hareket[1], hareket[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNo,
                         evrakTipi, girisCikisTipi, normalIade, 1, koliNo, uniqueEtiketBarkodu);
 
                         if (adYerEklendimi == false)
