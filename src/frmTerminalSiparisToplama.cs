@@ -478,25 +478,25 @@ namespace WS
 
             string gelenStokKodu = "";
             string gelenPartiKodu = "";
-            string gelenLotNo = "";
+            string gelenSeriNo = "";
             string gelenBarkod = "";
             string gelenAdres = "";
-            int gelenLot = 0;
+            int gelenLotNo = 0;
             int lotNo = 0;
             double gelenMiktar = 0;
 
             gelenStokKodu = txtStokKodu.Text;
             gelenPartiKodu = txtPartiKodu.Text;
-            // gelenLotNo stays empty in the non-serial path. In the serial path, each serial
+            // gelenSeriNo stays empty in the non-serial path. In the serial path, each serial
             // number is passed in its place.
-            gelenLotNo = "";
+            gelenSeriNo = "";
             gelenBarkod = txtBarkod.Text;
             gelenAdres = txtAdresKodu.Text;
             gelenMiktar = double.Parse(txtMiktar.Text);
-            // gelenLot stays 0 when no lot number was entered.
+            // gelenLotNo stays 0 when no lot number was entered.
             if (txtLotNo.Text != "")
             {
-                gelenLot = int.Parse(txtLotNo.Text);
+                gelenLotNo = int.Parse(txtLotNo.Text);
             }
 
             //Parti Lot Kısıt Kontrolü
@@ -504,7 +504,7 @@ namespace WS
             {
                 // Restrictions on a batch/lot at the source address only block "C" (shipping)
                 // movements.
-                if (ws.partiLotKisitVarmiPartiPartiLotKartiAdresBazli(islemYapilanDepoNo.ToString(), txtAdresKodu.Text, gelenStokKodu, gelenPartiKodu, gelenLot.ToString()) == true)
+                if (ws.partiLotKisitVarmiPartiPartiLotKartiAdresBazli(islemYapilanDepoNo.ToString(), txtAdresKodu.Text, gelenStokKodu, gelenPartiKodu, gelenLotNo.ToString()) == true)
                 {
                     MessageBox.Show("Bu Partilotta KISITLAMA bulunmaktadır.\nSevkiyatı Yapılamaz.");
                     txtBarkod.SelectAll();
@@ -576,9 +576,9 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    // gelenLot is 0 when a mode-1 item was entered without a lot number, because
+                    // gelenLotNo is 0 when a mode-1 item was entered without a lot number, because
                     // mode 1 only requires the batch code.
-                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLot);
+                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (gelenMiktar > gelenPartiliStokMiktar)
@@ -586,7 +586,7 @@ namespace WS
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
                         }
-                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, gelenLot, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, gelenLotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (gelenMiktar > adrestekiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -632,7 +632,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLot);
+                    gelenPartiliStokMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (gelenMiktar > gelenPartiliStokMiktar)
@@ -640,7 +640,7 @@ namespace WS
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
                         }
-                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, gelenLot, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        float adrestekiMiktar = ws.AdrestekiMiktar(gelenStokKodu, gelenPartiKodu, gelenLotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (gelenMiktar > adrestekiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -772,7 +772,7 @@ namespace WS
             bool sktUyariVar = false;
             if ( frmTerminalGiris.sktUyariGunSayisi != 0)
             {
-                sktUyariVar = ws.SKTGunSayisi(gelenStokKodu, gelenPartiKodu, gelenLot, frmTerminalGiris.sktUyariGunSayisi);
+                sktUyariVar = ws.SKTGunSayisi(gelenStokKodu, gelenPartiKodu, gelenLotNo, frmTerminalGiris.sktUyariGunSayisi);
             }
 
             // An expiry warning blocks the add; it is not just an informational message.
@@ -783,8 +783,9 @@ namespace WS
             }
             #endregion
 
-            // int.Parse throws if the server returns a non-numeric document sequence at [4].
-            int seriLotSatirNo = int.Parse(kontrolEvrakSira);
+            // The control document's number; int.Parse throws if the server returns a
+            // non-numeric document sequence at [4].
+            int evrakSira = int.Parse(kontrolEvrakSira);
 
             //Bu kodlara ihtiyacım olacak
             int yerlesimRowNo = ws.AdresYerlesimSatirNo(kontrolEvrakSeri, int.Parse(kontrolEvrakSira));
@@ -792,36 +793,33 @@ namespace WS
             // the two rows.
             string yerlesimRowGuid = Guid.NewGuid().ToString();
             //Burda gelen hedef adres kodunu ekrandan alıyoruz
-            string adresKodu = txtHedefAdresKodu.Text;
+            string hedefAdresKodu = txtHedefAdresKodu.Text;
 
             // gelenMiktar is always positive by this point. The "C" row uses the source address
             // and the "G" row uses the target address; a failed "C" row shows a message and its
             // "G" row is not saved.
             if (gelenMiktar > 0) //Adres Yerleşime Kayıt edilecek
             {
-                string terminalNo = "";
-                string kullaniciKodu = "";
-
-                terminalNo = frmTerminalGiris.terminalNo;
-                kullaniciKodu = frmTerminalGiris.kullaniciAdi;
+                string terminalNo = frmTerminalGiris.terminalNo;
+                string kullaniciKodu = frmTerminalGiris.kullaniciAdi;
 
                 if (sto_detay_takip != 3)
                 {
                     if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
                         kullaniciKodu,
                         kontrolEvrakSeri,
-                        seriLotSatirNo,
+                        evrakSira,
                         dtEvrakTarihi.Value,
                         DateTime.Now,
                         DateTime.Now,
                         islemYapilanDepoNo,
                         gelenStokKodu,
                         gelenPartiKodu,
-                        gelenLot,
                         gelenLotNo,
+                        gelenSeriNo,
                         gelenMiktar,
                         yerlesimRowNo.ToString(),
-                        stokKalanVeSerino[1].ToString(),
+                        stokKalanVeSerino[1],
                         gelenAdres,
                         gelenBarkod,
                         MbtTakipNoAna,
@@ -842,19 +840,19 @@ namespace WS
                     if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
                         kullaniciKodu,
                         kontrolEvrakSeri,
-                        seriLotSatirNo,
+                        evrakSira,
                         dtEvrakTarihi.Value,
                         DateTime.Now,
                         DateTime.Now,
                         islemYapilanDepoNo,
                         gelenStokKodu,
                         gelenPartiKodu,
-                        gelenLot,
                         gelenLotNo,
+                        gelenSeriNo,
                         gelenMiktar,
                         yerlesimRowNo.ToString(),
-                        stokKalanVeSerino[1].ToString(),
-                        adresKodu,
+                        stokKalanVeSerino[1],
+                        hedefAdresKodu,
                         gelenBarkod,
                         MbtTakipNoAna,
                         yerlesimRowGuid,
@@ -887,18 +885,18 @@ namespace WS
                         if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
                             kullaniciKodu,
                             kontrolEvrakSeri,
-                            seriLotSatirNo,
+                            evrakSira,
                             dtEvrakTarihi.Value,
                             DateTime.Now,
                             DateTime.Now,
                             islemYapilanDepoNo,
                             gelenStokKodu,
                             gelenPartiKodu,
-                            gelenLot,
+                            gelenLotNo,
                             seriSiraliNo,
                             1,
                             yerlesimRowNo.ToString(),
-                            stokKalanVeSerino[1].ToString(),
+                            stokKalanVeSerino[1],
                             Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
                             gelenBarkod,
                             MbtTakipNoAna,
@@ -918,19 +916,19 @@ namespace WS
                         if (ws.AdresYerlesimKaydetSiparisToplama(terminalNo,
                             kullaniciKodu,
                             kontrolEvrakSeri,
-                            seriLotSatirNo,
+                            evrakSira,
                             dtEvrakTarihi.Value,
                             DateTime.Now,
                             DateTime.Now,
                             islemYapilanDepoNo,
                             gelenStokKodu,
                             gelenPartiKodu,
-                            gelenLot,
+                            gelenLotNo,
                             seriSiraliNo,
                             1,
                             yerlesimRowNo.ToString(),
-                            stokKalanVeSerino[1].ToString(),
-                            adresKodu,
+                            stokKalanVeSerino[1],
+                            hedefAdresKodu,
                             gelenBarkod,
                             MbtTakipNoAna,
                             yerlesimRowGuid,
