@@ -50,10 +50,7 @@ namespace WS
 
         private void cmbDepo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            string secilenDepo = cmbDepo.Text;
-            string[] sayir = secilenDepo.Split(';');
-            string bas = sayir[0];
-            islemYapilanDepoNo = Convert.ToInt32(bas);
+            islemYapilanDepoNo = Convert.ToInt32(cmbDepo.Text.Split(';')[0]);
 
             if (frmTerminalGiris.varsayilanAdresDepoNoOlsun == true)
             {
@@ -274,8 +271,8 @@ namespace WS
                     frmTerminalAdresYerlesim.evrakTipi = evrakTipi;
                     frmTerminalAdresYerlesim.girisCikisTipi = girisCikisTipi;
                     frmTerminalAdresYerlesim.stokKodu = secilenStokKodu;
-                    frmTerminalAdresYerlesim saip = new frmTerminalAdresYerlesim();
-                    saip.ShowDialog();
+                    frmTerminalAdresYerlesim adresYerlesim = new frmTerminalAdresYerlesim();
+                    adresYerlesim.ShowDialog();
                 } 
             }
 
@@ -330,8 +327,7 @@ namespace WS
             {
                 txtStokKoduArama.BackColor = Color.LightGreen;
                 txtStokAdiArama.BackColor = Color.LightGreen;
-                System.Data.DataSet sds = new System.Data.DataSet();
-                sds = ws.StokAramasiYap(txtStokKoduArama.Text, txtStokAdiArama.Text);
+                System.Data.DataSet sds = ws.StokAramasiYap(txtStokKoduArama.Text, txtStokAdiArama.Text);
                 System.Data.DataTable dt = sds.Tables["STOKARAMA"];
                 lvListeStokArama.Items.Clear();
                 lvPartiLot.Items.Clear();
@@ -390,8 +386,7 @@ namespace WS
 
         private void PartiLotListesi(string stokKodu)
         {
-            System.Data.DataSet sds = new System.Data.DataSet();
-            sds = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
+            System.Data.DataSet sds = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
             System.Data.DataTable dt = sds.Tables["PARTILOT"];
             lvPartiLot.Items.Clear();
             if (dt == null)
@@ -619,8 +614,8 @@ namespace WS
             if (Terminal_KullaniciYetkileri.ETIKET_YAZDIRMA == 1 || Terminal_KullaniciYetkileri.SUPERVISOR == 1)
             {
 
-                frmTerminalEtiketBasim efkato = new frmTerminalEtiketBasim();
-                efkato.ShowDialog();
+                frmTerminalEtiketBasim etiketBasim = new frmTerminalEtiketBasim();
+                etiketBasim.ShowDialog();
             }
             else
             {
@@ -672,8 +667,7 @@ namespace WS
             {
                 txtCariKodu.BackColor = Color.LightGreen;
                 txtUnvan.BackColor = Color.LightGreen;
-                System.Data.DataSet sds = new System.Data.DataSet();
-                sds = ws.CariAramasiYap(txtCariKodu.Text, txtUnvan.Text);
+                System.Data.DataSet sds = ws.CariAramasiYap(txtCariKodu.Text, txtUnvan.Text);
                 System.Data.DataTable dt = sds.Tables["CARI_HESAPLAR_ARAMA"];
                 lvListeMusteri.Items.Clear();
 

@@ -446,10 +446,8 @@ namespace WS
         }
         private void PartiLotListesi(string stokKodu)
         {
-            DataSet partiLot = new System.Data.DataSet();
-            partiLot = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
-            DataTable partiLotGelen;
-            partiLotGelen = partiLot.Tables["PARTILOT"];
+            DataSet partiLot = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
+            DataTable partiLotGelen = partiLot.Tables["PARTILOT"];
             lvPartiLot.Items.Clear();
             if (partiLotGelen == null)
                 return;
