@@ -410,10 +410,10 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 btnArama.Focus();
-                WS.frmTerminalKlayve.yazilanYazi = txtStokKoduArama.Text;
-                frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtStokKoduArama, btnArama);
-                frmTerminalKlayve.ShowDialog();
-                frmTerminalKlayve.Dispose();
+                WS.frmTerminalKlavye.yazilanYazi = txtStokKoduArama.Text;
+                frmTerminalKlavye frmTerminalKlavye = new frmTerminalKlavye(this, txtStokKoduArama, btnArama);
+                frmTerminalKlavye.ShowDialog();
+                frmTerminalKlavye.Dispose();
             }
             else
             {
@@ -432,10 +432,10 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 btnArama.Focus();
-                WS.frmTerminalKlayve.yazilanYazi = txtStokAdiArama.Text;
-                frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtStokAdiArama, btnArama);
-                frmTerminalKlayve.ShowDialog();
-                frmTerminalKlayve.Dispose();
+                WS.frmTerminalKlavye.yazilanYazi = txtStokAdiArama.Text;
+                frmTerminalKlavye frmTerminalKlavye = new frmTerminalKlavye(this, txtStokAdiArama, btnArama);
+                frmTerminalKlavye.ShowDialog();
+                frmTerminalKlavye.Dispose();
             }
             else
             {
@@ -454,10 +454,10 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 btnCariAra.Focus();
-                WS.frmTerminalKlayve.yazilanYazi = txtCariKodu.Text;
-                frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtCariKodu, btnCariAra);
-                frmTerminalKlayve.ShowDialog();
-                frmTerminalKlayve.Dispose();
+                WS.frmTerminalKlavye.yazilanYazi = txtCariKodu.Text;
+                frmTerminalKlavye frmTerminalKlavye = new frmTerminalKlavye(this, txtCariKodu, btnCariAra);
+                frmTerminalKlavye.ShowDialog();
+                frmTerminalKlavye.Dispose();
             }
             else
             {
@@ -476,10 +476,10 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 btnCariAra.Focus();
-                WS.frmTerminalKlayve.yazilanYazi = txtUnvan.Text;
-                frmTerminalKlayve frmTerminalKlayve = new frmTerminalKlayve(this, txtUnvan, btnCariAra);
-                frmTerminalKlayve.ShowDialog();
-                frmTerminalKlayve.Dispose();
+                WS.frmTerminalKlavye.yazilanYazi = txtUnvan.Text;
+                frmTerminalKlavye frmTerminalKlavye = new frmTerminalKlavye(this, txtUnvan, btnCariAra);
+                frmTerminalKlavye.ShowDialog();
+                frmTerminalKlavye.Dispose();
             }
             else
             {

@@ -503,8 +503,8 @@ namespace WS
                 }
                 btnArama.Focus();
                 //klavyenin acildigi textboxtaki yazi yukleniyor
-                frmTerminalKlayve.yazilanYazi = txtStokKoduArama.Text;
-                frmTerminalKlayve goster = new frmTerminalKlayve(this, txtStokKoduArama, btnArama);
+                frmTerminalKlavye.yazilanYazi = txtStokKoduArama.Text;
+                frmTerminalKlavye goster = new frmTerminalKlavye(this, txtStokKoduArama, btnArama);
                 goster.ShowDialog();
             }
             else
@@ -526,8 +526,8 @@ namespace WS
                 }
                 btnArama.Focus();
                 //klavyenin acildigi textboxtaki yazi yukleniyor
-                frmTerminalKlayve.yazilanYazi = txtStokAdiArama.Text;
-                frmTerminalKlayve goster = new frmTerminalKlayve(this, txtStokAdiArama, btnArama);
+                frmTerminalKlavye.yazilanYazi = txtStokAdiArama.Text;
+                frmTerminalKlavye goster = new frmTerminalKlavye(this, txtStokAdiArama, btnArama);
                 goster.ShowDialog();
             }
             else
@@ -549,8 +549,8 @@ namespace WS
                 }
                 btnCariAra.Focus();
                 //klavyenin acildigi textboxtaki yazi yukleniyor
-                frmTerminalKlayve.yazilanYazi = txtCariKodu.Text;
-                frmTerminalKlayve goster = new frmTerminalKlayve(this, txtCariKodu, btnCariAra);
+                frmTerminalKlavye.yazilanYazi = txtCariKodu.Text;
+                frmTerminalKlavye goster = new frmTerminalKlavye(this, txtCariKodu, btnCariAra);
                 goster.ShowDialog();
             }
             else
@@ -571,8 +571,8 @@ namespace WS
                 }
                 btnCariAra.Focus();
                 //klavyenin acildigi textboxtaki yazi yukleniyor
-                frmTerminalKlayve.yazilanYazi = txtUnvan.Text;
-                frmTerminalKlayve goster = new frmTerminalKlayve(this, txtUnvan, btnCariAra);
+                frmTerminalKlavye.yazilanYazi = txtUnvan.Text;
+                frmTerminalKlavye goster = new frmTerminalKlavye(this, txtUnvan, btnCariAra);
                 goster.ShowDialog();
             }
             else

@@ -528,8 +528,8 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 this.btnArama.Focus();
-                frmTerminalKlayve.yazilanYazi = txtStokKoduArama.Text;
-                frmTerminalKlayve frm = new frmTerminalKlayve(this, txtStokKoduArama, btnArama);
+                frmTerminalKlavye.yazilanYazi = txtStokKoduArama.Text;
+                frmTerminalKlavye frm = new frmTerminalKlavye(this, txtStokKoduArama, btnArama);
                 frm.ShowDialog();
             }
             else
@@ -550,8 +550,8 @@ namespace WS
                     inputPanel1.Enabled = false;
                 }
                 this.btnArama.Focus();
-                frmTerminalKlayve.yazilanYazi = txtStokAdiArama.Text;
-                frmTerminalKlayve frm = new frmTerminalKlayve(this, txtStokAdiArama, btnArama);
+                frmTerminalKlavye.yazilanYazi = txtStokAdiArama.Text;
+                frmTerminalKlavye frm = new frmTerminalKlavye(this, txtStokAdiArama, btnArama);
                 frm.ShowDialog();
             }
             else

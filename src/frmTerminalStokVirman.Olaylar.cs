@@ -428,8 +428,8 @@ namespace WS
 				{
 					this.btnArama.Focus();
 					
-					frmTerminalKlayve.yazilanYazi = this.txtStokKoduArama.Text;
-					frmTerminalKlayve klavye =new frmTerminalKlayve(this, this.txtStokKoduArama, this.btnArama);
+					frmTerminalKlavye.yazilanYazi = this.txtStokKoduArama.Text;
+					frmTerminalKlavye klavye =new frmTerminalKlavye(this, this.txtStokKoduArama, this.btnArama);
 					klavye.ShowDialog();
 				}
 			}
@@ -453,8 +453,8 @@ namespace WS
 				{
 					this.btnArama.Focus();
 
-					frmTerminalKlayve.yazilanYazi = this.txtStokAdiArama.Text;
-					frmTerminalKlayve klavye =new frmTerminalKlayve(this, this.txtStokAdiArama, this.btnArama);
+					frmTerminalKlavye.yazilanYazi = this.txtStokAdiArama.Text;
+					frmTerminalKlavye klavye =new frmTerminalKlavye(this, this.txtStokAdiArama, this.btnArama);
 					klavye.ShowDialog();
 				}
 			}

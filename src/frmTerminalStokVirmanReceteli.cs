@@ -653,8 +653,8 @@ namespace WS
                 // dialog would fire GotFocus again and reopen the keyboard.
                 btnArama.Focus();
 
-                frmTerminalKlayve.yazilanYazi = txtStokKoduArama.Text;
-                frmTerminalKlayve f = new frmTerminalKlayve(this, txtStokKoduArama, btnArama);
+                frmTerminalKlavye.yazilanYazi = txtStokKoduArama.Text;
+                frmTerminalKlavye f = new frmTerminalKlavye(this, txtStokKoduArama, btnArama);
                 f.ShowDialog();
             }
             else
@@ -678,8 +678,8 @@ namespace WS
 
                 btnArama.Focus();
 
-                frmTerminalKlayve.yazilanYazi = txtStokAdiArama.Text;
-                frmTerminalKlayve f = new frmTerminalKlayve(this, txtStokAdiArama, btnArama);
+                frmTerminalKlavye.yazilanYazi = txtStokAdiArama.Text;
+                frmTerminalKlavye f = new frmTerminalKlavye(this, txtStokAdiArama, btnArama);
                 f.ShowDialog();
             }
             else

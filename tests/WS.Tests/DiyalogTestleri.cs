@@ -48,8 +48,8 @@ namespace WS.Tests
 
             Ekran.Modal(delegate
             {
-                frmTerminalKlayve.yazilanYazi = txtStokKoduArama.Text;
-                new frmTerminalKlayve(ekran, txtStokKoduArama, btnArama).ShowDialog();
+                frmTerminalKlavye.yazilanYazi = txtStokKoduArama.Text;
+                new frmTerminalKlavye(ekran, txtStokKoduArama, btnArama).ShowDialog();
             }, klavye =>
             {
                 Dugme(klavye, "D").PerformClick();
@@ -60,7 +60,7 @@ namespace WS.Tests
             });
 
             Assert.Equal("KODŞ", txtStokKoduArama.Text);
-            Assert.Equal("KODŞ", frmTerminalKlayve.yazilanYazi);
+            Assert.Equal("KODŞ", frmTerminalKlavye.yazilanYazi);
             Assert.Equal(1, aramalar);
         }
 

@@ -7,7 +7,7 @@ namespace WS
     /// The on-screen keyboard: what the user types goes into the caller's text box, and the
     /// caller's button is clicked on OK.
     /// </summary>
-    public partial class frmTerminalKlayve : Form
+    public partial class frmTerminalKlavye : Form
     {
         /// <summary>
         /// The text that the keyboard opens with and, after OK, the text typed.
@@ -17,7 +17,7 @@ namespace WS
         readonly TextBox hedefKutu;
         readonly Button tiklanacakDugme;
 
-        public frmTerminalKlayve(Form anaForm, TextBox hedefKutu, Button tiklanacakDugme)
+        public frmTerminalKlavye(Form anaForm, TextBox hedefKutu, Button tiklanacakDugme)
         {
             InitializeComponent();
             Owner = anaForm;

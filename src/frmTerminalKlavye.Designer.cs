@@ -1,6 +1,6 @@
 namespace WS
 {
-    partial class frmTerminalKlayve
+    partial class frmTerminalKlavye
     {
         private System.Windows.Forms.TextBox txtYazi;
         private System.Windows.Forms.Button btnBosluk;
@@ -63,7 +63,7 @@ namespace WS
             this.btnIptal.Text = "İptal";
             this.btnIptal.Click += new System.EventHandler(this.btnIptal_Click);
             // 
-            // frmTerminalKlayve
+            // frmTerminalKlavye
             // 
             this.AcceptButton = this.btnTamam;
             this.CancelButton = this.btnIptal;
@@ -73,7 +73,7 @@ namespace WS
             this.Controls.Add(this.btnSil);
             this.Controls.Add(this.btnTamam);
             this.Controls.Add(this.btnIptal);
-            this.Name = "frmTerminalKlayve";
+            this.Name = "frmTerminalKlavye";
             this.Text = "Klavye";
             this.ResumeLayout(false);
             this.PerformLayout();
