@@ -167,8 +167,7 @@ namespace WS
         private void Ekle()
         {
             bool sonuc;
-            sonuc = WS.Terminal_Islemler.WebServisBaglantiTesti();
-            if (!sonuc)
+            if (!WS.Terminal_Islemler.WebServisBaglantiTesti())
             {
                 System.Windows.Forms.MessageBox.Show("Sistem ile bağlantı kurulamıyor.\nİşlem yapamazsınız!");
             }
@@ -176,8 +175,7 @@ namespace WS
             {
                 // The source and target warehouses must differ. When they are the same, the user
                 // is sent back to the first tab to pick the target again.
-                sonuc = (islemYapilanDepoNo == islemYapilacakHedefDepo);
-                if (sonuc)
+                if (islemYapilanDepoNo == islemYapilacakHedefDepo)
                 {
                     tabControl1.SelectedIndex = 0;
                     cmbHedefDepo.Focus();
@@ -186,8 +184,7 @@ namespace WS
                 {
                     #region Evrak No & Satır No Kontrol
 
-                    sonuc = txtEvrakSeri.Text == "";
-                    if (sonuc)
+                    if (txtEvrakSeri.Text == "")
                     {
                         tabControl1.SelectedIndex = 0;
                         txtEvrakSeri.BackColor = Color.Red;
@@ -195,8 +192,7 @@ namespace WS
                     }
                     else
                     {
-                        sonuc = txtEvrakSira.Text == "";
-                        if (sonuc)
+                        if (txtEvrakSira.Text == "")
                         {
                             tabControl1.SelectedIndex = 0;
                             txtEvrakSira.BackColor = Color.Red;
@@ -210,48 +206,39 @@ namespace WS
 
                             // A line can be added only after a barcode has resolved to a stock
                             // card and the stock code field is filled.
-                            sonuc = (stokBulundumu == false);
-                            if (sonuc) { txtBarkod.BackColor = Color.Red; txtBarkod.Focus(); return; }
+                            if (stokBulundumu == false) { txtBarkod.BackColor = Color.Red; txtBarkod.Focus(); return; }
 
-                            sonuc = !(txtStokKodu.Text == "");
-                            if (sonuc == false) { txtBarkod.BackColor = Color.Red; txtBarkod.Focus(); return; }
+                            if (txtStokKodu.Text == "") { txtBarkod.BackColor = Color.Red; txtBarkod.Focus(); return; }
 
                             // With dynamic warehouses on, a source address is required for every
                             // item, including serial-tracked ones.
-                            sonuc = !(frmTerminalGiris.dinamikDepoAktif && txtAdresKodu.Text == "");
-                            if (sonuc == false) { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
+                            if (frmTerminalGiris.dinamikDepoAktif && txtAdresKodu.Text == "") { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
 
                             // Address existence is checked only for items that are not
                             // serial-tracked. Serial-tracked items carry an address per serial
                             // instead.
-                            sonuc = (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3);
-                            if (sonuc)
+                            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
                             {
-                                sonuc = txtAdresKodu.Text == "";
-                                if (sonuc) { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
+                                if (txtAdresKodu.Text == "") { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
 
                                 // The address "X" is accepted without a server lookup. The
                                 // negative stock checks below also skip their comparisons when "X"
                                 // is used.
                                 if (txtAdresKodu.Text.ToUpper() != "X")
                                 {
-                                    sonuc = ws.AdresKoduVarmi(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
-                                    if (sonuc == false) { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
+                                    if (!ws.AdresKoduVarmi(txtAdresKodu.Text, islemYapilanDepoNo.ToString())) { txtAdresKodu.BackColor = Color.Red; txtAdresKodu.Focus(); return; }
                                 }
                                 txtAdresKodu.BackColor = Color.LightGreen;
 
-                                sonuc = txtHedefAdresKodu.Text == "";
-                                if (sonuc) { txtHedefAdresKodu.BackColor = Color.Red; txtHedefAdresKodu.Focus(); return; }
+                                if (txtHedefAdresKodu.Text == "") { txtHedefAdresKodu.BackColor = Color.Red; txtHedefAdresKodu.Focus(); return; }
                                 // The target address is validated against the target warehouse,
                                 // whereas the source address is validated against the source
                                 // warehouse.
-                                sonuc = ws.AdresKoduVarmi(txtHedefAdresKodu.Text, islemYapilacakHedefDepo.ToString());
-                                if (sonuc == false) { txtHedefAdresKodu.BackColor = Color.Red; txtHedefAdresKodu.Focus(); return; }
+                                if (!ws.AdresKoduVarmi(txtHedefAdresKodu.Text, islemYapilacakHedefDepo.ToString())) { txtHedefAdresKodu.BackColor = Color.Red; txtHedefAdresKodu.Focus(); return; }
                                 txtHedefAdresKodu.BackColor = Color.LightGreen;
                             }
 
-                            sonuc = (cmbKaynakDepo.SelectedIndex >= 0);
-                            if (sonuc == false) { cmbKaynakDepo.Focus(); return; }
+                            if (cmbKaynakDepo.SelectedIndex < 0) { cmbKaynakDepo.Focus(); return; }
 
                             #endregion
 
@@ -260,17 +247,14 @@ namespace WS
                             // An empty box number defaults to "1", because it is later parsed as
                             // an integer for each placement; any other text must be a whole
                             // number.
-                            sonuc = !(txtKoliNo.Text == "");
-                            if (sonuc == false) { txtKoliNo.Text = "1"; }
-                            sonuc = int.TryParse(txtKoliNo.Text, out _);
-                            if (sonuc == false) { txtKoliNo.BackColor = Color.Red; txtKoliNo.SelectAll(); txtKoliNo.Focus(); return; }
+                            if (txtKoliNo.Text == "") { txtKoliNo.Text = "1"; }
+                            if (!int.TryParse(txtKoliNo.Text, out _)) { txtKoliNo.BackColor = Color.Red; txtKoliNo.SelectAll(); txtKoliNo.Focus(); return; }
 
                             #endregion
 
                             #region Miktar
 
-                            sonuc = !(txtMiktar.Text == "");
-                            if (sonuc == false)
+                            if (txtMiktar.Text == "")
                             {
                                 txtMiktar.BackColor = Color.Red;
                                 txtMiktar.SelectAll();
@@ -281,8 +265,7 @@ namespace WS
 
                                 // The quantity must be a number greater than 0 and no more than
                                 // 99999999.
-                                sonuc = double.TryParse(txtMiktar.Text, out double girilenMiktar) && !(girilenMiktar <= 0);
-                                if (sonuc == false)
+                                if (!double.TryParse(txtMiktar.Text, out double girilenMiktar) || girilenMiktar <= 0)
                                 {
                                     txtMiktar.BackColor = Color.Red;
                                     txtMiktar.SelectAll();
@@ -291,8 +274,7 @@ namespace WS
                                 else
                                 {
 
-                                    sonuc = !(double.Parse(txtMiktar.Text) > 99999999);
-                                    if (sonuc == false)
+                                    if (double.Parse(txtMiktar.Text) > 99999999)
                                     {
                                         txtMiktar.BackColor = Color.Red;
                                         txtMiktar.SelectAll();
@@ -310,11 +292,9 @@ namespace WS
                                         // Detail type 1 needs only a batch code. Type 2 needs a
                                         // batch code and a lot number, and that pair must exist as
                                         // a card for this stock. Type 3 means serial tracking.
-                                        sonuc = !(sto_detay_takip == 1);
-                                        if (sonuc == false)
+                                        if (sto_detay_takip == 1)
                                         {
-                                            sonuc = !(txtPartiKodu.Text == "");
-                                            if (sonuc == false)
+                                            if (txtPartiKodu.Text == "")
                                             {
                                                 txtPartiKodu.BackColor = Color.Red;
                                                 txtPartiKodu.Focus();
@@ -324,19 +304,16 @@ namespace WS
                                         }
                                         else
                                         {
-                                            sonuc = (sto_detay_takip == 2) || (sto_detay_takip == 1);
-                                            if (sonuc == true)
+                                            if ((sto_detay_takip == 2) || (sto_detay_takip == 1))
                                             {
-                                                sonuc = !(txtPartiKodu.Text == "");
-                                                if (sonuc == false)
+                                                if (txtPartiKodu.Text == "")
                                                 {
                                                     txtPartiKodu.BackColor = Color.Red;
                                                     txtPartiKodu.Focus();
                                                     return;
                                                 }
 
-                                                sonuc = (txtLotNo.Text != "");
-                                                if (sonuc == false)
+                                                if (txtLotNo.Text == "")
                                                 {
                                                     txtLotNo.BackColor = Color.Red;
                                                     txtLotNo.Focus();
@@ -346,8 +323,7 @@ namespace WS
                                                 // The lot number is parsed as an integer, so text
                                                 // that is not numeric throws rather than being
                                                 // flagged.
-                                                sonuc = ws.StokPartiLotKartiVarmi(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
-                                                if (sonuc == false)
+                                                if (!ws.StokPartiLotKartiVarmi(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text)))
                                                 {
                                                     txtPartiKodu.BackColor = Color.Red;
                                                     txtPartiKodu.SelectAll();
@@ -360,24 +336,20 @@ namespace WS
                                             else
                                             {
 
-                                                sonuc = !(sto_detay_takip == 3);
-                                                if (sonuc == false) { while (true) { 
+                                                if (sto_detay_takip == 3) { while (true) { 
                                                     // The serial entry opens while no serial is
                                                     // counted.
-                                                    sonuc = !(Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0);
-                                                    if (sonuc == false)
+                                                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                                                     {
                                                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                                         frmTerminalSeriTopluGirisi seriTopluGirisi = new frmTerminalSeriTopluGirisi();
                                                         seriTopluGirisi.ShowDialog();
                                                     }
                                                     
-                                                    sonuc = !(Terminal_SeriListesi.okutulanMiktar != 0);
-                                                    if (sonuc == false) { break; }
+                                                    if (Terminal_SeriListesi.okutulanMiktar != 0) { break; }
                                                     // The question defaults to "No". Answering "Yes"
                                                     // clears the line and abandons the add.
-                                                    sonuc = !(MessageBox.Show("Seçimiş olduğunuz üründe Seri Takibi var Seri Okuma yapmadınız\nVazgeçmek ister misiniz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes);
-                                                    if ( sonuc == false ) { EvrakBaslangicDegerleri(); return; }
+                                                    if (MessageBox.Show("Seçimiş olduğunuz üründe Seri Takibi var Seri Okuma yapmadınız\nVazgeçmek ister misiniz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) { EvrakBaslangicDegerleri(); return; }
                                                 } }
                                             }
                                         }
@@ -389,17 +361,14 @@ namespace WS
                                         // A unique label may appear on a given document, warehouse
                                         // and address only once, and its production record must
                                         // already exist before it can be shipped.
-                                        sonuc = !(uniqueEtiketMi);
-                                        if (sonuc == false)
+                                        if (uniqueEtiketMi)
                                         {
-                                            sonuc = !(ws.UniqueEtiketEvraktaDahaOnceOkutulmusmu(uniqueEtiketBarkodu, txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C", islemYapilanDepoNo.ToString(), txtAdresKodu.Text) == true);
-                                            if (sonuc == false) { System.Windows.Forms.MessageBox.Show("Okutulan Uniuqe Etiket tekrar okutulamaz.\nEtiket kaydedilmeyecektir."); return; }
+                                            if (ws.UniqueEtiketEvraktaDahaOnceOkutulmusmu(uniqueEtiketBarkodu, txtEvrakSeri.Text, txtEvrakSira.Text, evrakTipi, "C", islemYapilanDepoNo.ToString(), txtAdresKodu.Text) == true) { System.Windows.Forms.MessageBox.Show("Okutulan Uniuqe Etiket tekrar okutulamaz.\nEtiket kaydedilmeyecektir."); return; }
 
-                                            sonuc = !(ws.UretimKaydiVarmi(uniqueEtiketBarkodu) == 0);
                                             // A return value of 0 means there is no production
                                             // record. The message shows the batch code as the work
                                             // order number.
-                                            if (sonuc == false) { MessageBox.Show("'" + this.txtPartiKodu.Text + "' nolu iş emrine bağlı etiketin üretim kaydı yapılmamıştır.\nÜrt. Opr. Çağırınız" + "\n" + "İŞ EMRİ NO = " + this.txtPartiKodu.Text); return; }
+                                            if (ws.UretimKaydiVarmi(uniqueEtiketBarkodu) == 0) { MessageBox.Show("'" + this.txtPartiKodu.Text + "' nolu iş emrine bağlı etiketin üretim kaydı yapılmamıştır.\nÜrt. Opr. Çağırınız" + "\n" + "İŞ EMRİ NO = " + this.txtPartiKodu.Text); return; }
 
                                         }
 
@@ -424,8 +393,7 @@ namespace WS
 
                                         miktar = double.Parse(txtMiktar.Text);
 
-                                        sonuc = txtLotNo.Text != "";
-                                        if (sonuc == true)
+                                        if (txtLotNo.Text != "")
                                         {
                                             lotNo = int.Parse(txtLotNo.Text);
                                         }
@@ -439,11 +407,9 @@ namespace WS
                                         // With dynamic warehouses on, a unique label must be
                                         // located in the selected source warehouse, and the amount
                                         // moved cannot exceed what the label holds at its address.
-                                        sonuc = (uniqueEtiketMi && frmTerminalGiris.dinamikDepoAktif);
-                                        if (sonuc)
+                                        if (uniqueEtiketMi && frmTerminalGiris.dinamikDepoAktif)
                                         {
-                                            sonuc = (islemYapilanDepoNo.ToString() != etiketDepoNo);
-                                            if (sonuc)
+                                            if (islemYapilanDepoNo.ToString() != etiketDepoNo)
                                             {
                                                 MessageBox.Show("Okutulan Etiket Seçili Depoda Bulunmamaktadır." + "\n" + "Etiketin bulundugu Depo:" + etiketDepoNo + " " + "Adres:" + etiketAdresKodu);
                                                 txtMiktar.SelectAll();
@@ -457,8 +423,7 @@ namespace WS
                                             // where the comma is the decimal separator. For
                                             // example "12.5" becomes "12,5" and parses as 12.5.
                                             sistemdekiMiktar = double.Parse(etiketAdrestekiMiktar.Replace(".", ","));
-                                            sonuc = (miktar > sistemdekiMiktar);
-                                            if (sonuc)
+                                            if (miktar > sistemdekiMiktar)
                                             {
                                                 MessageBox.Show("Kaynak Adreste: " + sistemdekiMiktar + " kadar bulunmaktadır.");
                                                 txtMiktar.SelectAll();
@@ -474,8 +439,7 @@ namespace WS
                                         // Negative stock checks run only when the
                                         // "NEGATIFIZINDEPO" parameter for the source warehouse is
                                         // empty. Any value there allows negative stock.
-                                        sonuc = (frmTerminalGiris.dinamikDepoAktif == true && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "");
-                                        if (sonuc == true)
+                                        if (frmTerminalGiris.dinamikDepoAktif == true && ws.parametreDegerOku("NEGATIFIZINDEPO", islemYapilanDepoNo.ToString()) == "")
                                         {
                                             double depoMiktari = 0;
                                             double partiMiktari = 0;
@@ -485,26 +449,22 @@ namespace WS
                                             // lot items are checked against that batch and lot in
                                             // the warehouse and at the address. Serial items are
                                             // checked against the warehouse total only.
-                                            sonuc = (sto_detay_takip == 0);
-                                            if (sonuc)
+                                            if (sto_detay_takip == 0)
                                             {
                                                 // Quantities are measured as of the document date,
                                                 // not the current date.
                                                 depoMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
 
-                                                sonuc = (txtAdresKodu.Text.ToUpper() != "X");
-                                                if (sonuc)
+                                                if (txtAdresKodu.Text.ToUpper() != "X")
                                                 {
-                                                    sonuc = (miktar > depoMiktari);
-                                                    if (sonuc)
+                                                    if (miktar > depoMiktari)
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Stoğu Negatife düşüremezsiniz!");
                                                         return;
                                                     }
 
                                                     double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, "", 0, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
-                                                    sonuc = (miktar > adrestekiMiktar);
-                                                    if (sonuc)
+                                                    if (miktar > adrestekiMiktar)
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda" + "\n" + "Adresinde Stoğu Negatife düşüremezsiniz!");
                                                         return;
@@ -513,24 +473,20 @@ namespace WS
                                             }
                                             else
                                             {
-                                                sonuc = (sto_detay_takip == 2 || sto_detay_takip == 1);
-                                                if (sonuc)
+                                                if (sto_detay_takip == 2 || sto_detay_takip == 1)
                                                 {
                                                     partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
 
-                                                    sonuc = (txtAdresKodu.Text.ToUpper() != "X");
-                                                    if (sonuc)
+                                                    if (txtAdresKodu.Text.ToUpper() != "X")
                                                     {
-                                                        sonuc = (miktar > partiMiktari);
-                                                        if (sonuc)
+                                                        if (miktar > partiMiktari)
                                                         {
                                                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Parti Lotu Negatife düşüremezsiniz!");
                                                             return;
                                                         }
 
                                                         double adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
-                                                        sonuc = (miktar > adrestekiMiktar);
-                                                        if (sonuc)
+                                                        if (miktar > adrestekiMiktar)
                                                         {
                                                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda" + "\n" + "Adresinde Stoğu Negatife düşüremezsiniz!");
                                                             return;
@@ -541,11 +497,9 @@ namespace WS
                                                 {
                                                     depoMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
 
-                                                    sonuc = (txtAdresKodu.Text.ToUpper() != "X");
-                                                    if (sonuc)
+                                                    if (txtAdresKodu.Text.ToUpper() != "X")
                                                     {
-                                                        sonuc = (miktar > depoMiktari);
-                                                        if (sonuc)
+                                                        if (miktar > depoMiktari)
                                                         {
                                                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Stoğu Negatife düşüremezsiniz!");
                                                             return;
@@ -559,16 +513,13 @@ namespace WS
                                             double depoMiktari = 0;
                                             double partiMiktari = 0;
 
-                                            sonuc = sto_detay_takip == 0;
-                                            if (sonuc)
+                                            if (sto_detay_takip == 0)
                                             {
                                                 depoMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
 
-                                                sonuc = txtAdresKodu.Text.ToUpper() != "X";
-                                                if (sonuc)
+                                                if (txtAdresKodu.Text.ToUpper() != "X")
                                                 {
-                                                    sonuc = (miktar > depoMiktari);
-                                                    if (sonuc)
+                                                    if (miktar > depoMiktari)
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Stoğu Negatife düşüremezsiniz!");
                                                         return;
@@ -577,16 +528,13 @@ namespace WS
                                             }
                                             else
                                             {
-                                                sonuc = (sto_detay_takip == 2 || sto_detay_takip == 1);
-                                                if (sonuc)
+                                                if (sto_detay_takip == 2 || sto_detay_takip == 1)
                                                 {
                                                     partiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
 
-                                                    sonuc = (txtAdresKodu.Text.ToUpper() != "X");
-                                                    if (sonuc)
+                                                    if (txtAdresKodu.Text.ToUpper() != "X")
                                                     {
-                                                        sonuc = (miktar > partiMiktari);
-                                                        if (sonuc)
+                                                        if (miktar > partiMiktari)
                                                         {
                                                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Parti Lotu Negatife düşüremezsiniz!");
                                                             return;
@@ -597,11 +545,9 @@ namespace WS
                                                 {
                                                     depoMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
 
-                                                    sonuc = (txtAdresKodu.Text.ToUpper() != "X");
-                                                    if (sonuc)
+                                                    if (txtAdresKodu.Text.ToUpper() != "X")
                                                     {
-                                                        sonuc = (miktar > depoMiktari);
-                                                        if (sonuc)
+                                                        if (miktar > depoMiktari)
                                                         {
                                                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Stoğu Negatife düşüremezsiniz!");
                                                             return;
@@ -740,17 +686,15 @@ namespace WS
                                             // setting enables them. Otherwise only the slip line
                                             // is saved; a slip line that was not saved shows its
                                             // error either way.
-                                            sonuc = frmTerminalGiris.adresYerlesimKaydet || kayitSonucu[1] == "-1";
-                                            if (sonuc == true)
+                                            if (frmTerminalGiris.adresYerlesimKaydet || kayitSonucu[1] == "-1")
                                             {
 
                                                 #region Giriş Yapılacak Adres Yerlesim (Hedef Adres Kodu)
 
                                                 //kaynaktan sevk yapılmış ise irsaliye ve hareket numarasını al adreslemeye gönder
 
-                                                sonuc = (kayitSonucu[1] != "-1");
 
-                                                if (sonuc)
+                                                if (kayitSonucu[1] != "-1")
                                                 {
                                                     string terminalNo = frmTerminalGiris.terminalNo;
                                                     string kullaniciAdi = frmTerminalGiris.kullaniciAdi;
@@ -802,8 +746,7 @@ namespace WS
                                                             // When no serials were scanned, the method returns
                                                             // here before the screen is reset and before the
                                                             // header is locked.
-                                                            sonuc = Terminal_SeriListesi.okutulanSeriler.Count == 0;
-                                                            if (sonuc) { return; }
+                                                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0) { return; }
 
                                                             for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
                                                             {
@@ -815,8 +758,7 @@ namespace WS
 
                                                                 // A serial that fails to save only shows a warning,
                                                                 // and the loop carries on with the next serial.
-                                                                sonuc = ws.SeriHareketAktarKaydet(stokKodu, seriNumarasi, kayitSonucu[0], "0");
-                                                                if (sonuc == false)
+                                                                if (!ws.SeriHareketAktarKaydet(stokKodu, seriNumarasi, kayitSonucu[0], "0"))
                                                                 {
                                                                     MessageBox.Show(seriNumarasi + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 }
